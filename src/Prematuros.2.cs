@@ -1,0 +1,931 @@
+using System;
+using System.Drawing;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Tulpep.NotificationWindow;
+
+
+namespace EvaNu
+{
+    public partial class Prematuros : Form
+    {
+        /// <summary>
+        /// Validates the form, checks the age-correction limits and shows one of three report
+        /// forms: unborn, corrected-age premature or real-age. btnCorreo_Click follows the same
+        /// steps but writes a PDF instead.
+        /// </summary>
+        private void btnPreview_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // A synthetic Enter runs each field's key handler as if the user had pressed it.
+                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                txtsemanasgestacion_KeyPress(sender, enter);
+                txtperimetrocraneano_KeyPress(sender, enter);
+                txtañona_KeyPress(sender, enter);
+                txtañoev_KeyPress(sender, enter);
+
+
+                string rut = txtrut.Text;
+                string nombre = txtnombre.Text;
+                int nacidoonop = 0;
+                if (comboBox2.SelectedIndex == 1)
+                {
+                    nacidoonop = 1;
+                }
+                string gestacion = txtsemanasgestacion.Text;
+                string peso = txtpeso.Text;
+                string estatura = txtestatura.Text;
+                string pc = txtperimetrocraneano.Text;
+
+                string diana = txtdiana.Text;
+                string mesna = txtmesna.Text;
+                string añona = txtañona.Text;
+
+                string diaev = txtdiaev.Text;
+                string mesev = txtmesev.Text;
+                string añoev = txtañoev.Text;
+
+                string dia = diacorregido.Text;
+                string mes = mescorregido.Text;
+                string año = anocorregido.Text;
+
+                string casoprematuro = lblsemanasgestacion.Text;
+
+
+
+
+                // Every field, including the corrected date filled by cambiar2, must be non-empty
+                // before any parsing starts.
+                if (nombre.Length <= 0 || gestacion.Length <= 0 || peso.Length <= 0 ||
+                    estatura.Length <= 0 || pc.Length <= 0 || diana.Length <= 0 ||
+                    mesna.Length <= 0 || añona.Length <= 0 || diaev.Length <= 0 ||
+                    mesev.Length <= 0 || añoev.Length <= 0 || dia.Length <= 0 ||
+                    mes.Length <= 0 || año.Length <= 0)
+                {
+                    MessageBox.Show("Por favot, ingrese datos faltantes...", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                    return;
+                }
+
+                int nacionoprematuro = int.Parse(txtsemanasgestacion.Text);
+                // Only 24 to 36 completed weeks are accepted. The label thresholds in
+                // txtsemanasgestacion_Leave rely on this range.
+                if (nacionoprematuro < 24 || nacionoprematuro >= 37)
+                {
+                    MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                niño.Basededatosdinamica = rutadinamica;
+                // Any sex label other than "Masculino" selects the girl tables.
+                if (lblsexo.Text == "Masculino")
+                {
+                    PE_OMS = "NINO_PE_OMS";
+                    PT_50_100_OMS = "NINO_PT_50_100_OMS";
+                    PT_80_130_OMS = "NINO_PT_80_130_OMS";
+                    TE_OMS = "NINO_TE_OMS";
+                }
+                else
+                {
+                    PE_OMS = "NINA_PE_OMS";
+                    PT_50_100_OMS = "NINA_PT_50_100_OMS";
+                    PT_80_130_OMS = "NINA_PT_80_130_OMS";
+                    TE_OMS = "NINA_TE_OMS";
+                }
+
+                niño.AsignarTablas(lblsexo.Text);
+
+                // dtna is the corrected birth date, not the natural one, so the months counted
+                // here run from the corrected birth.
+                dtna = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+
+                int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
+
+                // Correction limits are up to 24 corrected months under 32 weeks and up to 12
+                // months from 32 weeks. Past the limit the report is refused here, before the
+                // real-age prompts further down.
+                if (nacionoprematuro < 32 && edadcorrecmentre > 24)
+                {
+                    MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + casoprematuro, "");
+                    return;
+                }
+                else if (nacionoprematuro >= 32 && nacionoprematuro <= 33 && edadcorrecmentre > 12)
+                {
+                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
+                    return;
+                }
+                else if (nacionoprematuro > 33 && edadcorrecmentre > 12)
+                {
+                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
+                    return;
+                }
+
+
+
+
+
+                bool soloprematurosextremos = false;
+
+
+                //*******************SI NO HA NACIDO*********************
+                if (niño.edadmeses < 0)
+                {
+                    // The unborn report gets the raw measurements and the natural, evaluation and
+                    // corrected dates. It returns before the age-band evaluation.
+                    double pesoo = double.Parse(peso);
+                    double talla = double.Parse(estatura);
+                    double pcz = double.Parse(pc);
+
+                    DateTime diaev_prematuro = new DateTime(int.Parse(añoev), int.Parse(mesev), int.Parse(diaev));
+                    DateTime diaenque_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
+                    DateTime nacessa_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
+                    string diagnostico = txtdiag.Text;
+
+                    int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
+                    if (comboBox2.SelectedIndex == 0)
+                    {
+                        nacidoonop = 1;
+                    }
+                    else
+                    {
+                        nacidoonop = 0;
+                    }
+
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    report.ShowDialog();
+                    return;
+
+                }
+                //***************ES PREMATURO*************
+
+
+
+
+
+
+
+                txtsemanasgestacion_Leave(sender, e);
+                // The label is refreshed from the gestation field just before the comparisons,
+                // since casoprematuro was read before this call.
+                string caso = lblsemanasgestacion.Text;
+
+                // For each prematurity level past its limit, the user may continue with real age.
+                // Accepting sets soloprematurosextremos, which switches the age to the natural
+                // birth date and the report to reportniños2. Declining ends the click.
+                if (caso == "Prematuro Extremo" && niño.edadmeses > 24)
+                {
+                    if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    {
+                        soloprematurosextremos = true;
+                    }
+                    else { return; }
+                }
+
+                if (caso == "Prematuro Moderado" && niño.edadmeses > 12)
+                {
+                    if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    {
+                        soloprematurosextremos = true;
+                    }
+                    else { return; }
+                }
+
+                if (caso == "Prematuro Tardío" && niño.edadmeses > 12)
+                {
+                    if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    {
+                        soloprematurosextremos = true;
+                    }
+                    else { return; }
+                }
+
+
+                DateTime cn;
+                DateTime ng;
+
+                // cn is the natural birth date and ng the corrected one; both go to
+                // reportniñosprematuros.
+                cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+
+                if (soloprematurosextremos)
+                {
+                    dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                    dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+
+                    niño.Nombre = txtnombre.Text;
+                    // The age is recomputed from the natural birth date, so the age bands below
+                    // use real age.
+                    niño.ObtenerMeses(dtna, dtev);
+                }
+
+
+                // The bands are up to 11 months, then 12 to 60. An age above 60 months matches
+                // neither, and the click ends with no report and no message.
+                if (niño.edadmeses <= 11)
+                {
+                    decimal.Parse(cm3.ToString());
+                    niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+
+                    // This is set after the evaluation call, so a typed diagnosis is the last
+                    // value written to veredicto before the report is built.
+                    if (txtdiag.Text != "")
+                    {
+                        niño.veredicto = txtdiag.Text;
+                    }
+                    // A prom_PT of zero blocks the report and asks for another measuring position.
+                    if (niño.prom_PT == 0)
+                    {
+                        MessageBox.Show("Pruebe ingresando otra posicón (acostado o de píe)");
+
+
+                    }
+                    else
+                    {
+                        if (soloprematurosextremos)
+                        {
+                            reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
+
+                            report.ShowDialog();
+                        }
+                        else
+                        {
+
+                            reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            report.ShowDialog();
+                        }
+
+                    }
+
+
+                }
+                else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
+                {
+                    decimal.Parse(cm3.ToString());
+                    niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+                    if (txtdiag.Text != "")
+                    {
+                        niño.veredicto = txtdiag.Text;
+                    }
+                    if (niño.prom_PT == 0)
+                    {
+                        MessageBox.Show("Pruebe ingresando otra posicón (acostado o de píe)");
+
+                    }
+                    else
+                    {
+                        if (soloprematurosextremos)
+                        {
+                            reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
+                            report.ShowDialog();
+                        }
+                        else
+                        {
+                            reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            report.ShowDialog();
+                        }
+                    }
+
+                }
+            }
+            catch
+            {
+                // Parse errors, impossible dates, a combo box with nothing selected and failures
+                // inside the report forms all end in this one message.
+                MessageBox.Show("Se ha producido un error al intentar generar el reporte");
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void cmbposicion_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            metodoprev();
+        }
+
+        private void btncopy_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(textBox1.Text);
+            MessageBox.Show("¡ Evaluación guardada en Porta Papeles, CTRL + V para pegar texto !", titulo_alertas, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        }
+
+        /// <summary>
+        /// Hides the text panel along with its copy button and disables button2 and button3.
+        /// </summary>
+        private void btncerrartxtbx1_Click(object sender, EventArgs e)
+        {
+            textBox1.Visible = false;
+            btncerrartxtbx1.Visible = false;
+            button2.Enabled = false;
+            button3.Enabled = false;
+            btncopy.Visible = false;
+        }
+
+        private void txtdiaev_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void txtmesev_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void txtañoev_TextChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        /// <summary>
+        /// When both years are empty, focus ends on the birth year, since that check runs last.
+        /// </summary>
+        private void btnPreview_Enter(object sender, EventArgs e)
+        {
+            if (txtañoev.Text.Length <= 0)
+            {
+                txtañoev.Focus();
+
+            }
+            if (txtañona.Text.Length <= 0)
+            {
+                txtañona.Focus();
+
+            }
+        }
+
+        private void txtsemanasgestacion_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            // Only digits and control keys are let through when typed.
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+            {
+
+                e.Handled = true;
+            }
+            // Enter is consumed and moves focus to the weight box. The report handlers send a
+            // synthetic Enter to trigger this same step.
+            if (e.KeyChar == 13)
+            {
+                e.Handled = true;
+                txtpeso.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Sets the prematurity label: under 32 weeks is Extremo, 32 to 33 Moderado, 34 to 36
+        /// Tardío. The preview and save handlers compare this label against these exact strings, so
+        /// any wording change has to be made there as well.
+        /// </summary>
+        void txtsemanasgestacion_Leave(object sender, EventArgs e)
+        {
+            if (txtsemanasgestacion.Text.Length > 0)
+            {
+                int gestacion = int.Parse(txtsemanasgestacion.Text);
+                if (gestacion < 32)
+                {
+                    lblsemanasgestacion.Text = "Prematuro Extremo";
+                }
+                else if (gestacion <= 33)
+                {
+                    lblsemanasgestacion.Text = "Prematuro Moderado";
+                }
+                else if (gestacion < 37)
+                {
+                    lblsemanasgestacion.Text = "Prematuro Tardío";
+                }
+
+                else if (gestacion >= 37)
+                {
+                    // At 37 weeks or more both the label and the field are cleared, so the
+                    // empty-field check in the report handlers stops them.
+                    lblsemanasgestacion.Text = "";
+                    txtsemanasgestacion.Text = "";
+                    MessageBox.Show("Solo se consideran como prematuros aquel parto que tiene lugar antes del cumplimiento de las 37 semanas de gestación.", "", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    txtsemanasgestacion.Focus();
+                    return;
+                }
+
+            }
+            else
+            {
+                // An empty field pulls focus back to the gestation box.
+                txtsemanasgestacion.Focus();
+            }
+        }
+
+
+        /// <summary>
+        /// cambiar2 rebuilds the corrected birth date and the age text from gestation weeks, the
+        /// natural birth date and the evaluation date. It writes the corrected day, month and year
+        /// fields that the report handlers later parse back.
+        /// </summary>
+        void cambiar2()
+        {
+
+            if (txtsemanasgestacion.Text.Length > 0)
+            {
+                int gestacion = int.Parse(txtsemanasgestacion.Text);
+
+                try
+                {
+                    int nadiasnatural = int.Parse(txtdiana.Text);
+                    int nmesesnatural = int.Parse(txtmesna.Text);
+                    int nañonatural = int.Parse(txtañona.Text);
+
+                    int dia = int.Parse(txtdiaev.Text);
+                    int mes = int.Parse(txtmesev.Text);
+                    int año = int.Parse(txtañoev.Text);
+                    DateTime nacenatural = new DateTime(nañonatural, nmesesnatural, nadiasnatural);
+                    DateTime evaluacion = new DateTime(año, mes, dia);
+
+                    btnpregunta.Visible = true;
+
+
+                    // edaddias is the chronological age in days. gestacionrecomendada is how many
+                    // days short of 40 weeks the birth came; for 30 weeks that is (40 - 30) * 7 =
+                    // 70 days.
+                    int edaddias = (evaluacion - nacenatural).Days;
+                    int gestacionrecomendada = (int)(40 - gestacion) * 7;
+                    // valor is the corrected age in days. Born at 30 weeks and evaluated 100 days
+                    // later gives 100 - 70 = 30. A value of zero or less means the child has not
+                    // yet reached 40 weeks.
+                    int valor = edaddias - gestacionrecomendada;
+
+
+
+
+                    lblresultado.Text = "Edad corregida:                  ";
+                    if (valor > 0)
+                    {
+                        // The corrected birth date sits valor + 1 days before the evaluation, so
+                        // valor 30 puts it 31 days back.
+                        new_nacimiento = evaluacion.AddDays((valor + 1) * -1);
+                        diacorregido.Text = new_nacimiento.Day.ToString();
+                        mescorregido.Text = new_nacimiento.Month.ToString();
+                        anocorregido.Text = new_nacimiento.Year.ToString();
+
+                        ClaseNiño niño = new ClaseNiño();
+                        int diferenciaEnMeses = niño.ObtenerMeses(new_nacimiento, evaluacion);
+                        if (diferenciaEnMeses >= 0)
+                        {
+                            lblresultado.Text += niño.Year + " años, " + niño.Month + " meses y " + niño.Day + " días" + " (" + diferenciaEnMeses + " meses).";
+                        }
+                        else
+                        {
+                            lblresultado.Text += "(no nacido).";
+                        }
+
+
+                        // Weeks come from rounding valor / 7 to one decimal and splitting the text
+                        // at '.'. For valor 30, 4.2857 rounds to 4.3, so semanas is 4 and dia_ is
+                        // 3, the tenth digit rather than a day count.
+                        double dias = valor / (double)7;
+                        dias = Math.Round(dias, 1);
+                        String[] valores = Math.Round(dias, 1).ToString().Split('.');
+                        int semanas = int.Parse(valores[0]);
+                        int dia_ = valores.Length > 1 ? int.Parse(valores[1]) : 0;
+
+                        // Singular wording applies while the rounded value is below 2, so 1.9
+                        // still reads "1 semana".
+                        if (dias < 2)
+                        {
+                            texto.Text = "Prematuro con " + semanas + " semana de edad corregida";
+                        }
+                        else
+                        {
+                            texto.Text = "Prematuro con " + semanas + " semanas de edad corregida";
+                        }
+
+                        // Any nonzero tenth digit, as in 4.3, adds "(cumplida)". An exact multiple
+                        // such as valor 28 (4.0) ends with a plain period.
+                        if (dia_ > 0)
+                        {
+                            texto.Text += " (cumplida).";
+                        }
+                        else
+                        {
+                            texto.Text += ".";
+                        }
+
+                        // Under 7 days the whole text is replaced, discarding the week wording
+                        // built above.
+                        if (valor < 7)
+                        {
+                            texto.Text = "Prematuro con menos de 1 semana de edad corregida.";
+                        }
+
+                    }
+
+                    else
+                    {
+                        DateTime natural = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                        // Here valor is zero or negative, so AddDays(-valor) moves the date
+                        // forward from the natural birth.
+                        new_nacimiento = natural.AddDays((valor) * -1);
+                        diacorregido.Text = new_nacimiento.Day.ToString();
+                        mescorregido.Text = new_nacimiento.Month.ToString();
+                        anocorregido.Text = new_nacimiento.Year.ToString();
+
+                        //si no ha nacido su edad corregida son semanas de gestacion
+                        double dias = valor / (double)7;
+                        // Corrected gestation is 40 plus the rounded weeks; valor -14 gives 40 - 2
+                        // = 38 weeks.
+                        dias = Math.Round(dias, 0);
+                        double numero = 40 + dias;
+                        SEMANAS_NONACIDO = (int)numero;
+
+                        lblresultado.Text += numero + " semanas de gestación corregida.";
+                        // Returning here skips evaluaCraneo and metodoprev, which run only when
+                        // the corrected age is positive.
+                        return;
+                    }
+
+                    evaluaCraneo();
+                    metodoprev();
+
+
+                }
+                catch (Exception e)
+                {
+                    // An empty or non-numeric field or an impossible date, such as day 31 in a
+                    // 30-day month, lands here. The error goes only to the console and the help
+                    // button is hidden.
+                    Console.WriteLine("##### ##### #####");
+                    Console.WriteLine(e.Message);
+                    Console.WriteLine(e.StackTrace);
+                    Console.WriteLine("##### ##### #####");
+                    btnpregunta.Visible = false;
+
+                }
+
+            }
+            else
+            {
+                btnpregunta.Visible = false;
+            }
+        }
+
+        /// <summary>
+        /// Opens the corrected-age detail window with the natural birth, corrected birth and
+        /// evaluation dates plus gestation weeks. If any field fails to parse, nothing opens and no
+        /// message is shown.
+        /// </summary>
+        private void btnpregunta_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DateTime ddna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                DateTime ddnec = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+
+                DateTime ddevv = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+                int Gsemanas = int.Parse(txtsemanasgestacion.Text);
+
+                info_edad_corregida ventana_infoedadcorregida = new info_edad_corregida(ddna, ddnec, ddevv, Gsemanas);
+                ventana_infoedadcorregida.ShowDialog();
+            }
+            catch
+            {
+
+            }
+
+        }
+
+        private void btncopyname_Click(object sender, EventArgs e)
+        {
+            // The length check keeps Clipboard.SetText from being given an empty string, which it
+            // rejects with an exception.
+            if (txtnombre.Text.Length > 0)
+            {
+                Clipboard.SetText(txtnombre.Text);
+
+                PopupNotifier popup = new PopupNotifier();
+                popup.Image = Properties.Resources.Tests_icon_32;
+                popup.ImagePadding = new Padding(10, 22, 5, 0);
+
+                popup.TitleText = "MENSAJE";
+                popup.ContentText = "\n" + "NOMBRE COPIADO AL PORTAPAPELES. USAR CONTROL + V PARA PEGAR.";
+                popup.Popup();
+            }
+        }
+
+        private void btncopyrut_Click(object sender, EventArgs e)
+        {
+            // Same empty-text guard as the name copy, for the R.U.T. field.
+            if (txtrut.Text.Length > 0)
+            {
+                Clipboard.SetText(txtrut.Text);
+
+                PopupNotifier popup = new PopupNotifier();
+                popup.Image = Properties.Resources.Tests_icon_32;
+                popup.ImagePadding = new Padding(10, 22, 5, 0);
+
+                popup.TitleText = "MENSAJE";
+                popup.ContentText = "\n" + "R.U.T. COPIADO AL PORTAPAPELES. USAR CONTROL + V PARA PEGAR.";
+                popup.Popup();
+            }
+        }
+
+
+        /// <summary>
+        /// Same flow as btnPreview_Click, but each report form writes its PDF through pdfapaciente
+        /// and is never shown.
+        /// </summary>
+        private void btnCorreo_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                txtsemanasgestacion_KeyPress(sender, enter);
+                txtperimetrocraneano_KeyPress(sender, enter);
+                txtañona_KeyPress(sender, enter);
+                txtañoev_KeyPress(sender, enter);
+
+
+                string rut = txtrut.Text;
+                string nombre = txtnombre.Text;
+                int nacidoonop = 0;
+                if (comboBox2.SelectedIndex == 0)
+                {
+                    nacidoonop = 1;
+                }
+                string gestacion = txtsemanasgestacion.Text;
+                string peso = txtpeso.Text;
+                string estatura = txtestatura.Text;
+                string pc = txtperimetrocraneano.Text;
+
+                string diana = txtdiana.Text;
+                string mesna = txtmesna.Text;
+                string añona = txtañona.Text;
+
+                string diaev = txtdiaev.Text;
+                string mesev = txtmesev.Text;
+                string añoev = txtañoev.Text;
+
+                string dia = diacorregido.Text;
+                string mes = mescorregido.Text;
+                string año = anocorregido.Text;
+
+                string casoprematuro = lblsemanasgestacion.Text;
+
+
+
+
+                if (nombre.Length <= 0 || gestacion.Length <= 0 || peso.Length <= 0 ||
+                    estatura.Length <= 0 || pc.Length <= 0 || diana.Length <= 0 ||
+                    mesna.Length <= 0 || añona.Length <= 0 || diaev.Length <= 0 ||
+                    mesev.Length <= 0 || añoev.Length <= 0 || dia.Length <= 0 ||
+                    mes.Length <= 0 || año.Length <= 0)
+                {
+                    MessageBox.Show("Por favot, ingrese datos faltantes...", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+                    return;
+                }
+
+                int nacionoprematuro = int.Parse(txtsemanasgestacion.Text);
+                if (nacionoprematuro < 24 || nacionoprematuro >= 37)
+                {
+                    MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                niño.Basededatosdinamica = rutadinamica;
+                if (lblsexo.Text == "Masculino")
+                {
+                    PE_OMS = "NINO_PE_OMS";
+                    PT_50_100_OMS = "NINO_PT_50_100_OMS";
+                    PT_80_130_OMS = "NINO_PT_80_130_OMS";
+                    TE_OMS = "NINO_TE_OMS";
+                }
+                else
+                {
+                    PE_OMS = "NINA_PE_OMS";
+                    PT_50_100_OMS = "NINA_PT_50_100_OMS";
+                    PT_80_130_OMS = "NINA_PT_80_130_OMS";
+                    TE_OMS = "NINA_TE_OMS";
+                }
+
+                niño.AsignarTablas(lblsexo.Text);
+
+                dtna = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+
+                int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
+
+                if (nacionoprematuro < 32 && edadcorrecmentre > 24)
+                {
+                    MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + casoprematuro, "");
+                    return;
+                }
+                else if (nacionoprematuro >= 32 && nacionoprematuro <= 33 && edadcorrecmentre > 12)
+                {
+                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
+                    return;
+                }
+                else if (nacionoprematuro > 33 && edadcorrecmentre > 12)
+                {
+                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
+                    return;
+                }
+
+
+
+
+
+                bool soloprematurosextremos = false;
+
+
+                //*******************SI NO HA NACIDO*********************
+                if (niño.edadmeses < 0)
+                {
+                    double pesoo = double.Parse(peso);
+                    double talla = double.Parse(estatura);
+                    double pcz = double.Parse(pc);
+
+                    DateTime diaev_prematuro = new DateTime(int.Parse(añoev), int.Parse(mesev), int.Parse(diaev));
+                    DateTime diaenque_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
+                    DateTime nacessa_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
+                    string diagnostico = txtdiag.Text;
+
+                    int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
+                    if (comboBox2.SelectedIndex == 0)
+                    {
+                        nacidoonop = 1;
+                    }
+                    else
+                    {
+                        nacidoonop = 0;
+                    }
+
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    report.pdfapaciente();
+                    // The form is only used to build the PDF and stays hidden.
+                    report.Visible = false;
+                    return;
+
+                }
+                //***************ES PREMATURO*************
+
+
+
+
+
+
+
+                txtsemanasgestacion_Leave(sender, e);
+                string caso = lblsemanasgestacion.Text;
+
+                if (caso == "Prematuro Extremo" && niño.edadmeses > 24)
+                {
+                    if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    {
+                        soloprematurosextremos = true;
+                    }
+                    else { return; }
+                }
+
+                if (caso == "Prematuro Moderado" && niño.edadmeses > 12)
+                {
+                    if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    {
+                        soloprematurosextremos = true;
+                    }
+                    else { return; }
+                }
+
+                if (caso == "Prematuro Tardío" && niño.edadmeses > 12)
+                {
+                    if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
+                    {
+                        soloprematurosextremos = true;
+                    }
+                    else { return; }
+                }
+
+
+                DateTime cn;
+                DateTime ng;
+
+                cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+
+                if (soloprematurosextremos)
+                {
+                    dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                    dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+
+                    niño.Nombre = txtnombre.Text;
+                    niño.ObtenerMeses(dtna, dtev);
+                }
+
+
+                if (niño.edadmeses <= 11)
+                {
+                    decimal.Parse(cm3.ToString());
+                    niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+
+                    if (txtdiag.Text != "")
+                    {
+                        niño.veredicto = txtdiag.Text;
+                    }
+                    if (niño.prom_PT == 0)
+                    {
+                        MessageBox.Show("Pruebe ingresando otra posicón (acostado o de píe)");
+
+
+                    }
+                    else
+                    {
+                        if (soloprematurosextremos)
+                        {
+                            reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
+
+                            report.pdfapaciente();
+                            report.Visible = false;
+                        }
+                        else
+                        {
+
+                            reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            report.pdfapaciente();
+                            report.Visible = false;
+                        }
+
+                    }
+
+
+                }
+                else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
+                {
+                    decimal.Parse(cm3.ToString());
+                    niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+                    if (txtdiag.Text != "")
+                    {
+                        niño.veredicto = txtdiag.Text;
+                    }
+                    if (niño.prom_PT == 0)
+                    {
+                        MessageBox.Show("Pruebe ingresando otra posicón (acostado o de píe)");
+
+                    }
+                    else
+                    {
+                        if (soloprematurosextremos)
+                        {
+                            reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
+                            report.pdfapaciente();
+                            report.Visible = false;
+                        }
+                        else
+                        {
+                            reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            report.pdfapaciente();
+                            report.Visible = false;
+                        }
+                    }
+
+                }
+
+
+            }
+            catch
+            {
+                MessageBox.Show("Se ha producido un error al intentar generar el reporte");
+            }
+        }
+
+
+
+
+
+
+        #region
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+
+        #endregion
+
+
+    }
+}
