@@ -1892,8 +1892,8 @@ namespace EvaNu
 
                 XTextFormatter text = new XTextFormatter(dibujo);
 
-                XFont estilo1 = new XFont("Arial", 10, XFontStyle.Bold);
-                XFont estilo2 = new XFont("Arial", 8, XFontStyle.Bold);
+                XFont estilo1 = new XFont("Arial", 10, XFontStyleEx.Bold);
+                XFont estilo2 = new XFont("Arial", 8, XFontStyleEx.Bold);
                 XFont estilo3 = new XFont("Arial", 8);
 
                 string cesfam = "CENTRO DE SALUD EJEMPLO";
