@@ -803,8 +803,9 @@ namespace EvaNu
         {
             OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             connection.Open();
-            OleDbCommand de = new OleDbCommand("select count (*) from HistorialPrematuros where rut = ? and evaluacion =#" + eva + "#", connection);
+            OleDbCommand de = new OleDbCommand("select count (*) from HistorialPrematuros where rut = ? and evaluacion = ?", connection);
             de.Parameters.AddWithValue("@rut", rut ?? "");
+            de.Parameters.Add("@eva", OleDbType.Date).Value = eva;
             OleDbDataReader dr = de.ExecuteReader();
             if (dr.HasRows)
             {
@@ -891,8 +892,8 @@ namespace EvaNu
             }
             year = añoevaluacion - añonacimiento;
             // Exactly 15 leftover days does not round up: born 10 Jan, evaluated 25 Mar gives 2
-            // months.
-            if(day>15)
+            // months. A date still in the future (negative months) is not rounded up to 0.
+            if(day>15 && year * 12 + month >= 0)
             {
                 edadmeses = year * 12 + month+1;
             }
@@ -2088,15 +2089,23 @@ namespace EvaNu
         public string INSERTAR_PREMATURO(string rut, DateTime nacimiento, DateTime evaluacion, DateTime nacimiento2, int gestacion, double peso, int meses, double talla, string posicion, string nombre, double craneo, string diagnostico, string crecimiento, string sexo)
         {
             string query = "INSERT INTO HistorialPrematuros (rut, nacimiento, nacimiento2, evaluacion, gestacion, peso, meses, talla, posicion, nombre, craneo, diagnostico, crecimiento, sexo) VALUES ";
-            query += "(?, '" + nacimiento + "', '" + nacimiento2 + "', '" + evaluacion + "', " + gestacion + ", " + peso + ", " + meses + ", " + talla + ", ?, ?, " + craneo + ", ?, ?, ?)";
+            query += "(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?)";
 
             OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             conn.Open();
 
             OleDbCommand cmd = new OleDbCommand(query, conn);
             cmd.Parameters.AddWithValue("@rut", rut ?? "");
+            cmd.Parameters.Add("@nacimiento", OleDbType.Date).Value = nacimiento;
+            cmd.Parameters.Add("@nacimiento2", OleDbType.Date).Value = nacimiento2;
+            cmd.Parameters.Add("@evaluacion", OleDbType.Date).Value = evaluacion;
+            cmd.Parameters.Add("@gestacion", OleDbType.Integer).Value = gestacion;
+            cmd.Parameters.Add("@peso", OleDbType.Double).Value = peso;
+            cmd.Parameters.Add("@meses", OleDbType.Integer).Value = meses;
+            cmd.Parameters.Add("@talla", OleDbType.Double).Value = talla;
             cmd.Parameters.AddWithValue("@posicion", posicion ?? "");
             cmd.Parameters.AddWithValue("@nombre", nombre ?? "");
+            cmd.Parameters.Add("@craneo", OleDbType.Double).Value = craneo;
             cmd.Parameters.AddWithValue("@diagnostico", diagnostico ?? "");
             cmd.Parameters.AddWithValue("@crecimiento", crecimiento ?? "");
             cmd.Parameters.AddWithValue("@sexo", sexo ?? "");

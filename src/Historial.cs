@@ -86,12 +86,11 @@ namespace EvaNu
                 dataGridView1.Columns[7].HeaderText = "Meses"; // meses
                 dataGridView1.Columns[8].HeaderText = "Talla"; // talla
                 dataGridView1.Columns[9].HeaderText = "Posición";
-                dataGridView1.Columns[10].Visible = false; // sexo
+                dataGridView1.Columns[10].Visible = false; // nombre
                 dataGridView1.Columns[11].HeaderText = "Perimetro Craneano";
                 dataGridView1.Columns[12].HeaderText = "Diagnostico Nutricional";
                 dataGridView1.Columns[13].HeaderText = "Estado Crecimiento";
-                dataGridView1.Columns[14].Visible = false; // edad
-                dataGridView1.Columns[15].HeaderText = "Presión Arterial";
+                dataGridView1.Columns[14].Visible = false; // sexo
 
                 // The title combines cells 10 and 1 of the first row with the gestation weeks.
                 // Other branches use cells 2 and 1.

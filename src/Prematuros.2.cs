@@ -100,26 +100,9 @@ namespace EvaNu
                 dtna = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
                 dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
 
+                // Correction limits (up to 24 corrected months under 32 weeks, 12 from 32 weeks)
+                // are checked by the real-age prompts further down.
                 int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
-
-                // Correction limits are up to 24 corrected months under 32 weeks and up to 12
-                // months from 32 weeks. Past the limit the report is refused here, before the
-                // real-age prompts further down.
-                if (nacionoprematuro < 32 && edadcorrecmentre > 24)
-                {
-                    MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + casoprematuro, "");
-                    return;
-                }
-                else if (nacionoprematuro >= 32 && nacionoprematuro <= 33 && edadcorrecmentre > 12)
-                {
-                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
-                    return;
-                }
-                else if (nacionoprematuro > 33 && edadcorrecmentre > 12)
-                {
-                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
-                    return;
-                }
 
 
 
@@ -265,7 +248,8 @@ namespace EvaNu
                 else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
                 {
                     decimal.Parse(cm3.ToString());
-                    niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+                    if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+                    else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
                     if (txtdiag.Text != "")
                     {
                         niño.veredicto = txtdiag.Text;
@@ -301,9 +285,232 @@ namespace EvaNu
             }
         }
 
+        /// <summary>
+        /// Evalúa con la edad corregida (o, si aún no cumple 40 semanas, con las semanas de
+        /// gestación corregidas) y guarda la evaluación en HistorialPrematuros; una por paciente y
+        /// día. Luego recarga el historial del R.U.T.
+        /// </summary>
         private void btnSave_Click(object sender, EventArgs e)
         {
+            try
+            {
+                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                txtañona_KeyPress(sender, enter);
+                txtañoev_KeyPress(sender, enter);
 
+                if (txtrut.Text.Length <= 0 || txtnombre.Text.Length <= 0 || txtsemanasgestacion.Text.Length <= 0 ||
+                    txtpeso.Text.Length <= 0 || txtestatura.Text.Length <= 0 || txtperimetrocraneano.Text.Length <= 0 ||
+                    anocorregido.Text.Length <= 0)
+                {
+                    MessageBox.Show("Por favor, ingrese datos faltantes...", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                int semanas = int.Parse(txtsemanasgestacion.Text);
+                if (semanas < 24 || semanas >= 37)
+                {
+                    MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+
+                DateTime nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                DateTime corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                DateTime evaluacion = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+
+                niño.Basededatosdinamica = rutadinamica;
+                niño.AsignarTablas(lblsexo.Text);
+                int meses = niño.ObtenerMeses(corregida, evaluacion);
+
+                string diagnostico;
+                string crecimiento;
+                if (meses < 0)
+                {
+                    string[] t = niño.EVALUAR_NO_NACIDO(SEMANAS_NONACIDO, double.Parse(txtpeso.Text), double.Parse(txtestatura.Text), double.Parse(txtperimetrocraneano.Text));
+                    diagnostico = t[0];
+                    crecimiento = t[1];
+                }
+                else
+                {
+                    if (meses <= 11)
+                        niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, double.Parse(txtpeso.Text), float.Parse(txtpeso.Text), meses);
+                    else if (cmbposicion.SelectedIndex == 0)
+                        niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(txtpeso.Text), float.Parse(txtpeso.Text), meses);
+                    else
+                        niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, double.Parse(txtpeso.Text), float.Parse(txtpeso.Text), meses);
+                    diagnostico = niño.veredicto;
+                    crecimiento = niño.Estado_Crecimiento;
+                }
+                if (txtdiag.Text != "") { diagnostico = txtdiag.Text; }
+
+                niño.comprobarregistro_prematuro(txtrut.Text, evaluacion);
+                if (niño.Existeregistro)
+                {
+                    MessageBox.Show("No se pueden guardar 2 evaluaciones para el mismo paciente en el mismo dia.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+
+                string sexo = comboBox2.SelectedIndex == 0 ? "M" : "F";
+                string mensaje = niño.INSERTAR_PREMATURO(txtrut.Text, nacimiento, evaluacion, corregida, semanas, double.Parse(txtpeso.Text), meses,
+                    double.Parse(txtestatura.Text), cmbposicion.SelectedItem.ToString(), txtnombre.Text, double.Parse(txtperimetrocraneano.Text), diagnostico, crecimiento, sexo);
+                MessageBox.Show(mensaje, titulo_alertas);
+
+                txtrut_KeyPress(sender, enter);
+            }
+            catch
+            {
+                MessageBox.Show("Se ha producido un error al intentar guardar la evaluación");
+            }
+        }
+
+        /// <summary>
+        /// Con Enter (txtrut_Leave lo simula) valida el R.U.T. chileno, o el DNI de Panamá según el
+        /// país del usuario, y muestra en dataGridView1 las evaluaciones guardadas de ese paciente.
+        /// </summary>
+        private void txtrut_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar != (char)13 || txtrut.Text.Length <= 0)
+            {
+                return;
+            }
+            e.Handled = true;
+            Rutas rutas = new Rutas();
+            if (rutas.esChile())
+            {
+                Rut rut = new Rut();
+                string valor = rut.formatear(txtrut.Text);
+                if (rut.validarRut(valor) == false)
+                {
+                    MessageBox.Show("El RUT ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    txtrut.Focus();
+                    return;
+                }
+                txtrut.Text = valor;
+            }
+            else if (new DNI_PANAMA().validar_dni_panama(txtrut.Text) == false)
+            {
+                MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                txtrut.Focus();
+                return;
+            }
+
+            niño.determinarsiexiste_prematuro(txtrut.Text);
+            if (niño.Existe)
+            {
+                niño.ObtenerDatosAntiguos_prematuro(rutas.historial, txtrut.Text);
+                dataGridView1.DataSource = niño.ds.Tables[0];
+            }
+            else
+            {
+                dataGridView1.DataSource = null;
+            }
+            dataGridView1.Visible = niño.Existe;
+            btnhistorial.Visible = niño.Existe;
+        }
+
+        /// <summary>
+        /// Abre el historial del paciente y, al cerrarlo, recarga la grilla (pudo borrarse una fila).
+        /// </summary>
+        private void btnhistorial_Click(object sender, EventArgs e)
+        {
+            Historial muestra = new Historial(txtrut.Text, "prematuros");
+            muestra.ShowDialog();
+            txtrut_KeyPress(sender, new KeyPressEventArgs((char)13));
+        }
+
+        /// <summary>
+        /// Solo deja escribir dígitos y un separador decimal; Enter pasa a la fecha de nacimiento.
+        /// </summary>
+        private void txtperimetrocraneano_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) && e.KeyChar != ',' && e.KeyChar != '.')
+            {
+                e.Handled = true;
+            }
+            if (e.KeyChar == 13)
+            {
+                e.Handled = true;
+                txtdiana.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Enter en el año de nacimiento calcula la fecha y la edad corregidas (cambiar2) y pasa a
+        /// la fecha de evaluación. Los botones de reporte simulan este Enter.
+        /// </summary>
+        private void txtañona_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+            if (e.KeyChar == 13)
+            {
+                e.Handled = true;
+                cambiar2();
+                txtdiaev.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Enter en el año de evaluación recalcula la fecha y la edad corregidas y pasa a la vista
+        /// previa.
+        /// </summary>
+        private void txtañoev_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (!char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar))
+            {
+                e.Handled = true;
+            }
+            if (e.KeyChar == 13)
+            {
+                e.Handled = true;
+                cambiar2();
+                btnPreview.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Índice 0 (Sr.) es masculino y 1 (Srta.) femenino; lblsexo elige las tablas.
+        /// </summary>
+        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            lblsexo.Text = comboBox2.SelectedIndex == 0 ? "Masculino" : "Femenino";
+        }
+
+        /// <summary>
+        /// Recalcula los canales P/E, P/T y T/E que se muestran junto a la evaluación.
+        /// </summary>
+        private void metodoprev()
+        {
+            CalculaRelaciones();
+        }
+
+        /// <summary>
+        /// Evalúa el perímetro craneano por la edad corregida, solo hasta los 24 meses y si es mayor
+        /// que 0 (como Niños5); en otro caso, o si falta un dato, oculta el resultado.
+        /// </summary>
+        private void evaluaCraneo()
+        {
+            try
+            {
+                dtna = new_nacimiento;
+                dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+                int meses = niño.ObtenerMeses(dtna, dtev);
+                if (meses <= 24 && float.Parse(txtperimetrocraneano.Text) > 0)
+                {
+                    niño.EvaluarPerimetro(txtperimetrocraneano.Text, meses, lblsexo.Text);
+                    lblestadopc.Text = niño.pc1;
+                    lblestadopc.Visible = true;
+                }
+                else
+                {
+                    lblestadopc.Visible = false;
+                }
+            }
+            catch
+            {
+                lblestadopc.Visible = false;
+            }
         }
 
         private void cmbposicion_SelectedIndexChanged(object sender, EventArgs e)
@@ -527,8 +734,8 @@ namespace EvaNu
                     {
                         DateTime natural = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                         // Here valor is zero or negative, so AddDays(-valor) moves the date
-                        // forward from the natural birth.
-                        new_nacimiento = natural.AddDays((valor) * -1);
+                        // forward from the evaluation to the day the baby reaches 40 weeks.
+                        new_nacimiento = evaluacion.AddDays((valor) * -1);
                         diacorregido.Text = new_nacimiento.Day.ToString();
                         mescorregido.Text = new_nacimiento.Month.ToString();
                         anocorregido.Text = new_nacimiento.Year.ToString();
@@ -717,22 +924,6 @@ namespace EvaNu
 
                 int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
 
-                if (nacionoprematuro < 32 && edadcorrecmentre > 24)
-                {
-                    MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + casoprematuro, "");
-                    return;
-                }
-                else if (nacionoprematuro >= 32 && nacionoprematuro <= 33 && edadcorrecmentre > 12)
-                {
-                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
-                    return;
-                }
-                else if (nacionoprematuro > 33 && edadcorrecmentre > 12)
-                {
-                    MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + casoprematuro, "");
-                    return;
-                }
-
 
 
 
@@ -865,7 +1056,8 @@ namespace EvaNu
                 else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
                 {
                     decimal.Parse(cm3.ToString());
-                    niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+                    if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
+                    else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, double.Parse(peso), float.Parse(peso), niño.edadmeses);
                     if (txtdiag.Text != "")
                     {
                         niño.veredicto = txtdiag.Text;

@@ -80,21 +80,6 @@ namespace EvaNu
           dtna = new DateTime(int.Parse(this.anocorregido.Text), int.Parse(this.mescorregido.Text), int.Parse(this.diacorregido.Text));
           dtev = new DateTime(int.Parse(this.txtañoev.Text), int.Parse(this.txtmesev.Text), int.Parse(this.txtdiaev.Text));
           var meses = niño.ObtenerMeses(dtna, dtev);
-          if (semanasgestacionevaluado_ < 32 && meses > 24)
-          {
-            MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + lblsemanasgestacionevaluado);
-            return;
-          }
-          else if ((semanasgestacionevaluado_ >= 32 && semanasgestacionevaluado_ <= 33) && meses > 12)
-          {
-            MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + lblsemanasgestacionevaluado);
-            return;
-          }
-          else if (semanasgestacionevaluado_ > 33 && meses > 12)
-          {
-            MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + lblsemanasgestacionevaluado);
-            return;
-          }
 
           bool evaluarRealBool = false;
           if (niño.edadmeses < 0)
@@ -213,7 +198,8 @@ namespace EvaNu
             if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
             {
               decimal oCM3 = decimal.Parse(cm3.ToString());
-              niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
+              if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
+              else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               if (txtdiag.Text != "")
               {
                 niño.veredicto = txtdiag.Text;
@@ -326,18 +312,6 @@ namespace EvaNu
           dtna = new DateTime(int.Parse(this.anocorregido.Text), int.Parse(this.mescorregido.Text), int.Parse(this.diacorregido.Text));
           dtev = new DateTime(int.Parse(this.txtañoev.Text), int.Parse(this.txtmesev.Text), int.Parse(this.txtdiaev.Text));
           var meses = niño.ObtenerMeses(dtna, dtev);
-          if (semanasgestacionevaluado_ < 32 && meses > 24) {
-            MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + lblsemanasgestacionevaluado);
-            return;
-          } else if ((semanasgestacionevaluado_ >= 32 && semanasgestacionevaluado_ <= 33) && meses > 12)
-          {
-            MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + lblsemanasgestacionevaluado);
-            return;
-          } else if (semanasgestacionevaluado_ > 33 && meses > 12)
-          {
-            MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + lblsemanasgestacionevaluado);
-            return;
-          }
 
           bool evaluarRealBool = false;
           if (niño.edadmeses < 0) {
@@ -445,7 +419,8 @@ namespace EvaNu
           else {
             if (niño.edadmeses >= 12 && niño.edadmeses <= 60) {
               decimal oCM3 = decimal.Parse(cm3.ToString());
-              niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
+              if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
+              else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               if (txtdiag.Text != "") {
                 niño.veredicto = txtdiag.Text;
               }
@@ -569,13 +544,13 @@ namespace EvaNu
             double pesorecienacido = Double.Parse(txtpeso.Text);
             double tallarecienacido = Double.Parse(txtestatura.Text);
             double perimetroCraneano = Double.Parse(txtperimetrocraneano.Text);
-            string[] infonacido = niño.EVALUAR_NO_NACIDO(semanasgestacion_, pesorecienacido, tallarecienacido, perimetroCraneano);
+            string[] infonacido = niño.EVALUAR_NO_NACIDO(SEMANAS_NONACIDO, pesorecienacido, tallarecienacido, perimetroCraneano);
             lblprueba.Text = infonacido[0];
             lblestado.Text = infonacido[1];
             lblestadopc.Visible = true;
             lblestadopc.Text = infonacido[2];
 
-            chart_prematuros_talla charttallaedad = new chart_prematuros_talla(nombrechart, rutchart, semanasgestacion, estatura, perimetrocraneano);
+            chart_prematuros_talla charttallaedad = new chart_prematuros_talla(nombrechart, rutchart, SEMANAS_NONACIDO, estatura, perimetrocraneano);
             charttallaedad.ShowDialog();
             return;
           }
@@ -610,11 +585,11 @@ namespace EvaNu
             return;
           }
         }
-        float numero = float.Parse(this.txtestatura.Text, System.Globalization.CultureInfo.InvariantCulture);
+        float numero = (float)value;
         float numerodecimal = numero % 1;
         if (numerodecimal < 0.5)
         {
-          this.txtestatura.Text = Math.Round(numero) + ".0";
+          this.txtestatura.Text = Math.Round(numero).ToString("0.0");
         }
         else
         {
@@ -623,8 +598,12 @@ namespace EvaNu
           {
             if (numerodecimal1 > 0.5)
             {
-              this.txtestatura.Text = Math.Round(numero) + ".0";
+              this.txtestatura.Text = Math.Round(numero).ToString("0.0");
             }
+          }
+          else
+          {
+            this.txtestatura.Text = numero.ToString("0.0");
           }
         }
       }
@@ -635,7 +614,7 @@ namespace EvaNu
         try {
           ClaseNiño evaluarrelaciones = new ClaseNiño(); // para el canal
           evaluarrelaciones.peso = Double.Parse(txtpeso.Text);
-          evaluarrelaciones.talla = int.Parse(txtestatura.Text);
+          evaluarrelaciones.talla = float.Parse(txtestatura.Text);
           string pe_text = txtpeso.Text;
           string te_text = txtestatura.Text;
           double pe_doble = Double.Parse(pe_text);

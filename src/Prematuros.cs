@@ -6,6 +6,21 @@ namespace EvaNu
 {
     public partial class Prematuros : Form
     {
+        /// <summary>
+        /// Deja seleccionados los valores que leen los manejadores (Sr., Acostado, PC normal) y la
+        /// fecha de evaluación de hoy.
+        /// </summary>
+        public Prematuros()
+        {
+            InitializeComponent();
+            comboBox2.SelectedIndex = 0;
+            cmbposicion.SelectedIndex = 0;
+            comboBox3.SelectedIndex = 0;
+            txtdiaev.Text = DateTime.Today.Day.ToString();
+            txtmesev.Text = DateTime.Today.Month.ToString();
+            txtañoev.Text = DateTime.Today.Year.ToString();
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             try
@@ -351,27 +366,6 @@ namespace EvaNu
                     dtev = new System.DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
                     int meses = niño.ObtenerMeses(dtna, dtev);
 
-                    // Correction cutoffs by week band: under 32 weeks, up to 24 months; 32 to 33
-                    // weeks, up to 12 months; 34 to 36 weeks, up to 12 months. For example, 30
-                    // weeks at 25 corrected months stops here.
-                    if (semanas < 32 && meses > 24)
-                    {
-                        MessageBox.Show("Solo se corrige la edad hasta los 24 meses a los " + semanasgestacion2);
-                        return;
-                    }
-
-                    if (semanas >= 32 && semanas <= 33 && meses > 12)
-                    {
-                        MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + semanasgestacion2);
-                        return;
-                    }
-
-                    if (semanas > 33 && meses > 12)
-                    {
-                        MessageBox.Show("Solo se corrige la edad hasta los 12 meses a los " + semanasgestacion2);
-                        return;
-                    }
-
 
 
                     bool bandera1 = false;
@@ -513,7 +507,8 @@ namespace EvaNu
                         decimal TIEMPOINICIO = 0;
                         TIEMPOINICIO = decimal.Parse(cm3.ToString());
 
-                        niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
+                        if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
+                        else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
 
                         if (txtdiag.Text != "") { niño.veredicto = txtdiag.Text; }
 
@@ -673,7 +668,7 @@ namespace EvaNu
 
                         // EVALUAR_NO_NACIDO returns at least three strings. Indexes 0, 1 and 2
                         // fill the test, status and head-circumference labels.
-                        string[] t = niño.EVALUAR_NO_NACIDO(semanas2, peso, talla, pc);
+                        string[] t = niño.EVALUAR_NO_NACIDO(SEMANAS_NONACIDO, peso, talla, pc);
                         this.lblprueba.Text = t[0];
                         this.lblestado.Text = t[1];
                         this.lblestadopc.Visible = true;
@@ -752,13 +747,13 @@ namespace EvaNu
                         // error.
                         double pc = double.Parse(txtperimetrocraneano.Text);
 
-                        string[] t = niño.EVALUAR_NO_NACIDO(semanas2, peso, talla, pc);
+                        string[] t = niño.EVALUAR_NO_NACIDO(SEMANAS_NONACIDO, peso, talla, pc);
                         this.lblprueba.Text = t[0];
                         this.lblestado.Text = t[1];
                         this.lblestadopc.Visible = true;
                         this.lblestadopc.Text = t[2];
 
-                        chart_prematuros_ponderal o5 = new chart_prematuros_ponderal(NOMBRE, RUT, SEMANAS_GESTACION, PESO, TALLA);
+                        chart_prematuros_ponderal o5 = new chart_prematuros_ponderal(NOMBRE, RUT, SEMANAS_NONACIDO, PESO, TALLA);
                         o5.ShowDialog();
                         return;
                     }
