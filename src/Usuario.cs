@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Data.SqlClient;
-using Proyecto_DM;
 using System.Windows;
 using System.Data;
 using System.Data.OleDb;
