@@ -30,12 +30,10 @@ CREATE TABLE HistorialPacientes (Id INTEGER PRIMARY KEY AUTOINCREMENT, PacRut TE
   DiagnosticoNutricional TEXT COLLATE NOCASE, EstadoCrecimiento TEXT COLLATE NOCASE, sexo TEXT COLLATE NOCASE,
   presion TEXT COLLATE NOCASE);
 
--- presion, la columna 16, la muestra Historial (Columns[15]) en el historial de prematuros.
 CREATE TABLE HistorialPrematuros (Id INTEGER PRIMARY KEY AUTOINCREMENT, rut TEXT COLLATE NOCASE,
   nacimiento DATETIME, nacimiento2 DATETIME, evaluacion DATETIME, gestacion INT, peso DOUBLE, meses INT,
   talla DOUBLE, posicion TEXT COLLATE NOCASE, nombre TEXT COLLATE NOCASE, craneo DOUBLE,
-  diagnostico TEXT COLLATE NOCASE, crecimiento TEXT COLLATE NOCASE, sexo TEXT COLLATE NOCASE,
-  presion TEXT COLLATE NOCASE);
+  diagnostico TEXT COLLATE NOCASE, crecimiento TEXT COLLATE NOCASE, sexo TEXT COLLATE NOCASE);
 
 CREATE TABLE HistorialSindromeDown (Id INTEGER PRIMARY KEY AUTOINCREMENT, rut TEXT COLLATE NOCASE,
   nombre TEXT COLLATE NOCASE, sexo INT, nac DATETIME, eva DATETIME, meses INT, peso DOUBLE, talla DOUBLE,

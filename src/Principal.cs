@@ -25,6 +25,13 @@ namespace EvaNu
             return modulo;
         }
 
+        Prematuros prematuros;
+
+        private void prematurosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref prematuros);
+        }
+
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
