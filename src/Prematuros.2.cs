@@ -691,11 +691,11 @@ namespace EvaNu
 
 
                         // Weeks come from rounding valor / 7 to one decimal and splitting the text
-                        // at '.'. For valor 30, 4.2857 rounds to 4.3, so semanas is 4 and dia_ is
+                        // at the decimal separator ('.' or ','). For valor 30, 4.2857 rounds to 4.3, so semanas is 4 and dia_ is
                         // 3, the tenth digit rather than a day count.
                         double dias = valor / (double)7;
                         dias = Math.Round(dias, 1);
-                        String[] valores = Math.Round(dias, 1).ToString().Split('.');
+                        String[] valores = Math.Round(dias, 1).ToString().Split('.', ',');
                         int semanas = int.Parse(valores[0]);
                         int dia_ = valores.Length > 1 ? int.Parse(valores[1]) : 0;
 
