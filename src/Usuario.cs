@@ -503,10 +503,8 @@ namespace EvaNu
                 {
                     Console.WriteLine("FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF");
                 }
-                // Only Id and PacRut are written for each adolescent row. PacRut is passed as a
-                // parameter, while Id is placed in the text as a plain integer.
-                comando_nuevo = new OleDbCommand(xdd, c2);
-                comando_nuevo.Parameters.AddWithValue("?", PacRut);
+                // The whole adolescent row is written, with every value placed in the text.
+                comando_nuevo = new OleDbCommand(xd, c2);
                 comando_nuevo.ExecuteNonQuery();
                 Id += 1;
                 TOTAL_TRASPASADOS += 1;
@@ -1357,9 +1355,7 @@ namespace EvaNu
                 }
 
                 // The nine parameters are in ? order: rut, nacimiento, nacimiento2, evaluacion,
-                // posicion, nombre, diagnostico, crecimiento, sexo. Rows copied from this table
-                // are not added to TOTAL_TRASPASADOS, so for a non-empty table the counter ends
-                // below totalRegistros.
+                // posicion, nombre, diagnostico, crecimiento, sexo.
                 comando_nuevo = new OleDbCommand("INSERT INTO HistorialPrematuros (rut, nacimiento, nacimiento2, evaluacion, gestacion, peso, meses, talla, posicion, nombre, craneo, diagnostico, crecimiento, sexo) VALUES (?, ?, ?, ?, " + gestacion + ", " + peso + ", " + meses + ", " + talla + ", ?, ?, " + craneo + ", ?, ?, ?)", c2);
                 comando_nuevo.Parameters.AddWithValue("?", rut);
                 comando_nuevo.Parameters.AddWithValue("?", nacimiento);
@@ -1371,6 +1367,7 @@ namespace EvaNu
                 comando_nuevo.Parameters.AddWithValue("?", crecimiento);
                 comando_nuevo.Parameters.AddWithValue("?", sexo);
                 comando_nuevo.ExecuteNonQuery();
+                TOTAL_TRASPASADOS += 1;
             }
             comando_viejo = new OleDbCommand("SELECT * FROM HistorialSindromeDown", c1);
             lector = comando_viejo.ExecuteReader();
@@ -1491,9 +1488,9 @@ namespace EvaNu
             // The version is stored in the same dotless form as escribirVersion uses. For example,
             // "1.0.4" becomes "104".
             String VER = Application.ProductVersion.Replace(".", "");
-            // This inserts a new row into Versionxd in the target on every run. It does not update
-            // the Version table that obtenerVersion reads.
-            comando_nuevo = new OleDbCommand("INSERT INTO Versionxd (numero) VALUES (?)", c2);
+            // This inserts a new row into the target's Version table, which CrearDBActualizada
+            // creates empty, so on a new file the row gets Id 1, the row obtenerVersion reads.
+            comando_nuevo = new OleDbCommand("INSERT INTO Version (numero) VALUES (?)", c2);
             comando_nuevo.Parameters.AddWithValue("?", VER);
             comando_nuevo.ExecuteNonQuery();
 
