@@ -27,9 +27,17 @@ namespace EvaNu
             txtcorreo.Text = usuario.UsuCorreo1;
         }
 
-        public void btnguardar_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Guarda los campos en el perfil 24; devuelve "OK" o el mensaje del error.
+        /// </summary>
+        public string Guardar()
         {
-            string resultado = usuario.modificarusuario(24, txtnombre.Text, txtmembrete1.Text, txtmembrete2.Text, txtprofesion.Text, txtcorreo.Text);
+            return usuario.modificarusuario(24, txtnombre.Text, txtmembrete1.Text, txtmembrete2.Text, txtprofesion.Text, txtcorreo.Text);
+        }
+
+        private void btnguardar_Click(object sender, EventArgs e)
+        {
+            string resultado = Guardar();
             if (resultado == "OK")
                 MessageBox.Show("Perfil guardado.", "Perfil", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else

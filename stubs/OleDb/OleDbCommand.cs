@@ -87,7 +87,7 @@ namespace System.Data.OleDb
         /// <summary>
         /// Jet guarda como fecha el texto que recibe una columna de fecha ('05-03-2020 0:00:00',
         /// '2020-3-5'); SQLite lo guardaría tal cual. Aquí ese texto, leído en la cultura actual,
-        /// se reescribe como 'yyyy-MM-dd HH:mm:ss'.
+        /// se reescribe como 'yyyy-MM-dd HH:mm:ss', y el texto vacío queda como fecha nula.
         /// </summary>
         private void NormalizarFechas(string tabla)
         {
@@ -99,12 +99,14 @@ namespace System.Data.OleDb
                         columnas.Add(r.GetString(1));
             foreach (string col in columnas)
             {
-                var cambios = new System.Collections.Generic.Dictionary<long, string>();
+                var cambios = new System.Collections.Generic.Dictionary<long, object>();
                 using (var sel = new SqliteCommand("SELECT rowid, CAST([" + col + "] AS TEXT) FROM [" + tabla + "] WHERE typeof([" + col
                     + "]) = 'text' AND [" + col + "] NOT GLOB '[0-9][0-9][0-9][0-9]-[0-9][0-9]-[0-9][0-9] [0-9][0-9]:[0-9][0-9]:[0-9][0-9]'", Connection.Sqlite))
                 using (var r = sel.ExecuteReader())
                     while (r.Read())
-                        if (DateTime.TryParse(r.GetString(1), out DateTime d))
+                        if (r.GetString(1).Trim() == "")
+                            cambios[r.GetInt64(0)] = DBNull.Value;
+                        else if (DateTime.TryParse(r.GetString(1), out DateTime d))
                             cambios[r.GetInt64(0)] = d.ToString(FormatoFecha, CultureInfo.InvariantCulture);
                 foreach (var cambio in cambios)
                     using (var upd = new SqliteCommand("UPDATE [" + tabla + "] SET [" + col + "] = @f WHERE rowid = @r", Connection.Sqlite))

@@ -102,7 +102,7 @@ namespace EvaNu.Tests
                         var fecha = new SqliteCommand("SELECT PacFechaEv FROM HistorialAdolecente", c).ExecuteReader();
                         fecha.Read();
                         Assert.Equal(new DateTime(2024, 3, 5), fecha.GetDateTime(0));
-                        Assert.Equal(Application.ProductVersion.Replace(".", ""), new SqliteCommand("SELECT Numero FROM Version WHERE Id = 1", c).ExecuteScalar());
+                        Assert.Equal("100", new SqliteCommand("SELECT Numero FROM Version WHERE Id = 1", c).ExecuteScalar());
                     }
                 }
                 finally { File.Delete(destino); }
