@@ -55,16 +55,16 @@ namespace EvaNu
         /// </summary>
         private void crystalReportViewer1_Load(object sender, EventArgs e)
         {
-            ClaseUsuario usuario = new ClaseUsuario();
+            Usuario usuario = new Usuario();
             // A fresh report is built on every load. Each text object below is looked up by name
             // in its layout. Every name must exist there and be a TextObject, or the cast or the
             // Text assignment fails and nothing is shown.
             CrystalReport1 Crystal = new CrystalReport1();
             // This call comes before any Usu… property is read. The letterhead, user name and
             // profession fields depend on this order.
-            usuario.datos();
-            ((TextObject)Crystal.ReportDefinition.ReportObjects["txtmembrete1"]).Text = usuario.Usumembrete11;
-            ((TextObject)Crystal.ReportDefinition.ReportObjects["txtmembrete2"]).Text = usuario.Usumembrete21;
+            usuario.obtenerusuario(24);
+            ((TextObject)Crystal.ReportDefinition.ReportObjects["txtmembrete1"]).Text = usuario.UsuMembrete11;
+            ((TextObject)Crystal.ReportDefinition.ReportObjects["txtmembrete2"]).Text = usuario.UsuMembrete21;
             ((TextObject)Crystal.ReportDefinition.ReportObjects["txtUsu"]).Text = usuario.UsuNom1;
             ((TextObject)Crystal.ReportDefinition.ReportObjects["txtprofesion"]).Text = usuario.UsuProfesion1;
             ((TextObject)Crystal.ReportDefinition.ReportObjects["txtsr"]).Text = sr;

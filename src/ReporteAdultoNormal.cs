@@ -17,7 +17,7 @@ namespace EvaNu
         private double lipidos;
         private double hidratos;
         private string sr = "";
-        private ClaseUsuario usuario = new ClaseUsuario();
+        private Usuario usuario = new Usuario();
         private ClaseAdulto adulto = new ClaseAdulto();
         private double cintura;
         private double cadera;
@@ -89,15 +89,15 @@ namespace EvaNu
             reportViewer1.ZoomMode = ZoomMode.PageWidth;
             // Must run before the Usu* properties are read below, since the letterhead, name and
             // profession come from them.
-            usuario.datos();
+            usuario.obtenerusuario(24);
             
             ReportParameterCollection parametro = new ReportParameterCollection();
             // An empty sr still leaves a leading space before the uppercased name.
             parametro.Add(new ReportParameter("txtNombre", (this.sr + " " + adulto.Nombre1).ToUpper()));
             parametro.Add(new ReportParameter("txtPeso", "Peso: " + adulto.Peso1.ToString() + " Kilos"));
             parametro.Add(new ReportParameter("txttallaalcuadrado", "Talla al Cuadrado: " + adulto.Tallacua1.ToString() + " m²"));
-            parametro.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            parametro.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            parametro.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            parametro.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             parametro.Add(new ReportParameter("txtestatura", "Estatura: " + adulto.Talla1.ToString() + " cms"));
             parametro.Add(new ReportParameter("txtedad", "Edad: " + adulto.Edad1.ToString() + " años"));
             parametro.Add(new ReportParameter("txtimc", "I.M.C.: " + adulto.Imc1.ToString() + " k/m²"));
@@ -247,13 +247,13 @@ namespace EvaNu
         {
 
             reportViewer1.ZoomMode = ZoomMode.FullPage;
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection parametro = new ReportParameterCollection();
             parametro.Add(new ReportParameter("txtNombre", (this.sr + " " + adulto.Nombre1).ToUpper()));
             parametro.Add(new ReportParameter("txtPeso", "Peso: " + adulto.Peso1.ToString() + " Kilos"));
             parametro.Add(new ReportParameter("txttallaalcuadrado", "Talla al Cuadrado: " + adulto.Tallacua1.ToString() + " m²"));
-            parametro.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            parametro.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            parametro.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            parametro.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             parametro.Add(new ReportParameter("txtestatura", "Estatura: " + adulto.Talla1.ToString() + " cms"));
             parametro.Add(new ReportParameter("txtedad", "Edad: " + adulto.Edad1.ToString() + " años"));
             parametro.Add(new ReportParameter("txtimc", "I.M.C.: " + adulto.Imc1.ToString() + " k/m²"));

@@ -20,7 +20,7 @@ namespace EvaNu
         /// proteinas, lipidos and hidratos hold percentages (0 to 100), not fractions.
         /// </summary>
         private double proteinas, lipidos, hidratos, cintura, cadera;
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         ClaseAdulto adulto = new ClaseAdulto();
 
         public ReporteAdultos2()
@@ -74,13 +74,13 @@ namespace EvaNu
             reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.Percent;
             // datos is called before the letterhead, professional name and profession are read
             // from usuario.
-            usuario.datos();
+            usuario.obtenerusuario(24);
             Microsoft.Reporting.WinForms.ReportParameterCollection reportparameter = new Microsoft.Reporting.WinForms.ReportParameterCollection();
             reportparameter.Add(new ReportParameter("txtNombre", (sr + " " + adulto.Nombre1).ToUpper()));
             reportparameter.Add(new ReportParameter("txtPeso", "Peso: " + adulto.Peso1 + " Kilos"));
             reportparameter.Add(new ReportParameter("txttallaalcuadrado", "Talla al cuadrado: " + adulto.Tallacua1 + " m²"));
-            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             reportparameter.Add(new ReportParameter("txtestatura", "Estatura: " + adulto.Talla1 + " cms"));
             reportparameter.Add(new ReportParameter("txtedad", "Edad: " + adulto.Edad1 + " años"));
             reportparameter.Add(new ReportParameter("txtimc", "I.M.C.: " + adulto.Imc1 + " k/m²"));
@@ -210,13 +210,13 @@ namespace EvaNu
         public void datosimprimir()
         {
             reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
-            usuario.datos();
+            usuario.obtenerusuario(24);
             Microsoft.Reporting.WinForms.ReportParameterCollection reportparameter = new Microsoft.Reporting.WinForms.ReportParameterCollection();
             reportparameter.Add(new ReportParameter("txtNombre", (sr + " " + adulto.Nombre1).ToUpper()));
             reportparameter.Add(new ReportParameter("txtPeso", "Peso: " + adulto.Peso1 + " Kilos"));
             reportparameter.Add(new ReportParameter("txttallaalcuadrado", "Talla al cuadrado: " + adulto.Tallacua1 + " m²"));
-            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             reportparameter.Add(new ReportParameter("txtestatura", "Estatura: " + adulto.Talla1 + " cms"));
             reportparameter.Add(new ReportParameter("txtedad", "Edad: " + adulto.Edad1 + " años"));
             reportparameter.Add(new ReportParameter("txtimc", "I.M.C.: " + adulto.Imc1 + " k/m²"));

@@ -24,7 +24,7 @@ namespace EvaNu
         /// shows whatever a new ClaseEmbarazada holds.
         /// </summary>
         ClaseEmbarazada embarazada = new ClaseEmbarazada();
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         Usuario usu = new Usuario();
         public ReporteEmbarazada()
         {
@@ -53,9 +53,9 @@ namespace EvaNu
 
             // This runs before any usuario field is read, for both the letterhead and the
             // professional lines.
-            usuario.datos();
-            ((TextObject)CrystalReport61.ReportDefinition.ReportObjects["txtmenbrete1"]).Text = usuario.Usumembrete11;
-            ((TextObject)CrystalReport61.ReportDefinition.ReportObjects["txtmenbrete2"]).Text = usuario.Usumembrete21;
+            usuario.obtenerusuario(24);
+            ((TextObject)CrystalReport61.ReportDefinition.ReportObjects["txtmenbrete1"]).Text = usuario.UsuMembrete11;
+            ((TextObject)CrystalReport61.ReportDefinition.ReportObjects["txtmenbrete2"]).Text = usuario.UsuMembrete21;
 
             ((TextObject)CrystalReport61.ReportDefinition.ReportObjects["txtnombre"]).Text = embarazada.Nombre1;
             ((TextObject)CrystalReport61.ReportDefinition.ReportObjects["txtpeso"]).Text = embarazada.Peso1.ToString();

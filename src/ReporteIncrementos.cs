@@ -9,7 +9,7 @@ namespace EvaNu
     public partial class ReporteIncrementos : Form
     {
         private string contenido = "";
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         public ReporteIncrementos(string texto)
         {
             InitializeComponent();
@@ -19,12 +19,12 @@ namespace EvaNu
         {
             reportViewer1.ZoomMode = ZoomMode.FullPage;
             // Loads the user data before the letterhead values are read from it.
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection reportpara = new ReportParameterCollection();
             // These names must match parameters defined in reporteincrementos.rdlc, or
             // SetParameters fails.
-            reportpara.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportpara.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportpara.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportpara.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             reportpara.Add(new ReportParameter("txtcontenido", contenido));
 
 

@@ -14,7 +14,7 @@ namespace EvaNu
         private clasePostrados postrados;
         private string fileName;
         public string FileName { get => fileName; set => fileName = value; }
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         public System.Diagnostics.Process p = new System.Diagnostics.Process();
         Rutas ruta = new Rutas();
         string _rut = "";
@@ -101,10 +101,10 @@ namespace EvaNu
 
             reportViewer1.ZoomMode = ZoomMode.PageWidth;
 
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection reportParameterCollection = new ReportParameterCollection();
-            reportParameterCollection.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportParameterCollection.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportParameterCollection.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportParameterCollection.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             if (_rut != "")
             {
                 reportParameterCollection.Add(new ReportParameter("txtrut", "RUT: " + _rut));
@@ -239,10 +239,10 @@ namespace EvaNu
 
             reportViewer1.ZoomMode = ZoomMode.PageWidth;
 
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection reportParameterCollection = new ReportParameterCollection();
-            reportParameterCollection.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportParameterCollection.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportParameterCollection.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportParameterCollection.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             if (_rut != "")
             {
                 reportParameterCollection.Add(new ReportParameter("txtrut", "RUT: " + _rut));

@@ -24,7 +24,7 @@ namespace EvaNu
         int _sexo;
         private IContainer components;
         private ReportViewer reportViewer1;
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         ClaseSindromeDown down = new ClaseSindromeDown();
         ClaseAdolecente adol = new ClaseAdolecente();
         Rutas ruta = new Rutas();
@@ -61,12 +61,12 @@ namespace EvaNu
         public void datosimprimir()
         {
             reportViewer1.ZoomMode = ZoomMode.PageWidth;
-            // usuario.datos() has to run before the letterhead, name and profession fields are
+            // usuario.obtenerusuario(24) has to run before the letterhead, name and profession fields are
             // read from usuario.
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection reportparametros = new ReportParameterCollection();
-            reportparametros.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportparametros.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportparametros.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportparametros.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             // An empty RUT prints a single space instead of the "RUT: " label. A null RUT throws
             // here, and a null name throws the same way below.
             if (_rut.Length <= 0)

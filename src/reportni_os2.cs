@@ -27,7 +27,7 @@ namespace EvaNu
             get { return fileName; }
             set { fileName = value; }
         }
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
 
 
         public   Process p = new Process();
@@ -71,10 +71,10 @@ namespace EvaNu
             this.reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.PageWidth;
             // This is called before the letterhead, profession and name properties of usuario are
             // read below.
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection parameter = new ReportParameterCollection();
-            parameter.Add(new ReportParameter("txtmenbrete1",usuario.Usumembrete11));
-            parameter.Add(new ReportParameter("txtmenbrete2",usuario.Usumembrete21));
+            parameter.Add(new ReportParameter("txtmenbrete1",usuario.UsuMembrete11));
+            parameter.Add(new ReportParameter("txtmenbrete2",usuario.UsuMembrete21));
             // Only the exact text "Masculino" gives "SR.". Any other value gives "Srta.".
             string srF = "";
             if (sexo == "Masculino")
@@ -194,10 +194,10 @@ namespace EvaNu
         public void datosimprimir()
         {
             this.reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.FullPage;
-            usuario.datos();
+            usuario.obtenerusuario(24);
             ReportParameterCollection parameter = new ReportParameterCollection();
-            parameter.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            parameter.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            parameter.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            parameter.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
            
             string srF = "";
             if (sexo == "Masculino")

@@ -11,7 +11,7 @@ namespace EvaNu
     public partial class reportniñosnonacidos : Form
     {
         #region sentencias
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         public reportniñosnonacidos(string rut, string nombre, int sexo, int gestacion, double peso, double estatura, double perimetro, DateTime nacimiento, DateTime evaluacion, DateTime estimada, string mieva)
         {
             InitializeComponent();
@@ -136,11 +136,11 @@ namespace EvaNu
         {
             reportViewer1.ZoomMode = ZoomMode.FullPage;
             // Must come before the Usu… properties are read below.
-            usuario.datos();
+            usuario.obtenerusuario(24);
 
             ReportParameterCollection reportparameter = new ReportParameterCollection();
-            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             // _rut must not be null. An empty RUT prints blanks instead of a bare "RUT:" label.
             if (_rut.Length > 0)
             {
@@ -240,11 +240,11 @@ namespace EvaNu
         public void datosimprimir()
         {
             reportViewer1.ZoomMode = ZoomMode.FullPage;
-            usuario.datos();
+            usuario.obtenerusuario(24);
 
             ReportParameterCollection reportparameter = new ReportParameterCollection();
-            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportparameter.Add(new ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportparameter.Add(new ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
             if (_rut.Length > 0)
             {
                 reportparameter.Add(new ReportParameter("txtrut", "RUT: " + _rut));

@@ -33,7 +33,7 @@ namespace EvaNu
             set { fileName = value; }
         }
 
-        ClaseUsuario usuario = new ClaseUsuario();
+        Usuario usuario = new Usuario();
         public Process p = new Process();
         Rutas ruta = new Rutas();
         /// <summary>
@@ -109,13 +109,13 @@ namespace EvaNu
         private void reportniños2_Load(object sender, EventArgs e)
         {
             this.reportViewer1.ZoomMode = ZoomMode.Percent;
-            // The letterhead, profession and user name come from usuario after datos() runs. That
+            // The letterhead, profession and user name come from usuario after obtenerusuario(24) runs. That
             // call must come before those properties are read.
-            usuario.datos();
+            usuario.obtenerusuario(24);
             Microsoft.Reporting.WinForms.ReportParameterCollection reportParameterCollection = new Microsoft.Reporting.WinForms.ReportParameterCollection();
 
-            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
 
             // Only an exactly empty RUT prints as blank spaces. Any other value, including null,
             // gets the "RUT: " prefix.
@@ -232,11 +232,11 @@ namespace EvaNu
         public void datosimprimir()
         {
             this.reportViewer1.ZoomMode = ZoomMode.PageWidth;
-            usuario.datos();
+            usuario.obtenerusuario(24);
             Microsoft.Reporting.WinForms.ReportParameterCollection reportParameterCollection = new Microsoft.Reporting.WinForms.ReportParameterCollection();
 
-            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete1", usuario.Usumembrete11));
-            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete2", usuario.Usumembrete21));
+            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete1", usuario.UsuMembrete11));
+            reportParameterCollection.Add(new Microsoft.Reporting.WinForms.ReportParameter("txtmenbrete2", usuario.UsuMembrete21));
 
             if (rut != "")
             {
