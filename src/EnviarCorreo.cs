@@ -29,9 +29,9 @@ namespace EvaNu
             bool masculino = datos[1] == "Masculino" || datos[1] == "1";
             string saludo;
             if (datos[0] == "1")
-                saludo = "Estimados padres o apoderados de " + (masculino ? "el niño " : "la niña ") + datos[2];
+                saludo = "Estimados padres o apoderados " + (masculino ? "del niño " : "de la niña ") + datos[2];
             else if (datos[0] == "3")
-                saludo = "Estimados familiares de " + (masculino ? "el paciente " : "la paciente ") + datos[2];
+                saludo = "Estimados familiares " + (masculino ? "del paciente " : "de la paciente ") + datos[2];
             else
                 saludo = (masculino ? "Estimado " : "Estimada ") + datos[2];
             txtmensaje.Text = saludo + ":" + Environment.NewLine + Environment.NewLine
