@@ -32,6 +32,31 @@ namespace Microsoft.Reporting.WinForms
     {
     }
 
+    /// <summary>A parameter as the report holds it.</summary>
+    public class ReportParameterInfo
+    {
+        public string Name { get; internal set; }
+
+        public IList<string> Values { get; internal set; }
+    }
+
+    public class ReportParameterInfoCollection : ReadOnlyCollection<ReportParameterInfo>
+    {
+        internal ReportParameterInfoCollection(IList<ReportParameterInfo> list) : base(list)
+        {
+        }
+
+        public ReportParameterInfo this[string name]
+        {
+            get
+            {
+                foreach (ReportParameterInfo p in this)
+                    if (p.Name == name) return p;
+                return null;
+            }
+        }
+    }
+
     public sealed class Warning
     {
         public string Message { get; internal set; }
@@ -68,6 +93,15 @@ namespace Microsoft.Reporting.WinForms
                 if (!valores.ContainsKey(p.Name)) nombres.Add(p.Name);
                 valores[p.Name] = p.Values.Count > 0 ? p.Values[p.Values.Count - 1] : null;
             }
+        }
+
+        /// <summary>The parameters set so far, in the order they were first given.</summary>
+        public ReportParameterInfoCollection GetParameters()
+        {
+            var lista = new List<ReportParameterInfo>();
+            foreach (string nombre in nombres)
+                lista.Add(new ReportParameterInfo { Name = nombre, Values = new[] { valores[nombre] } });
+            return new ReportParameterInfoCollection(lista);
         }
 
         /// <summary>The report's title: the layout name without namespace and extension.</summary>

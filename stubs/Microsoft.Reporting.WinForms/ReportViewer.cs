@@ -53,7 +53,9 @@ namespace Microsoft.Reporting.WinForms
         public int ZoomPercent { get; set; } = 100;
 
         /// <summary>Raised before the report is printed; this viewer has no print button of its own.</summary>
+#pragma warning disable CS0067
         public event ReportPrintEventHandler PrintingBegin;
+#pragma warning restore CS0067
 
         /// <summary>Lays the report out again with its current parameters and repaints.</summary>
         public void RefreshReport()
