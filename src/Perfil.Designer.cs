@@ -163,7 +163,7 @@ namespace EvaNu
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "Perfil";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Perfil del profesional";
             this.Load += new System.EventHandler(this.Perfil_Load);
             this.ResumeLayout(false);
