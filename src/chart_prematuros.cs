@@ -25,6 +25,7 @@ namespace EvaNu
         private ToolStripMenuItem referenciaToolStripMenuItem;
         private ToolStripMenuItem salirToolStripMenuItem;
         protected Chart chart1;
+        protected Chart chart2;
 
         public chart_prematuros()
         {
@@ -49,14 +50,14 @@ namespace EvaNu
         }
 
         /// <summary>
-        /// Agrega una curva de percentil (semana → valor) al área indicada. Los cargadores de
+        /// Agrega una curva de percentil (semana → valor) al gráfico indicado. Los cargadores de
         /// ClaseNiño vacían sus diccionarios en cada llamada, así que se copian aquí de inmediato.
         /// </summary>
-        protected void Curva(string nombre, Dictionary<double, double> datos, Color color, string area)
+        protected void Curva(Chart grafico, string nombre, Dictionary<double, double> datos, Color color)
         {
             Series serie = new Series();
             serie.Name = nombre;
-            serie.ChartArea = area;
+            serie.ChartArea = "ChartArea1";
             serie.Legend = "Legend1";
             serie.ChartType = SeriesChartType.Line;
             serie.BorderWidth = 1;
@@ -65,24 +66,24 @@ namespace EvaNu
             {
                 serie.Points.AddXY(k, datos[k]);
             }
-            chart1.Series.Add(serie);
+            grafico.Series.Add(serie);
         }
 
         /// <summary>
         /// El punto del paciente: sus semanas y su medida.
         /// </summary>
-        protected void Paciente(string nombre, double semanas, double valor, string area)
+        protected void Paciente(Chart grafico, string nombre, double semanas, double valor)
         {
             Series serie = new Series();
             serie.Name = nombre;
-            serie.ChartArea = area;
+            serie.ChartArea = "ChartArea1";
             serie.Legend = "Legend1";
             serie.ChartType = SeriesChartType.Point;
             serie.MarkerStyle = MarkerStyle.Circle;
             serie.MarkerSize = 10;
             serie.Color = Color.Green;
             serie.Points.AddXY(semanas, valor);
-            chart1.Series.Add(serie);
+            grafico.Series.Add(serie);
         }
 
         private void imprimirGraficoToolStripMenuItem_Click(object sender, EventArgs e)
@@ -90,6 +91,11 @@ namespace EvaNu
             chart1.Printing.PrintDocument.DefaultPageSettings.Landscape = true;
             chart1.Printing.PrintDocument.DefaultPageSettings.Margins = new System.Drawing.Printing.Margins(0, 0, 0, 0);
             chart1.Printing.PrintPreview();
+            if (chart2 != null)
+            {
+                chart2.Printing.PrintDocument.DefaultPageSettings.Landscape = true;
+                chart2.Printing.PrintPreview();
+            }
         }
 
         private void referenciaToolStripMenuItem_Click(object sender, EventArgs e)
@@ -107,6 +113,7 @@ namespace EvaNu
         /// </summary>
         private void chart_prematuros_Load(object sender, EventArgs e)
         {
+            this.WindowState = FormWindowState.Maximized;
             Usuario user = new Usuario();
             user.obtenerusuario(24);
 
@@ -242,13 +249,13 @@ namespace EvaNu
             Ejes(chart1.ChartAreas[0], "Peso (gramos)", 0, 4500, 250);
 
             niño.obtenerDatosPesoPrematuros();
-            Curva("Pctl 3", niño.DICC_COL_P3, Color.Red, "ChartArea1");
-            Curva("Pctl 10", niño.DICC_COL_P10, Color.DeepSkyBlue, "ChartArea1");
-            Curva("Pctl 25", niño.DICC_COL_P25, Color.DeepSkyBlue, "ChartArea1");
-            Curva("Pctl 50", niño.DICC_COL_P50, Color.Violet, "ChartArea1");
-            Curva("Pctl 75", niño.DICC_COL_P75, Color.DeepSkyBlue, "ChartArea1");
-            Curva("Pctl 90", niño.DICC_COL_P90, Color.Red, "ChartArea1");
-            Paciente("Paciente", SEMANAS_NONACIDO, peso2 * 1000, "ChartArea1");
+            Curva(chart1, "Pctl 3", niño.DICC_COL_P3, Color.Red);
+            Curva(chart1, "Pctl 10", niño.DICC_COL_P10, Color.DeepSkyBlue);
+            Curva(chart1, "Pctl 25", niño.DICC_COL_P25, Color.DeepSkyBlue);
+            Curva(chart1, "Pctl 50", niño.DICC_COL_P50, Color.Violet);
+            Curva(chart1, "Pctl 75", niño.DICC_COL_P75, Color.DeepSkyBlue);
+            Curva(chart1, "Pctl 90", niño.DICC_COL_P90, Color.Red);
+            Paciente(chart1, "Paciente", SEMANAS_NONACIDO, peso2 * 1000);
         }
     }
 
@@ -266,16 +273,16 @@ namespace EvaNu
             Ejes(chart1.ChartAreas[0], "Índice ponderal (g/cm³ x 100)", 1, 3.5, 0.25);
 
             niño.obtenerDatosPonderalPrematuros();
-            Curva("Pctl 10", niño.DICC_COL_P10, Color.Red, "ChartArea1");
-            Curva("Pctl 50", niño.DICC_COL_P50, Color.Violet, "ChartArea1");
-            Curva("Pctl 90", niño.DICC_COL_P90, Color.Red, "ChartArea1");
-            Paciente("Paciente", SEMANAS_GESTACION, Math.Round(PESO * 1000 / Math.Pow(TALLA, 3) * 100, 2), "ChartArea1");
+            Curva(chart1, "Pctl 10", niño.DICC_COL_P10, Color.Red);
+            Curva(chart1, "Pctl 50", niño.DICC_COL_P50, Color.Violet);
+            Curva(chart1, "Pctl 90", niño.DICC_COL_P90, Color.Red);
+            Paciente(chart1, "Paciente", SEMANAS_GESTACION, Math.Round(PESO * 1000 / Math.Pow(TALLA, 3) * 100, 2));
         }
     }
 
     /// <summary>
     /// Longitud (PMT_TALLA) y perímetro craneano (PMT_CRANEO) por semanas de gestación, en dos
-    /// áreas del mismo gráfico, percentiles 10, 50 y 90.
+    /// gráficos uno sobre otro, percentiles 10, 50 y 90.
     /// </summary>
     public class chart_prematuros_talla : chart_prematuros
     {
@@ -286,21 +293,37 @@ namespace EvaNu
             titulo = "Longitud y perímetro craneano según semanas de gestación";
             Ejes(chart1.ChartAreas[0], "Longitud (cms)", 25, 56, 2);
             ChartArea chartArea2 = new ChartArea();
-            chartArea2.Name = "ChartArea2";
-            chart1.ChartAreas.Add(chartArea2);
+            chartArea2.Name = "ChartArea1";
+            Legend legend2 = new Legend();
+            legend2.Name = "Legend1";
+            chart2 = new Chart();
+            chart2.ChartAreas.Add(chartArea2);
+            chart2.Legends.Add(legend2);
+            chart2.Dock = DockStyle.Bottom;
+            chart2.Name = "chart2";
             Ejes(chartArea2, "Perímetro craneano (cms)", 18, 38, 2);
+            this.Controls.Add(chart2);
+            this.Resize += new EventHandler(this.chart_prematuros_talla_Resize);
 
             niño.obtenerDatosTallaPrematuros();
-            Curva("Talla Pctl 10", niño.DICC_COL_P10, Color.Red, "ChartArea1");
-            Curva("Talla Pctl 50", niño.DICC_COL_P50, Color.Violet, "ChartArea1");
-            Curva("Talla Pctl 90", niño.DICC_COL_P90, Color.Red, "ChartArea1");
-            Paciente("Talla paciente", semanasgestacion, estatura, "ChartArea1");
+            Curva(chart1, "Talla Pctl 10", niño.DICC_COL_P10, Color.Red);
+            Curva(chart1, "Talla Pctl 50", niño.DICC_COL_P50, Color.Violet);
+            Curva(chart1, "Talla Pctl 90", niño.DICC_COL_P90, Color.Red);
+            Paciente(chart1, "Talla paciente", semanasgestacion, estatura);
 
             niño.obtenerDatosPerimetroPrematuros();
-            Curva("PC Pctl 10", niño.DICC_COL_P10, Color.Red, "ChartArea2");
-            Curva("PC Pctl 50", niño.DICC_COL_P50, Color.Violet, "ChartArea2");
-            Curva("PC Pctl 90", niño.DICC_COL_P90, Color.Red, "ChartArea2");
-            Paciente("PC paciente", semanasgestacion, perimetrocraneano, "ChartArea2");
+            Curva(chart2, "PC Pctl 10", niño.DICC_COL_P10, Color.Red);
+            Curva(chart2, "PC Pctl 50", niño.DICC_COL_P50, Color.Violet);
+            Curva(chart2, "PC Pctl 90", niño.DICC_COL_P90, Color.Red);
+            Paciente(chart2, "PC paciente", semanasgestacion, perimetrocraneano);
+        }
+
+        /// <summary>
+        /// Longitud arriba y perímetro craneano abajo, cada uno con la mitad de la ventana.
+        /// </summary>
+        private void chart_prematuros_talla_Resize(object sender, EventArgs e)
+        {
+            chart2.Height = (ClientSize.Height - 24) / 2;
         }
     }
 }
