@@ -94,6 +94,7 @@ namespace EvaNu
                 }
 
                 niño.AsignarTablas(lblsexo.Text);
+                niño.Nombre = txtnombre.Text;
 
                 // dtna is the corrected birth date, not the natural one, so the months counted
                 // here run from the corrected birth.
@@ -918,6 +919,7 @@ namespace EvaNu
                 }
 
                 niño.AsignarTablas(lblsexo.Text);
+                niño.Nombre = txtnombre.Text;
 
                 dtna = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
                 dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));

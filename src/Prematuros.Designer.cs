@@ -76,6 +76,7 @@ namespace EvaNu
             this.TE_OMS = "NINA_TE_OMS";
           }
           niño.AsignarTablas(lblsexo.Text);
+          niño.Nombre = txtnombre.Text;
 
           dtna = new DateTime(int.Parse(this.anocorregido.Text), int.Parse(this.mescorregido.Text), int.Parse(this.diacorregido.Text));
           dtev = new DateTime(int.Parse(this.txtañoev.Text), int.Parse(this.txtmesev.Text), int.Parse(this.txtdiaev.Text));
@@ -308,6 +309,7 @@ namespace EvaNu
             this.TE_OMS = "NINA_TE_OMS";
           }
           niño.AsignarTablas(lblsexo.Text);
+          niño.Nombre = txtnombre.Text;
 
           dtna = new DateTime(int.Parse(this.anocorregido.Text), int.Parse(this.mescorregido.Text), int.Parse(this.diacorregido.Text));
           dtev = new DateTime(int.Parse(this.txtañoev.Text), int.Parse(this.txtmesev.Text), int.Parse(this.txtdiaev.Text));
@@ -639,7 +641,7 @@ namespace EvaNu
           int añoev = int.Parse(txtañoev.Text);
           int añona = int.Parse(txtañona.Text);
           DateTime dtev = new DateTime(añoev, mesev, diaev);
-          DateTime dtna = new DateTime(añona, mesna, diana);
+          DateTime dtna = new_nacimiento;
           int edadmeses = evaluarrelaciones.ObtenerMeses(dtna, dtev);
           cm3 = float.Parse(txtestatura.Text);
           if (Convert.ToString(cmbposicion.SelectedItem) == "Acostado") {

@@ -51,7 +51,7 @@ namespace EvaNu
             this.diacorregido = new System.Windows.Forms.TextBox();
             this.mescorregido = new System.Windows.Forms.TextBox();
             this.anocorregido = new System.Windows.Forms.TextBox();
-            this.btnpregunta = new System.Windows.Forms.PictureBox();
+            this.btnpregunta = new System.Windows.Forms.Button();
             this.lblresultado = new System.Windows.Forms.Label();
             this.texto = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
@@ -89,7 +89,6 @@ namespace EvaNu
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             ((System.ComponentModel.ISupportInitialize)(this.btncopyrut)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.btncopyname)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnpregunta)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -534,13 +533,14 @@ namespace EvaNu
             // btnpregunta
             // 
             this.btnpregunta.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.btnpregunta.Image = global::EvaNu.Properties.Resources.question_mark;
+            this.btnpregunta.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnpregunta.Location = new System.Drawing.Point(306, 289);
             this.btnpregunta.Name = "btnpregunta";
             this.btnpregunta.Size = new System.Drawing.Size(24, 24);
-            this.btnpregunta.SizeMode = System.Windows.Forms.PictureBoxSizeMode.CenterImage;
             this.btnpregunta.TabIndex = 42;
             this.btnpregunta.TabStop = false;
+            this.btnpregunta.Text = "?";
+            this.btnpregunta.UseVisualStyleBackColor = true;
             this.btnpregunta.Visible = false;
             this.btnpregunta.Click += new System.EventHandler(this.btnpregunta_Click);
             // 
@@ -1084,7 +1084,6 @@ namespace EvaNu
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Niños5_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.btncopyrut)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btncopyname)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.btnpregunta)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -1138,7 +1137,7 @@ namespace EvaNu
         private System.Windows.Forms.TextBox diacorregido;
         private System.Windows.Forms.TextBox mescorregido;
         private System.Windows.Forms.TextBox anocorregido;
-        private System.Windows.Forms.PictureBox btnpregunta;
+        private System.Windows.Forms.Button btnpregunta;
         private System.Windows.Forms.Label lblresultado;
         private System.Windows.Forms.Label texto;
         private System.Windows.Forms.Label label11;

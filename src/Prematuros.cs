@@ -359,6 +359,7 @@ namespace EvaNu
 
                     }
                     niño.AsignarTablas(lblsexo.Text);
+                    niño.Nombre = txtnombre.Text;
 
                     // Months are counted from the corrected date to the evaluation date. This is
                     // the corrected age that the week bands below limit.
@@ -614,6 +615,7 @@ namespace EvaNu
 
                     }
                     niño.AsignarTablas(lblsexo.Text);
+                    niño.Nombre = txtnombre.Text;
 
                     dtna = new System.DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
                     dtev = new System.DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
