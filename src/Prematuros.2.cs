@@ -670,6 +670,7 @@ namespace EvaNu
 
 
                     lblresultado.Text = "Edad corregida:                  ";
+                    texto.Text = "";
                     if (valor > 0)
                     {
                         // The corrected birth date sits valor + 1 days before the evaluation, so

@@ -580,9 +580,9 @@ namespace EvaNu
           return;
         }
         int pos = this.cmbposicion.SelectedIndex;
-        if (value < 45 || value > 110) {
+        if (value < 25 || value > 110) {
           if (pos == 0) {
-            System.Windows.Forms.MessageBox.Show("Las tablas de la OMS solo evalúan a niños con una estatura minima de 45 cms y una máxima de 110 cms.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            System.Windows.Forms.MessageBox.Show("Las tablas solo evalúan a niños con una estatura minima de 25 cms (recién nacidos prematuros) y una máxima de 110 cms.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.txtestatura.Focus();
             return;
           }

@@ -291,7 +291,7 @@ namespace EvaNu
             _nombre = nombrechart;
             _rut = rutchart;
             titulo = "Longitud y perímetro craneano según semanas de gestación";
-            Ejes(chart1.ChartAreas[0], "Longitud (cms)", 25, 56, 2);
+            Ejes(chart1.ChartAreas[0], "Longitud (cms)", 25, 56, 5);
             ChartArea chartArea2 = new ChartArea();
             chartArea2.Name = "ChartArea1";
             Legend legend2 = new Legend();
@@ -304,6 +304,7 @@ namespace EvaNu
             Ejes(chartArea2, "Perímetro craneano (cms)", 18, 38, 2);
             this.Controls.Add(chart2);
             this.Resize += new EventHandler(this.chart_prematuros_talla_Resize);
+            chart_prematuros_talla_Resize(this, EventArgs.Empty);
 
             niño.obtenerDatosTallaPrematuros();
             Curva(chart1, "Talla Pctl 10", niño.DICC_COL_P10, Color.Red);
