@@ -158,7 +158,7 @@ namespace EvaNu
                                 frm.Visible = false;
                             }
                         }
-                        else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
+                        else if (niño.edadmeses >= 12 && niño.edadmeses <= 72)
                         {
                             decimal decime = decimal.Parse(cm3.ToString());
                             niño.ObtenerMeses(dtna, dtev);
@@ -218,6 +218,7 @@ namespace EvaNu
                 lblprueba.Visible = true;
                 lblprueba.Text = niño.veredicto;
                 lblestado.Text = niño.Estado_Crecimiento;
+                if (interruptor.Checked) Guardar(false);
             }
             // DecimalCorrecto is true when the height has no ',' part, or when its fractional part
             // is exactly 0.5. For example, "80,5" gives true and "80,3" gives false.
@@ -342,7 +343,7 @@ namespace EvaNu
                                     frm.Visible = false;
                                 }
                             }
-                            else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
+                            else if (niño.edadmeses >= 12 && niño.edadmeses <= 72)
                             {
                                 decimal decime = decimal.Parse(cm3.ToString());
                                 niño.ObtenerMeses(dtna, dtev);
@@ -402,6 +403,7 @@ namespace EvaNu
                     lblprueba.Visible = true;
                     lblprueba.Text = niño.veredicto;
                     lblestado.Text = niño.Estado_Crecimiento;
+                    if (interruptor.Checked) Guardar(false);
                 }
                 string combinacion2 = cm3.ToString();
                 if (cm3.ToString().Contains(','))
@@ -444,6 +446,7 @@ namespace EvaNu
 
         private void Niños5_Activated(object sender, EventArgs e)
         {
+            Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             txtrut.Focus();
         }
 
@@ -602,9 +605,7 @@ namespace EvaNu
                 {
                     ClaseNiño niño = new ClaseNiño();
                     niño.peso = Convert.ToDouble(txtpeso.Text);
-                    // int.Parse accepts only whole numbers, so a height with decimals raises an
-                    // exception and goes to the catch below.
-                    niño.talla = int.Parse(txtestatura.Text);
+                    niño.talla = float.Parse(txtestatura.Text);
 
                     string pd = txtpeso.Text;
                     string te = txtestatura.Text;
@@ -653,7 +654,7 @@ namespace EvaNu
                             lbl_pt.Text = niño.canal_pt.ToString();
                             lbl_te.Text = niño.canal_te.ToString();
                         }
-                        else if (mes >= 12 && mes <= 60)
+                        else if (mes >= 12 && mes <= 72)
                         {
                             niño.EVALUAR_NINO_12_A_59_MESES(pd, te, presiontest, mediatest, mes);
 
@@ -1001,6 +1002,7 @@ namespace EvaNu
                         niño.EvaluarPerimetro(txtperimetrocraneano.Text, meses, lblsexo.Text);
 
                         lblestadopc.Text = niño.pc1;
+                        comboBox3.SelectedItem = niño.pc1;
                         lblestadopc.Visible = true;
                     }
                     else

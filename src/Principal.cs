@@ -25,6 +25,13 @@ namespace EvaNu
             return modulo;
         }
 
+        Niños5 niños5;
+
+        private void niñosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref niños5);
+        }
+
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
