@@ -1589,15 +1589,15 @@ namespace EvaNu
                             {
                                 if (float.Parse(midecimal.ToString()) > ME_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M1DS_PT)
                                 {
-                                    veredicto = "NORMAL SEGÚN SEGÚN P/T";
-                                    estadoObesidad = "NORMAL SEGÚN SEGÚN P/T";
+                                    veredicto = "NORMAL SEGÚN P/T";
+                                    estadoObesidad = "NORMAL SEGÚN P/T";
                                     canal_pt = "NORMAL";
                                 }
                                 else
                                 {
                                     if (float.Parse(midecimal.ToString()) >= MA_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M2DS_PT)
                                     {
-                                        veredicto = "SOBREPESO SEGÚN SEGÚN P/T";
+                                        veredicto = "SOBREPESO SEGÚN P/T";
                                         estadoObesidad = "SOBREPESO SEGÚN P/T";
                                         canal_pt = "+1DE";
                                     }

@@ -48,13 +48,13 @@ namespace EvaNu
                     tabla.Columns.Add(tipo + " " + p);
                 }
             }
-            // Each height percentile has four columns in the table, in the order N (50th),
-            // P (90th), A (95th), W (99th).
+            // The 28 values are N (50th), P (90th), A (95th) and W (99th), each for the seven
+            // height percentiles.
             for (int i = 0; i < 7; i++)
             {
                 tabla.Rows.Add("P" + percentiles[i], cms[i],
-                    sistolica[i * 4], sistolica[i * 4 + 1], sistolica[i * 4 + 2], sistolica[i * 4 + 3],
-                    diastolica[i * 4], diastolica[i * 4 + 1], diastolica[i * 4 + 2], diastolica[i * 4 + 3]);
+                    sistolica[i], sistolica[7 + i], sistolica[14 + i], sistolica[21 + i],
+                    diastolica[i], diastolica[7 + i], diastolica[14 + i], diastolica[21 + i]);
             }
             dataGridView1.DataSource = tabla;
         }
