@@ -2061,7 +2061,7 @@ namespace EvaNu
                     // Stores the edadmeses field, not the PacMesesdeVida argument.
                     cmd.Parameters.Add("@p5", OleDbType.Numeric).Value = edadmeses;
                     cmd.Parameters.Add("@p6", OleDbType.Double).Value = PacTalla;
-                    cmd.Parameters.Add("@p7", OleDbType.VarWChar).Value = "Marta Soler";
+                    cmd.Parameters.Add("@p7", OleDbType.VarWChar).Value = Nombre;
                     cmd.Parameters.Add("@p8", OleDbType.VarWChar).Value = TipoMedicion;
                     cmd.Parameters.Add("@p9", OleDbType.VarWChar).Value = NombrePaciente;
                     cmd.Parameters.Add("@p10", OleDbType.Double).Value = PorcentajeTalla;

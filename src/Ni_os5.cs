@@ -446,7 +446,6 @@ namespace EvaNu
 
         private void Niños5_Activated(object sender, EventArgs e)
         {
-            Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
             txtrut.Focus();
         }
 
