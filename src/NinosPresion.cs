@@ -17,8 +17,8 @@ namespace EvaNu
         private Label label1;
         private Label label2;
         private Label label3;
-        private NumericUpDown numsistolica;
-        private NumericUpDown numdiastolica;
+        private TextBox txtsistolica;
+        private TextBox txtdiastolica;
         private Button btnaceptar;
         private Button btncancelar;
 
@@ -29,13 +29,14 @@ namespace EvaNu
 
         private void btnaceptar_Click(object sender, EventArgs e)
         {
-            if (numsistolica.Value <= 0 || numdiastolica.Value <= 0)
+            int s, d;
+            if (!int.TryParse(txtsistolica.Text, out s) || !int.TryParse(txtdiastolica.Text, out d) || s <= 0 || d <= 0)
             {
                 MessageBox.Show("Ingrese la presión sistólica y la diastólica.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            sistolica = (int)numsistolica.Value;
-            diastolica = (int)numdiastolica.Value;
+            sistolica = s;
+            diastolica = d;
             Close();
         }
 
@@ -58,12 +59,10 @@ namespace EvaNu
             this.label1 = new Label();
             this.label2 = new Label();
             this.label3 = new Label();
-            this.numsistolica = new NumericUpDown();
-            this.numdiastolica = new NumericUpDown();
+            this.txtsistolica = new TextBox();
+            this.txtdiastolica = new TextBox();
             this.btnaceptar = new Button();
             this.btncancelar = new Button();
-            ((System.ComponentModel.ISupportInitialize)(this.numsistolica)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numdiastolica)).BeginInit();
             this.SuspendLayout();
             // 
             // label1
@@ -96,23 +95,23 @@ namespace EvaNu
             this.label3.TabIndex = 6;
             this.label3.Text = "mmHg";
             // 
-            // numsistolica
+            // txtsistolica
             // 
-            this.numsistolica.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
-            this.numsistolica.Location = new Point(160, 19);
-            this.numsistolica.Maximum = new decimal(new int[] { 250, 0, 0, 0 });
-            this.numsistolica.Name = "numsistolica";
-            this.numsistolica.Size = new Size(60, 20);
-            this.numsistolica.TabIndex = 1;
+            this.txtsistolica.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
+            this.txtsistolica.Location = new Point(160, 19);
+            this.txtsistolica.MaxLength = 3;
+            this.txtsistolica.Name = "txtsistolica";
+            this.txtsistolica.Size = new Size(60, 20);
+            this.txtsistolica.TabIndex = 1;
             // 
-            // numdiastolica
+            // txtdiastolica
             // 
-            this.numdiastolica.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
-            this.numdiastolica.Location = new Point(160, 51);
-            this.numdiastolica.Maximum = new decimal(new int[] { 200, 0, 0, 0 });
-            this.numdiastolica.Name = "numdiastolica";
-            this.numdiastolica.Size = new Size(60, 20);
-            this.numdiastolica.TabIndex = 3;
+            this.txtdiastolica.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
+            this.txtdiastolica.Location = new Point(160, 51);
+            this.txtdiastolica.MaxLength = 3;
+            this.txtdiastolica.Name = "txtdiastolica";
+            this.txtdiastolica.Size = new Size(60, 20);
+            this.txtdiastolica.TabIndex = 3;
             // 
             // btnaceptar
             // 
@@ -143,8 +142,8 @@ namespace EvaNu
             this.ClientSize = new Size(284, 126);
             this.Controls.Add(this.btncancelar);
             this.Controls.Add(this.btnaceptar);
-            this.Controls.Add(this.numdiastolica);
-            this.Controls.Add(this.numsistolica);
+            this.Controls.Add(this.txtdiastolica);
+            this.Controls.Add(this.txtsistolica);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
@@ -154,8 +153,6 @@ namespace EvaNu
             this.Name = "NinosPresion";
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Presión Arterial";
-            ((System.ComponentModel.ISupportInitialize)(this.numsistolica)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.numdiastolica)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
         }
