@@ -57,13 +57,13 @@ namespace EvaNu
 
         private void chart_Load(object sender, EventArgs e)
         {
-            ClaseUsuario usuario = new ClaseUsuario();
-            usuario.datos();
+            Usuario usuario = new Usuario();
+            usuario.obtenerusuario(24);
             this.Text = titulo;
             chart1.Titles["Title5"].Text = titulo;
             chart1.Titles["Title1"].Text = "NOMBRE: " + _nombre;
             chart1.Titles["Title6"].Text = "Nombre: " + usuario.UsuNom1 + Environment.NewLine + "Profesión: " + usuario.UsuProfesion1;
-            chart1.Titles["Title7"].Text = usuario.Usumembrete11 + Environment.NewLine + usuario.Usumembrete21;
+            chart1.Titles["Title7"].Text = usuario.UsuMembrete11 + Environment.NewLine + usuario.UsuMembrete21;
             chart1.ChartAreas[0].AxisX.MajorGrid.LineColor = Color.Gainsboro;
             chart1.ChartAreas[0].AxisY.MajorGrid.LineColor = Color.Gainsboro;
 
