@@ -128,16 +128,24 @@ namespace EvaNu
             Calcular();
         }
 
+        /// <summary>
+        /// Guarda el cálculo en HistorialIncrementos; false si ya hay uno a esta edad.
+        /// </summary>
+        public bool Guardar()
+        {
+            string T(TextBox caja) => Numero(caja).ToString(CultureInfo.InvariantCulture);
+            return niño.INSERTAR_INCREMENTO(txtrut.Text, txtnombre.Text, cmbsexo.SelectedIndex == 0 ? 1 : 0, int.Parse(txtsemanas.Text),
+                T(txtpesonac), T(txttallanac), T(txtcraneonac), T(txtpesocontrol), T(txtpesohoy), T(txttallahoy), T(txtcraneohoy),
+                dtnac.Value.Date, dtcontrol.Value.Date, dthoy.Value.Date, edad, incremento.ToString(CultureInfo.InvariantCulture));
+        }
+
         private void btnguardar_Click(object sender, EventArgs e)
         {
             if (!Calcular()) return;
-            string T(TextBox caja) => Numero(caja).ToString(CultureInfo.InvariantCulture);
-            if (niño.INSERTAR_INCREMENTO(txtrut.Text, txtnombre.Text, cmbsexo.SelectedIndex == 0 ? 1 : 0, int.Parse(txtsemanas.Text),
-                T(txtpesonac), T(txttallanac), T(txtcraneonac), T(txtpesocontrol), T(txtpesohoy), T(txttallahoy), T(txtcraneohoy),
-                dtnac.Value.Date, dtcontrol.Value.Date, dthoy.Value.Date, edad, incremento.ToString(CultureInfo.InvariantCulture)))
+            if (Guardar())
                 MessageBox.Show("Incremento guardado.", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
-                MessageBox.Show("Ya existe un incremento guardado para esta edad.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("No se guardó: ya hay un incremento a esta edad.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void btnhistorial_Click(object sender, EventArgs e)
