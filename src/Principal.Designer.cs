@@ -30,6 +30,7 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.incrementosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.perfilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actualizarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,6 +53,8 @@ namespace EvaNu
             // 
             // modulosToolStripMenuItem
             // 
+            this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.incrementosToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
@@ -65,6 +68,13 @@ namespace EvaNu
             this.herramientasToolStripMenuItem.Name = "herramientasToolStripMenuItem";
             this.herramientasToolStripMenuItem.Size = new System.Drawing.Size(90, 20);
             this.herramientasToolStripMenuItem.Text = "Herramientas";
+            // 
+            // incrementosToolStripMenuItem
+            // 
+            this.incrementosToolStripMenuItem.Name = "incrementosToolStripMenuItem";
+            this.incrementosToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.incrementosToolStripMenuItem.Text = "Incrementos de crecimiento";
+            this.incrementosToolStripMenuItem.Click += new System.EventHandler(this.incrementosToolStripMenuItem_Click);
             // 
             // perfilToolStripMenuItem
             // 
@@ -120,6 +130,7 @@ namespace EvaNu
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem perfilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem incrementosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem actualizarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;
     }

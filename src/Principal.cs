@@ -93,6 +93,12 @@ namespace EvaNu
         }
 
         Perfil perfil;
+        Incrementos incrementos;
+
+        private void incrementosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref incrementos);
+        }
 
         private void perfilToolStripMenuItem_Click(object sender, EventArgs e)
         {
