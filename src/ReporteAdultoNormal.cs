@@ -217,7 +217,7 @@ namespace EvaNu
             {
                 parametro.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Real) + 679"));
                 parametro.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Real) + 879"));
-                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 879"));
+                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 487"));
 
                 parametro.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Real) + 496"));
                 parametro.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Real) + 829"));
@@ -227,7 +227,7 @@ namespace EvaNu
             {
                 parametro.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Aceptable) + 679"));
                 parametro.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Aceptable) + 879"));
-                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 879"));
+                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 487"));
 
                 parametro.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Aceptable) + 496"));
                 parametro.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Aceptable) + 829"));
@@ -335,8 +335,8 @@ namespace EvaNu
             parametro.Add(new ReportParameter("txthc", "H. de C.  (" + this.hidratos + "%) :         " + Math.Round(adulto.Hidratos1, 1) + " grs"));
             parametro.Add(new ReportParameter("txtNombreProfesional", usuario.UsuNom1));
             parametro.Add(new ReportParameter("txtProfesion", usuario.UsuProfesion1));
-            // The comparison is 65 or more here, so age 65 already gets the older-adult cut-offs.
-            if (adulto.Edad1 >= 65)
+            // Older-adult cut-offs from 66 on, as in the preview and the diagnosis.
+            if (adulto.Edad1 > 65)
             {
                 parametro.Add(new ReportParameter("deficit1", "< 23 kg/m²"));
                 parametro.Add(new ReportParameter("normal1", "≥ 23 y < 28 kg/m²"));
@@ -345,10 +345,10 @@ namespace EvaNu
             }
             else
             {
-                parametro.Add(new ReportParameter("deficit1", "18.5 kg/m²"));
+                parametro.Add(new ReportParameter("deficit1", "< 18.5 kg/m²"));
                 parametro.Add(new ReportParameter("normal1", "18.5 a 25 kg/m²"));
                 parametro.Add(new ReportParameter("sobrepeso1", "25 a 30 kg/m²"));
-                parametro.Add(new ReportParameter("obesidad1", "30 kg/m²"));
+                parametro.Add(new ReportParameter("obesidad1", "≥ 30 kg/m²"));
             }
             parametro.Add(new ReportParameter("txtversion", "Software EvaNu© " + Application.ProductVersion + " de BelvoZa®"));
 
@@ -356,7 +356,7 @@ namespace EvaNu
             {
                 parametro.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Real) + 679"));
                 parametro.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Real) + 879"));
-                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 879"));
+                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 487"));
 
                 parametro.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Real) + 496"));
                 parametro.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Real) + 829"));
@@ -366,7 +366,7 @@ namespace EvaNu
             {
                 parametro.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Aceptable) + 679"));
                 parametro.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Aceptable) + 879"));
-                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 879"));
+                parametro.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 487"));
 
                 parametro.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Aceptable) + 496"));
                 parametro.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Aceptable) + 829"));

@@ -180,7 +180,7 @@ namespace EvaNu
             {
                 reportparameter.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Real) + 679"));
                 reportparameter.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Real) + 879"));
-                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 879"));
+                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 487"));
                 reportparameter.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Real) + 496"));
                 reportparameter.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Real) + 829"));
                 reportparameter.Add(new ReportParameter("formula6", "> 60 años TMB = (10.5 x Peso Real) + 596"));
@@ -189,7 +189,7 @@ namespace EvaNu
             {
                 reportparameter.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Aceptable) + 679"));
                 reportparameter.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Aceptable) + 879"));
-                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 879"));
+                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 487"));
                 reportparameter.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Aceptable) + 496"));
                 reportparameter.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Aceptable) + 829"));
                 reportparameter.Add(new ReportParameter("formula6", "> 60 años TMB = (10.5 x Peso Aceptable) + 596"));
@@ -303,7 +303,7 @@ namespace EvaNu
             {
                 reportparameter.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Real) + 679"));
                 reportparameter.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Real) + 879"));
-                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 879"));
+                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Real) + 487"));
                 reportparameter.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Real) + 496"));
                 reportparameter.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Real) + 829"));
                 reportparameter.Add(new ReportParameter("formula6", "> 60 años TMB = (10.5 x Peso Real) + 596"));
@@ -312,7 +312,7 @@ namespace EvaNu
             {
                 reportparameter.Add(new ReportParameter("formula1", "18-30 años TMB = (15.3 x Peso Aceptable) + 679"));
                 reportparameter.Add(new ReportParameter("formula2", "31-60 años TMB = (11.6 x Peso Aceptable) + 879"));
-                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 879"));
+                reportparameter.Add(new ReportParameter("formula3", "> 60 años TMB = (13.5 x Peso Aceptable) + 487"));
                 reportparameter.Add(new ReportParameter("formula4", "18-30 años TMB = (14.7 x Peso Aceptable) + 496"));
                 reportparameter.Add(new ReportParameter("formula5", "31-60 años TMB = (8.7 x Peso Aceptable) + 829"));
                 reportparameter.Add(new ReportParameter("formula6", "> 60 años TMB = (10.5 x Peso Aceptable) + 596"));
