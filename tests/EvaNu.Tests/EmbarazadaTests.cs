@@ -1,3 +1,4 @@
+using System;
 using Xunit;
 
 namespace EvaNu.Tests
@@ -48,6 +49,34 @@ namespace EvaNu.Tests
         public void Diagnostico_SegunSemanaDeGestacion(double peso, int semanas, string diagnostico)
         {
             Assert.Equal(diagnostico, Evaluar(160, peso, semanas).Diagnostico_Nut1);
+        }
+
+        [Fact]
+        public void Guardar_SeEncuentraEnElHistorial()
+        {
+            using (new BaseDatos())
+            {
+                var emb = Evaluar(160, 60, 20);
+                emb.Nombre1 = "Rosa Paz";
+                var hoy = new DateTime(2024, 3, 5);
+                Assert.Equal("Datos Historial Grabados.", emb.InsertarEmbarazada("3-5", hoy, 70, 110, 80, 90, new DateTime(1999, 1, 2)));
+
+                var otra = new ClaseEmbarazada();
+                otra.determinarsiexiste("3-5");
+                Assert.True(otra.existe);
+                otra.ObtenerDatosAntiguos(new Rutas().historial, "3-5");
+                var fila = otra.ds.Tables[0].Rows[0];
+                // Historial reads the columns by position: 2 name, 6 weeks, 8 factor, 9 date, 10 state.
+                Assert.Equal(17, otra.ds.Tables[0].Columns.Count);
+                Assert.Equal("Rosa Paz", fila[2]);
+                Assert.Equal(20, Convert.ToInt32(fila[6]));
+                Assert.Equal(1.5, fila[8]);
+                Assert.Equal(hoy, fila[9]);
+                Assert.Equal("NORMAL", fila[10]);
+
+                otra.determinarsiexiste("4-3");
+                Assert.False(otra.existe);
+            }
         }
     }
 }
