@@ -30,6 +30,8 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.adultosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.embarazadasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.perfilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actualizarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,9 +54,26 @@ namespace EvaNu
             // 
             // modulosToolStripMenuItem
             // 
+            this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.adultosToolStripMenuItem,
+            this.embarazadasToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
+            // 
+            // adultosToolStripMenuItem
+            // 
+            this.adultosToolStripMenuItem.Name = "adultosToolStripMenuItem";
+            this.adultosToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.adultosToolStripMenuItem.Text = "Adultos";
+            this.adultosToolStripMenuItem.Click += new System.EventHandler(this.adultosToolStripMenuItem_Click);
+            // 
+            // embarazadasToolStripMenuItem
+            // 
+            this.embarazadasToolStripMenuItem.Name = "embarazadasToolStripMenuItem";
+            this.embarazadasToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.embarazadasToolStripMenuItem.Text = "Embarazadas";
+            this.embarazadasToolStripMenuItem.Click += new System.EventHandler(this.embarazadasToolStripMenuItem_Click);
             // 
             // herramientasToolStripMenuItem
             // 
@@ -117,6 +136,8 @@ namespace EvaNu
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adultosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem embarazadasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem perfilToolStripMenuItem;

@@ -109,6 +109,20 @@ namespace EvaNu
             MessageBox.Show(ComprobarVersion(ConfigurationManager.AppSettings["urlVersion"]), "Buscar nueva versión", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        Adulto adulto;
+
+        private void adultosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref adulto);
+        }
+
+        Embarazada embarazada;
+
+        private void embarazadasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref embarazada);
+        }
+
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
