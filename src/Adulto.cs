@@ -91,7 +91,7 @@ namespace EvaNu
         /// Evaluates and builds the report form for the diagnosis, with waist, hip and their
         /// index; null when the evaluation did not run. Both report forms have the same methods.
         /// </summary>
-        private dynamic Reporte()
+        internal dynamic Reporte()
         {
             if (!RealizarEva()) return null;
             dynamic r;

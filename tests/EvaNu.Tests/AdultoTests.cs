@@ -1,3 +1,7 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace EvaNu.Tests
@@ -68,6 +72,40 @@ namespace EvaNu.Tests
         public void IndiceCinturaCadera_BandasPorSexo(string sexo, double cintura, double cadera, string banda)
         {
             Assert.EndsWith(banda, new ClaseAdulto { Sexo1 = sexo }.IndiceCinturaCadera(cintura, cadera));
+        }
+
+        // The form runs the pipeline and opens the normal report only for a NORMAL diagnosis.
+        [Theory]
+        [InlineData("70", typeof(ReporteAdultoNormal))]
+        [InlineData("85", typeof(ReporteAdultos2))]
+        [InlineData("55", typeof(ReporteAdultos2))]
+        public void Formulario_AbreElReporteSegunDiagnostico(string peso, Type reporte)
+        {
+            using (var f = new Adulto())
+            {
+                f.Controls["txtpeso"].Text = peso;
+                f.Controls["txtestatura"].Text = "175";
+                ((DateTimePicker)f.Controls["dtpnacimiento"]).Value = DateTime.Today.AddYears(-40);
+                foreach (string combo in new[] { "cmbsexo", "cmbactividad", "cmbhgt" })
+                    ((ComboBox)f.Controls[combo]).SelectedIndex = 0;
+                Assert.IsType(reporte, f.Reporte());
+            }
+        }
+
+        // Mended slips: the > 60 formula prints 487, the figure ClaseAdulto uses, and the printed
+        // legend of the normal report gives a 65-year-old the adult cut-offs, with their signs.
+        [Fact]
+        public void ReporteNormal_ImprimeLaFormulaYLaLeyendaDeLaClase()
+        {
+            using (new BaseDatos())
+            {
+                var r = new ReporteAdultoNormal(Evaluar("Masculino", 65, 175, 70), "", "", "", "", "", "", 0.15, 0.25);
+                r.datosimprimir();
+                ReportParameterInfoCollection p = r.Controls.OfType<ReportViewer>().Single().LocalReport.GetParameters();
+                Assert.Equal("< 18.5 kg/m²", p["deficit1"].Values[0]);
+                Assert.Equal("≥ 30 kg/m²", p["obesidad1"].Values[0]);
+                Assert.Equal("> 60 años TMB = (13.5 x Peso Real) + 487", p["formula3"].Values[0]);
+            }
         }
     }
 }
