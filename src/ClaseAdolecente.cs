@@ -757,7 +757,7 @@ namespace EvaNu
             {
                 while (data.Read())
                 {
-                    double edadd = data.GetDouble(1);
+                    double edadd = data.GetDouble(0);
                     double p5 = data.GetDouble(2);
                     double p10 = data.GetDouble(3);
                     double p25 = data.GetDouble(4);
@@ -767,9 +767,10 @@ namespace EvaNu
 
         
 
-                    // Turns the height into the column label of the pressure tables: heights below
-                    // p5 map to 5, and each band up to p90 maps to the next percentile above it. A
-                    // height from p90 up maps to 95. With no row for that age the result is 0.
+                    // The row is [EDAD, P5, P10, P25, P50, P75, P90, P95], as ClaseNiño reads it, so
+                    // each variable above holds the upper edge of the band it names (p5 is P10 …
+                    // p90 is P95): below P10 maps to 5, [P10, P25) to 10 … and from P95 up to 95,
+                    // the same bands as ClaseNiño. With no row for that age the result is 0.
                     if (talla < p5)
                     {
                         percentil = 5;

@@ -86,10 +86,10 @@ namespace EvaNu
             // Each snapshot must be built between its own table call and the next one, since all
             // three reserves read the same P05..P95 properties of postrados.
             reservaEnergetica = new double[]{ postrados.P05, postrados.P10, postrados.P25, postrados.P50, postrados.P75, postrados.P90, postrados.P95 };
-            postrados.AreaGrasaBraquial(medidas[1]);
+            postrados.AreaGrasaBraquial(medidas[2]);
             _reservaEnergeticaGrasa = postrados.GetReservaEnergeticaGrasa().ToLower();
             reservaEnergeticaGrasa = new double[] { postrados.P05, postrados.P10, postrados.P25, postrados.P50, postrados.P75, postrados.P90, postrados.P95 };
-            postrados.AreaMuscularBraqueal(medidas[2]);
+            postrados.AreaMuscularBraqueal(medidas[1]);
             _reservaProteica = postrados.GetReservaProteica().ToLower();
             reservaProteica = new double[] { postrados.P05, postrados.P10, postrados.P25, postrados.P50, postrados.P75, postrados.P90, postrados.P95 };
 
