@@ -30,8 +30,6 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.adolescentesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.postradosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.salirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -51,26 +49,9 @@ namespace EvaNu
             // 
             // modulosToolStripMenuItem
             // 
-            this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.adolescentesToolStripMenuItem,
-            this.postradosToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
-            // 
-            // adolescentesToolStripMenuItem
-            // 
-            this.adolescentesToolStripMenuItem.Name = "adolescentesToolStripMenuItem";
-            this.adolescentesToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.adolescentesToolStripMenuItem.Text = "Adolescentes";
-            this.adolescentesToolStripMenuItem.Click += new System.EventHandler(this.adolescentesToolStripMenuItem_Click);
-            // 
-            // postradosToolStripMenuItem
-            // 
-            this.postradosToolStripMenuItem.Name = "postradosToolStripMenuItem";
-            this.postradosToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.postradosToolStripMenuItem.Text = "Pacientes Postrados";
-            this.postradosToolStripMenuItem.Click += new System.EventHandler(this.postradosToolStripMenuItem_Click);
             // 
             // herramientasToolStripMenuItem
             // 
@@ -107,8 +88,6 @@ namespace EvaNu
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem adolescentesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem postradosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
     }

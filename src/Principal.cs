@@ -9,9 +9,6 @@ namespace EvaNu
     /// </summary>
     public partial class Principal : Form
     {
-        Adolescentes adolescentes;
-        Postrados postrados;
-
         public Principal()
         {
             InitializeComponent();
@@ -26,16 +23,6 @@ namespace EvaNu
             modulo.Show();
             modulo.BringToFront();
             return modulo;
-        }
-
-        private void adolescentesToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Abrir(ref adolescentes);
-        }
-
-        private void postradosToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Abrir(ref postrados);
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
