@@ -30,6 +30,7 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.postradosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.perfilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actualizarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,9 +53,18 @@ namespace EvaNu
             // 
             // modulosToolStripMenuItem
             // 
+            this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.postradosToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
+            // 
+            // postradosToolStripMenuItem
+            // 
+            this.postradosToolStripMenuItem.Name = "postradosToolStripMenuItem";
+            this.postradosToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.postradosToolStripMenuItem.Text = "Pacientes Postrados";
+            this.postradosToolStripMenuItem.Click += new System.EventHandler(this.postradosToolStripMenuItem_Click);
             // 
             // herramientasToolStripMenuItem
             // 
@@ -117,6 +127,7 @@ namespace EvaNu
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem postradosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem perfilToolStripMenuItem;

@@ -109,6 +109,13 @@ namespace EvaNu
             MessageBox.Show(ComprobarVersion(ConfigurationManager.AppSettings["urlVersion"]), "Buscar nueva versión", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
+        Postrados postrados;
+
+        private void postradosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref postrados);
+        }
+
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();

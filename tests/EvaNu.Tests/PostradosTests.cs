@@ -1,3 +1,5 @@
+using System.Linq;
+using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace EvaNu.Tests
@@ -54,6 +56,22 @@ namespace EvaNu.Tests
         public void GetMedidas_AreasDelBrazo(double tricipital, double braquial, double cmb, double amb, double agb)
         {
             Assert.Equal(new[] { cmb, amb, agb }, new clasePostrados().GetMedidas(tricipital, braquial));
+        }
+
+        // Hombre de 30 años, PT 10 y CB 300 mm: amb 5741 y agb 1421 son normales en
+        // AREA_MUSC_BRAQUIAL_1 y AREA_GRASA_BRAQUIAL_1 (fila 35). Cruzadas darían "muy baja" y "muy alta".
+        [Fact]
+        public void Reporte_CadaAreaConSuTabla()
+        {
+            using (new BaseDatos())
+            {
+                var reporte = new reportePostrdos(new[] { "", "Masculino", "JUAN SOTO", "Normal", "en ayunas", "", "" },
+                    new[] { 30, 0, 0, 0, 0 }, new double[] { 10, 300, 0, 0 });
+                reporte.datosimprimir();
+                var lineas = ((ReportViewer)reporte.Controls[0]).LocalReport.Paginas().SelectMany(p => p).ToList();
+                Assert.EndsWith(": normal", lineas.First(l => l[0] == "txtreservaproteica")[1]);
+                Assert.EndsWith(": normal", lineas.First(l => l[0] == "txtreservaenergeticagrasa")[1]);
+            }
         }
     }
 }
