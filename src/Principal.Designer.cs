@@ -30,6 +30,10 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.adultosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.embarazadasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.incrementosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.adolescentesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.postradosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.perfilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -54,10 +58,35 @@ namespace EvaNu
             // modulosToolStripMenuItem
             // 
             this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.adultosToolStripMenuItem,
+            this.embarazadasToolStripMenuItem,
+            this.incrementosToolStripMenuItem,
+            this.adolescentesToolStripMenuItem,
             this.postradosToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
+            // 
+            // adultosToolStripMenuItem
+            // 
+            this.adultosToolStripMenuItem.Name = "adultosToolStripMenuItem";
+            this.adultosToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.adultosToolStripMenuItem.Text = "Adultos";
+            this.adultosToolStripMenuItem.Click += new System.EventHandler(this.adultosToolStripMenuItem_Click);
+            // 
+            // embarazadasToolStripMenuItem
+            // 
+            this.embarazadasToolStripMenuItem.Name = "embarazadasToolStripMenuItem";
+            this.embarazadasToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.embarazadasToolStripMenuItem.Text = "Embarazadas";
+            this.embarazadasToolStripMenuItem.Click += new System.EventHandler(this.embarazadasToolStripMenuItem_Click);
+            // 
+            // adolescentesToolStripMenuItem
+            // 
+            this.adolescentesToolStripMenuItem.Name = "adolescentesToolStripMenuItem";
+            this.adolescentesToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.adolescentesToolStripMenuItem.Text = "Adolescentes";
+            this.adolescentesToolStripMenuItem.Click += new System.EventHandler(this.adolescentesToolStripMenuItem_Click);
             // 
             // postradosToolStripMenuItem
             // 
@@ -75,6 +104,13 @@ namespace EvaNu
             this.herramientasToolStripMenuItem.Name = "herramientasToolStripMenuItem";
             this.herramientasToolStripMenuItem.Size = new System.Drawing.Size(90, 20);
             this.herramientasToolStripMenuItem.Text = "Herramientas";
+            // 
+            // incrementosToolStripMenuItem
+            // 
+            this.incrementosToolStripMenuItem.Name = "incrementosToolStripMenuItem";
+            this.incrementosToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.incrementosToolStripMenuItem.Text = "Incrementos de crecimiento";
+            this.incrementosToolStripMenuItem.Click += new System.EventHandler(this.incrementosToolStripMenuItem_Click);
             // 
             // perfilToolStripMenuItem
             // 
@@ -127,10 +163,14 @@ namespace EvaNu
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adultosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem embarazadasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adolescentesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem postradosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem perfilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem incrementosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem actualizarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;
     }

@@ -93,6 +93,12 @@ namespace EvaNu
         }
 
         Perfil perfil;
+        Incrementos incrementos;
+
+        private void incrementosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref incrementos);
+        }
 
         private void perfilToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -107,6 +113,27 @@ namespace EvaNu
         private void versionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show(ComprobarVersion(ConfigurationManager.AppSettings["urlVersion"]), "Buscar nueva versión", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        Adulto adulto;
+
+        private void adultosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref adulto);
+        }
+
+        Embarazada embarazada;
+
+        private void embarazadasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref embarazada);
+        }
+
+        Adolescentes adolescentes;
+
+        private void adolescentesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref adolescentes);
         }
 
         Postrados postrados;
