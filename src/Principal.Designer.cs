@@ -33,6 +33,8 @@ namespace EvaNu
             this.adultosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.embarazadasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.incrementosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.adolescentesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.postradosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.perfilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actualizarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -58,7 +60,9 @@ namespace EvaNu
             this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.adultosToolStripMenuItem,
             this.embarazadasToolStripMenuItem,
-            this.incrementosToolStripMenuItem});
+            this.incrementosToolStripMenuItem,
+            this.adolescentesToolStripMenuItem,
+            this.postradosToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
@@ -76,6 +80,20 @@ namespace EvaNu
             this.embarazadasToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
             this.embarazadasToolStripMenuItem.Text = "Embarazadas";
             this.embarazadasToolStripMenuItem.Click += new System.EventHandler(this.embarazadasToolStripMenuItem_Click);
+            // 
+            // adolescentesToolStripMenuItem
+            // 
+            this.adolescentesToolStripMenuItem.Name = "adolescentesToolStripMenuItem";
+            this.adolescentesToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.adolescentesToolStripMenuItem.Text = "Adolescentes";
+            this.adolescentesToolStripMenuItem.Click += new System.EventHandler(this.adolescentesToolStripMenuItem_Click);
+            // 
+            // postradosToolStripMenuItem
+            // 
+            this.postradosToolStripMenuItem.Name = "postradosToolStripMenuItem";
+            this.postradosToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.postradosToolStripMenuItem.Text = "Pacientes Postrados";
+            this.postradosToolStripMenuItem.Click += new System.EventHandler(this.postradosToolStripMenuItem_Click);
             // 
             // herramientasToolStripMenuItem
             // 
@@ -147,6 +165,8 @@ namespace EvaNu
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem adultosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem embarazadasToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem adolescentesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem postradosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem perfilToolStripMenuItem;

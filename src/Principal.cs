@@ -129,6 +129,20 @@ namespace EvaNu
             Abrir(ref embarazada);
         }
 
+        Adolescentes adolescentes;
+
+        private void adolescentesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref adolescentes);
+        }
+
+        Postrados postrados;
+
+        private void postradosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref postrados);
+        }
+
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Close();
