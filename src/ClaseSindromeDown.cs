@@ -678,14 +678,14 @@ namespace EvaNu
                         //Convertir meses a edad
                         int edad = 0;
                         // Under 36 the value passes through GetEdad unchanged as months. From 36
-                        // on, the menor flag keeps 36 itself as 36, while 48 and the later
-                        // multiples of 12 still become years.
+                        // on, 36 and the later multiples of 12 become years, as in the reference
+                        // series of the 3-15 year chart.
                         if (meses_edad < 36)
                         {
                             edad = GetEdad(meses_edad);
                         }
                         else {
-                            edad = GetEdad(meses_edad,true);
+                            edad = GetEdad(meses_edad);
                         }
 
                         PesoPac.Add(edad, peso);
@@ -721,9 +721,6 @@ namespace EvaNu
             String ayer = fecha[0];
 
             String count = "SELECT COUNT(*) FROM HistorialSindromeDown WHERE rut = ? AND eva = #" + actual + "-" + mes + "-" + ayer + "#";
-            // This copies the query text to the Windows clipboard, which requires a thread in the
-            // STA apartment state.
-            Clipboard.SetText(count);
 
             OleDbCommand cmd = new OleDbCommand(count, conn);
             cmd.Parameters.AddWithValue("?", rut ?? "");

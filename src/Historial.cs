@@ -381,7 +381,7 @@ namespace EvaNu
                 }
                 else
                 {
-                    dat = dataGridView1.Rows[n].Cells[4].FormattedValue.ToString();
+                    dat = dataGridView1.Rows[n].Cells[_tipo == "down" ? 5 : 4].FormattedValue.ToString();
                 }
 
                 // Any answer other than Yes leaves the database untouched.

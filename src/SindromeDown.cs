@@ -307,6 +307,9 @@ namespace EvaNu
         /// </summary>
         private bool RealizarEva(bool alertas = false)
         {
+            // Niños5 leaves the thread in en-US; the Replace('.', ',') parses here and in every
+            // handler after this call need a culture whose decimal separator is the comma.
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-CL");
             LABEL_nutri.Text = "";
             LABEL_creci.Text = "";
             LABEL_crani.Text = "";

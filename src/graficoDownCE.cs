@@ -17,14 +17,14 @@ namespace EvaNu
     {
         private string _rut="";
         private string _nombre = "";
-        private string   titulo="Percentiles de perímetro craneal estimado para niños con síndrome de Down";
+        private protected string   titulo="Percentiles de perímetro craneal estimado para niños con síndrome de Down";
         private int _sexo;
         private DateTime _nac;
         private DateTime _eva;
         private double _craneo;
         private int _edad;
         private int _indice;
-        private ClaseSindromeDown down = new ClaseSindromeDown();
+        private protected ClaseSindromeDown down = new ClaseSindromeDown();
         private ClaseAdolecente adol = new ClaseAdolecente();
         private int valor;
 
@@ -32,7 +32,7 @@ namespace EvaNu
         private MenuStrip menuStrip1;
         private ToolStripMenuItem imprimirGraficoToolStripMenuItem;
         private ToolStripMenuItem salirToolStripMenuItem;
-        private Chart chart1;
+        private protected Chart chart1;
         private ToolStripMenuItem referenciaToolStripMenuItem;
    
         public graficoDownCE(string rut, string nombre,int sexo, DateTime nac, DateTime eva, double craneo, int edad, int indice)
@@ -90,6 +90,17 @@ namespace EvaNu
             chart1.Printing.PrintPreview();
         }
 
+        /// <summary>
+        /// Loads the reference rows for this index and sex and returns, in series order, Pctl 3 to
+        /// Pctl 97 and then the patient's history points (filled later by GraficoHistorial).
+        /// graficoDownPE and graficoDownTE return the weight and height ones.
+        /// </summary>
+        private protected virtual Dictionary<double, double>[] Datos(int indice, int sexo)
+        {
+            down.DatosCraneoEdad(indice, sexo);
+            return new[] { down.D_C_03, down.D_C_10, down.D_C_25, down.D_CMED, down.D_C_75, down.D_C_90, down.D_C_97, down.CraneoPac };
+        }
+
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -125,7 +136,7 @@ namespace EvaNu
       
                 // Called before the percentile dictionaries below are read, with the same index
                 // and sex that pick the table.
-                down.DatosCraneoEdad(_indice, _sexo);
+                Dictionary<double, double>[] datos = Datos(_indice, _sexo);
 
                 // Series indices follow the order they are added in InitializeComponent: 0 to 6
                 // are Pctl 3 to Pctl 97, and 7 is Paciente. Clearing them first means points are
@@ -137,44 +148,44 @@ namespace EvaNu
                     chart1.Series[i].BorderWidth = 1;
                 }
 
-                foreach (double k in down.D_C_03.Keys)
+                foreach (double k in datos[0].Keys)
                 {
                     chart1.Series[0].Color = Color.Red;
                   
-                        chart1.Series[0].Points.AddXY(k, down.D_C_03[double.Parse(k.ToString())]);
+                        chart1.Series[0].Points.AddXY(k, datos[0][double.Parse(k.ToString())]);
                    
                    
                 }
-                foreach (double k in down.D_C_10.Keys)
+                foreach (double k in datos[1].Keys)
                 {
                     chart1.Series[1].Color = Color.DeepSkyBlue;
 
-                    chart1.Series[1].Points.AddXY(k, down.D_C_10[double.Parse(k.ToString())]);
+                    chart1.Series[1].Points.AddXY(k, datos[1][double.Parse(k.ToString())]);
                 }
-                foreach (double k in down.D_C_25.Keys)
+                foreach (double k in datos[2].Keys)
                 {
                     chart1.Series[2].Color = Color.DeepSkyBlue;
-                    chart1.Series[2].Points.AddXY(k, down.D_C_25[double.Parse(k.ToString())]);
+                    chart1.Series[2].Points.AddXY(k, datos[2][double.Parse(k.ToString())]);
                 }
-                foreach (double k in down.D_CMED.Keys)
+                foreach (double k in datos[3].Keys)
                 {
                     chart1.Series[3].Color = Color.Violet;
-                    chart1.Series[3].Points.AddXY(k, down.D_CMED[double.Parse(k.ToString())]);
+                    chart1.Series[3].Points.AddXY(k, datos[3][double.Parse(k.ToString())]);
                 }
-                foreach (double k in down.D_C_75.Keys)
+                foreach (double k in datos[4].Keys)
                 {
                     chart1.Series[4].Color = Color.DeepSkyBlue;
-                    chart1.Series[4].Points.AddXY(k, down.D_C_75[double.Parse(k.ToString())]);
+                    chart1.Series[4].Points.AddXY(k, datos[4][double.Parse(k.ToString())]);
                 }
-                foreach (double k in down.D_C_90.Keys)
+                foreach (double k in datos[5].Keys)
                 {
                     chart1.Series[5].Color = Color.DeepSkyBlue;
-                    chart1.Series[5].Points.AddXY(k, down.D_C_90[double.Parse(k.ToString())]);
+                    chart1.Series[5].Points.AddXY(k, datos[5][double.Parse(k.ToString())]);
                 }
-                foreach (double k in down.D_C_97.Keys)
+                foreach (double k in datos[6].Keys)
                 {
                     chart1.Series[6].Color = Color.Red;
-                    chart1.Series[6].Points.AddXY(k, down.D_C_97[double.Parse(k.ToString())]);
+                    chart1.Series[6].Points.AddXY(k, datos[6][double.Parse(k.ToString())]);
                 }
 
                 chart1.Series[7].MarkerSize = 5;
@@ -191,9 +202,9 @@ namespace EvaNu
                 {
                     down.GraficoHistorial(_rut);
                     
-                    foreach (double k in down.CraneoPac.Keys)
+                    foreach (double k in datos[7].Keys)
                     {
-                           chart1.Series[7].Points.AddXY(k, down.CraneoPac[double.Parse(k.ToString())]);
+                           chart1.Series[7].Points.AddXY(k, datos[7][double.Parse(k.ToString())]);
                         
                     }
 
