@@ -30,7 +30,6 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.sindromeDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.salirToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.menuStrip1.SuspendLayout();
@@ -50,18 +49,9 @@ namespace EvaNu
             // 
             // modulosToolStripMenuItem
             // 
-            this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.sindromeDownToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
-            // 
-            // sindromeDownToolStripMenuItem
-            // 
-            this.sindromeDownToolStripMenuItem.Name = "sindromeDownToolStripMenuItem";
-            this.sindromeDownToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
-            this.sindromeDownToolStripMenuItem.Text = "Síndrome de Down";
-            this.sindromeDownToolStripMenuItem.Click += new System.EventHandler(this.sindromeDownToolStripMenuItem_Click);
             // 
             // herramientasToolStripMenuItem
             // 
@@ -98,7 +88,6 @@ namespace EvaNu
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem sindromeDownToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem herramientasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem salirToolStripMenuItem;
     }

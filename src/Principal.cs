@@ -9,8 +9,6 @@ namespace EvaNu
     /// </summary>
     public partial class Principal : Form
     {
-        SindromeDown sindromeDown;
-
         public Principal()
         {
             InitializeComponent();
@@ -25,11 +23,6 @@ namespace EvaNu
             modulo.Show();
             modulo.BringToFront();
             return modulo;
-        }
-
-        private void sindromeDownToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            Abrir(ref sindromeDown);
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)

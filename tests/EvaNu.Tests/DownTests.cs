@@ -1,9 +1,61 @@
+using System;
 using Xunit;
 
 namespace EvaNu.Tests
 {
     public class DownTests
     {
+        // Como SindromeDown.RealizarEva: edad con ClaseAdolecente.ObtenerMeses, índice con GetIndex,
+        // bandas con Evaluar sobre las filas down_* (sexo 1 = niño).
+        [Theory]
+        // niño de 12 meses, fila 12: peso bajo P3; talla igual a la mediana (sube de banda); cráneo igual a P97
+        [InlineData(1, "2023-01-10", "2024-01-10", 6.9, 72.4, 46.3, 12, 9.1, "Deficit de Peso", "P3", "Normal", "P75", "Sospecha de Macrocefalia", "P99")]
+        // niño de 1 año y 6 meses: 18 reemplaza a años*12
+        [InlineData(1, "2022-07-01", "2024-01-01", 10.0, 75.0, 42.0, 18, 10.3, "Normal", "Mediana", "Normal", "P25", "Sospecha de Microcefalia", "P3")]
+        // niña de 5 años y 2 meses, fila 60: peso entre P90 y P97; talla entre P3 y P10; cráneo entre P25 y la mediana
+        [InlineData(0, "2019-03-15", "2024-05-20", 21.0, 90.0, 46.5, 60, 16.1, "Sobrepeso", "P97", "Deficit de Talla", "P10", "Normal", "Mediana")]
+        public void Evaluar_BandasSegunLaFilaDeLaEdad(int sexo, string nac, string eva, double peso, double talla, double craneo,
+            int indice, double pesoMediana, string estadoPeso, string canalPE, string estadoTalla, string canalTE, string estadoCraneo, string canalCR)
+        {
+            using (new BaseDatos())
+            {
+                var adol = new ClaseAdolecente();
+                var down = new ClaseSindromeDown();
+                int meses = adol.ObtenerMeses(DateTime.Parse(nac), DateTime.Parse(eva));
+                int i = down.GetIndex(adol.Year, meses);
+                Assert.Equal(indice, i);
+
+                down.Evaluar(sexo, i, talla, peso, craneo);
+
+                Assert.Equal(pesoMediana, down.P_MED);
+                Assert.Equal(new[] { estadoPeso, canalPE, estadoTalla, canalTE, estadoCraneo, canalCR },
+                    new[] { down.Estado_Peso, down.Canal_PE, down.Estado_Talla, down.Canal_TE, down.Estado_Craneo, down.Canal_CR });
+            }
+        }
+
+        [Fact]
+        public void GuardarHistorial_LuegoExisteYSeGrafica()
+        {
+            using (new BaseDatos())
+            {
+                var down = new ClaseSindromeDown();
+                var eva = new DateTime(2024, 3, 5);
+                Assert.False(down.DeterminarSiExiste("12.345.678-5"));
+
+                // 3 años: índice 36, que en el gráfico de 3 a 15 años va en x = 3
+                Assert.True(down.GuardarHistorial("12.345.678-5", "Tomás Pérez", 1, new DateTime(2021, 3, 5), eva, 36, "12.5", "88", "47.1", 36));
+
+                Assert.True(down.DeterminarSiExiste("12.345.678-5"));
+                Assert.True(down.DeterminarSiExiste("12.345.678-5", eva));
+                Assert.False(down.DeterminarSiExiste("12.345.678-5", eva.AddDays(1)));
+                Assert.False(down.DeterminarSiExiste("11.111.111-1", eva));
+
+                down.GraficoHistorial("12.345.678-5");
+                Assert.Equal(12.5, down.PesoPac[3]);
+                Assert.Equal(88, down.TallaPac[3]);
+            }
+        }
+
         [Theory]
         [InlineData("8-123-4567", true)]
         [InlineData("13-1-1", true)]
