@@ -17,7 +17,7 @@ namespace EvaNu
     {
         private string _rut="";
         private string _nombre = "";
-        private protected string   titulo="Percentiles de perímetro craneal estimado para niños con síndrome de Down";
+        private string   titulo="Percentiles de perímetro craneal estimado para niños con síndrome de Down";
         private int _sexo;
         private DateTime _nac;
         private DateTime _eva;
@@ -32,7 +32,7 @@ namespace EvaNu
         private MenuStrip menuStrip1;
         private ToolStripMenuItem imprimirGraficoToolStripMenuItem;
         private ToolStripMenuItem salirToolStripMenuItem;
-        private protected Chart chart1;
+        private Chart chart1;
         private ToolStripMenuItem referenciaToolStripMenuItem;
    
         public graficoDownCE(string rut, string nombre,int sexo, DateTime nac, DateTime eva, double craneo, int edad, int indice)
@@ -99,6 +99,23 @@ namespace EvaNu
         {
             down.DatosCraneoEdad(indice, sexo);
             return new[] { down.D_C_03, down.D_C_10, down.D_C_25, down.D_CMED, down.D_C_75, down.D_C_90, down.D_C_97, down.CraneoPac };
+        }
+
+        /// <summary>
+        /// Used by graficoDownPE and graficoDownTE after this constructor: replaces the window
+        /// title and the Y axis title and range. Each range is {minimum, maximum, interval}, one
+        /// for the 3-15 year axis and one for the 0-36 month axis, split by edad as above.
+        /// </summary>
+        private protected void Ajustar(string titulo, string tituloY, int edad, double[] años, double[] meses)
+        {
+            this.titulo = titulo;
+            this.Text = titulo;
+            double[] rango = edad >= 3 ? años : meses;
+            chart1.ChartAreas[0].AxisY.Title = tituloY;
+            // Maximum goes first so that the minimum never lies above it.
+            chart1.ChartAreas[0].AxisY.Maximum = rango[1];
+            chart1.ChartAreas[0].AxisY.Minimum = rango[0];
+            chart1.ChartAreas[0].AxisY.Interval = rango[2];
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)

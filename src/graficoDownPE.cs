@@ -12,25 +12,11 @@ namespace EvaNu
         public graficoDownPE(string rut, string nombre, int sexo, DateTime nac, DateTime eva, double peso, int edad, int indice)
             : base(rut, nombre, sexo, nac, eva, peso, edad, indice)
         {
-            titulo = "Percentiles de peso estimado para niños con síndrome de Down";
-            this.Text = titulo;
             this.Name = "graficoDownPE";
-            chart1.ChartAreas[0].AxisY.Title = "Peso (kg)";
-            // The same ranges btngraficope_Click checks before opening the chart: 0-80 kg from
-            // age 3 (X in years), 0-16 kg below (X in months). Maximum goes first so that the
-            // minimum never lies above it.
-            if (edad >= 3)
-            {
-                chart1.ChartAreas[0].AxisY.Maximum = 80;
-                chart1.ChartAreas[0].AxisY.Minimum = 0;
-                chart1.ChartAreas[0].AxisY.Interval = 5;
-            }
-            else
-            {
-                chart1.ChartAreas[0].AxisY.Maximum = 16;
-                chart1.ChartAreas[0].AxisY.Minimum = 0;
-                chart1.ChartAreas[0].AxisY.Interval = 1;
-            }
+            // The ranges btngraficope_Click checks before opening the chart: 0-80 kg from age 3,
+            // 0-16 kg below.
+            Ajustar("Percentiles de peso estimado para niños con síndrome de Down", "Peso (kg)", edad,
+                new double[] { 0, 80, 5 }, new double[] { 0, 16, 1 });
         }
 
         private protected override Dictionary<double, double>[] Datos(int indice, int sexo)

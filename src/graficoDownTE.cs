@@ -12,25 +12,11 @@ namespace EvaNu
         public graficoDownTE(string rut, string nombre, int sexo, DateTime nac, DateTime eva, double talla, int edad, int indice)
             : base(rut, nombre, sexo, nac, eva, talla, edad, indice)
         {
-            titulo = "Percentiles de talla estimada para niños con síndrome de Down";
-            this.Text = titulo;
             this.Name = "graficoDownTE";
-            chart1.ChartAreas[0].AxisY.Title = "Talla (cms)";
-            // The same ranges btngraficote_Click checks before opening the chart: 70-180 cm from
-            // age 3 (X in years), 40-100 cm below (X in months). Maximum goes first so that the
-            // minimum never lies above it.
-            if (edad >= 3)
-            {
-                chart1.ChartAreas[0].AxisY.Maximum = 180;
-                chart1.ChartAreas[0].AxisY.Minimum = 70;
-                chart1.ChartAreas[0].AxisY.Interval = 10;
-            }
-            else
-            {
-                chart1.ChartAreas[0].AxisY.Maximum = 100;
-                chart1.ChartAreas[0].AxisY.Minimum = 40;
-                chart1.ChartAreas[0].AxisY.Interval = 5;
-            }
+            // The ranges btngraficote_Click checks before opening the chart: 70-180 cm from age 3,
+            // 40-100 cm below.
+            Ajustar("Percentiles de talla estimada para niños con síndrome de Down", "Talla (cms)", edad,
+                new double[] { 70, 180, 10 }, new double[] { 40, 100, 5 });
         }
 
         private protected override Dictionary<double, double>[] Datos(int indice, int sexo)
