@@ -30,6 +30,7 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sindromeDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.herramientasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.perfilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.actualizarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -52,9 +53,18 @@ namespace EvaNu
             // 
             // modulosToolStripMenuItem
             // 
+            this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sindromeDownToolStripMenuItem});
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
+            // 
+            // sindromeDownToolStripMenuItem
+            // 
+            this.sindromeDownToolStripMenuItem.Name = "sindromeDownToolStripMenuItem";
+            this.sindromeDownToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.sindromeDownToolStripMenuItem.Text = "Síndrome de Down";
+            this.sindromeDownToolStripMenuItem.Click += new System.EventHandler(this.sindromeDownToolStripMenuItem_Click);
             // 
             // herramientasToolStripMenuItem
             // 
@@ -122,5 +132,6 @@ namespace EvaNu
         private System.Windows.Forms.ToolStripMenuItem perfilToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem actualizarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sindromeDownToolStripMenuItem;
     }
 }

@@ -92,6 +92,13 @@ namespace EvaNu
             }
         }
 
+        SindromeDown sindromeDown;
+
+        private void sindromeDownToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref sindromeDown);
+        }
+
         Perfil perfil;
 
         private void perfilToolStripMenuItem_Click(object sender, EventArgs e)

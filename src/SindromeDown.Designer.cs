@@ -798,6 +798,7 @@ namespace EvaNu
             this.imgSexo.Size = new System.Drawing.Size(94, 90);
             this.imgSexo.TabIndex = 70;
             this.imgSexo.TabStop = false;
+            this.imgSexo.WaitOnLoad = true;
             // 
             // btnprint2
             // 
