@@ -30,6 +30,7 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.sindromeDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.adultosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.embarazadasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.incrementosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -58,6 +59,7 @@ namespace EvaNu
             // modulosToolStripMenuItem
             // 
             this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.sindromeDownToolStripMenuItem,
             this.adultosToolStripMenuItem,
             this.embarazadasToolStripMenuItem,
             this.incrementosToolStripMenuItem,
@@ -67,6 +69,12 @@ namespace EvaNu
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
             // 
+            // sindromeDownToolStripMenuItem
+            // 
+            this.sindromeDownToolStripMenuItem.Name = "sindromeDownToolStripMenuItem";
+            this.sindromeDownToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
+            this.sindromeDownToolStripMenuItem.Text = "Síndrome de Down";
+            this.sindromeDownToolStripMenuItem.Click += new System.EventHandler(this.sindromeDownToolStripMenuItem_Click);
             // adultosToolStripMenuItem
             // 
             this.adultosToolStripMenuItem.Name = "adultosToolStripMenuItem";
@@ -173,5 +181,6 @@ namespace EvaNu
         private System.Windows.Forms.ToolStripMenuItem incrementosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem actualizarToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem versionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem sindromeDownToolStripMenuItem;
     }
 }
