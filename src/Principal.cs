@@ -99,7 +99,20 @@ namespace EvaNu
             }
         }
 
+        SindromeDown sindromeDown;
+
+        private void sindromeDownToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref sindromeDown);
+        }
+
         Perfil perfil;
+        Incrementos incrementos;
+
+        private void incrementosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref incrementos);
+        }
 
         private void perfilToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -114,6 +127,34 @@ namespace EvaNu
         private void versionToolStripMenuItem_Click(object sender, EventArgs e)
         {
             MessageBox.Show(ComprobarVersion(ConfigurationManager.AppSettings["urlVersion"]), "Buscar nueva versión", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        Adulto adulto;
+
+        private void adultosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref adulto);
+        }
+
+        Embarazada embarazada;
+
+        private void embarazadasToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref embarazada);
+        }
+
+        Adolescentes adolescentes;
+
+        private void adolescentesToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref adolescentes);
+        }
+
+        Postrados postrados;
+
+        private void postradosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref postrados);
         }
 
         private void salirToolStripMenuItem_Click(object sender, EventArgs e)
