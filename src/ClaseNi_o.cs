@@ -1590,15 +1590,15 @@ namespace EvaNu
                             {
                                 if (float.Parse(midecimal.ToString()) > ME_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M1DS_PT)
                                 {
-                                    veredicto = "NORMAL SEGÚN SEGÚN P/T";
-                                    estadoObesidad = "NORMAL SEGÚN SEGÚN P/T";
+                                    veredicto = "NORMAL SEGÚN P/T";
+                                    estadoObesidad = "NORMAL SEGÚN P/T";
                                     canal_pt = "NORMAL";
                                 }
                                 else
                                 {
                                     if (float.Parse(midecimal.ToString()) >= MA_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M2DS_PT)
                                     {
-                                        veredicto = "SOBREPESO SEGÚN SEGÚN P/T";
+                                        veredicto = "SOBREPESO SEGÚN P/T";
                                         estadoObesidad = "SOBREPESO SEGÚN P/T";
                                         canal_pt = "+1DE";
                                     }
@@ -2062,7 +2062,7 @@ namespace EvaNu
                     // Stores the edadmeses field, not the PacMesesdeVida argument.
                     cmd.Parameters.Add("@p5", OleDbType.Numeric).Value = edadmeses;
                     cmd.Parameters.Add("@p6", OleDbType.Double).Value = PacTalla;
-                    cmd.Parameters.Add("@p7", OleDbType.VarWChar).Value = "Marta Soler";
+                    cmd.Parameters.Add("@p7", OleDbType.VarWChar).Value = Nombre;
                     cmd.Parameters.Add("@p8", OleDbType.VarWChar).Value = TipoMedicion;
                     cmd.Parameters.Add("@p9", OleDbType.VarWChar).Value = NombrePaciente;
                     cmd.Parameters.Add("@p10", OleDbType.Double).Value = PorcentajeTalla;
