@@ -141,7 +141,7 @@ namespace EvaNu.Tests
         [InlineData("2020-01-10", "2020-03-25", 2)]    // 15 días justos no suben
         [InlineData("2020-01-10", "2020-03-26", 3)]
         [InlineData("2020-01-31", "2020-03-01", 1)]    // se piden prestados 30 días
-        [InlineData("2020-05-10", "2020-05-01", 0)]    // 9 días antes: -1 mes y 21 días
+        [InlineData("2020-05-10", "2020-05-01", -1)]   // 9 días antes: -1 mes y 21 días, sin subir a 0
         public void ObtenerMeses_RedondeaSobre15Dias(string nac, string eva, int meses)
         {
             Assert.Equal(meses, new ClaseNiño().ObtenerMeses(DateTime.Parse(nac, CultureInfo.InvariantCulture), DateTime.Parse(eva, CultureInfo.InvariantCulture)));
