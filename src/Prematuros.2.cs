@@ -671,6 +671,7 @@ namespace EvaNu
 
                     lblresultado.Text = "Edad corregida:                  ";
                     texto.Text = "";
+                    lbl_pe.Text = ""; lbl_pt.Text = ""; lbl_te.Text = "";
                     if (valor > 0)
                     {
                         // The corrected birth date sits valor + 1 days before the evaluation, so
