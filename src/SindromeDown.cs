@@ -575,6 +575,8 @@ namespace EvaNu
 
             }
             gridHistorial.Columns[5].HeaderText = "Fecha";
+            // Mono's DataGridView does not spread the Fill width again after columns are hidden.
+            gridHistorial.Columns[5].Width = gridHistorial.ClientSize.Width;
             // These display formats are what the Split('-') calls below and in
             // gridHistorial_CellContentClick rely on to get day, month and year in that order;
             // changing either format breaks those indexes.
