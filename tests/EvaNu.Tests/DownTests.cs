@@ -1,4 +1,8 @@
 using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace EvaNu.Tests
@@ -54,6 +58,28 @@ namespace EvaNu.Tests
                 Assert.Equal(12.5, down.PesoPac[3]);
                 Assert.Equal(88, down.TallaPac[3]);
             }
+        }
+
+        // Niños5 deja el hilo en en-US; la evaluación del formulario debe leer "12.5" como 12,5 kg y no 125.
+        [Fact]
+        public void Formulario_EvaluaPesoConPuntoTrasOtroModuloEnUS()
+        {
+            CultureInfo antes = Thread.CurrentThread.CurrentCulture;
+            using (new BaseDatos())
+            using (var f = new SindromeDown())
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Control Campo(string nombre) => (Control)typeof(SindromeDown).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                string[] valores = { "txtnombre", "Tomás", "txtpeso", "12.5", "txtestatura", "85.5", "txtperimetrocraneano", "46.5",
+                    "txtdiana", "5", "txtmesna", "3", "txtañona", "2022", "txtdiaev", "5", "txtmesev", "3", "txtañoev", "2024" };
+                for (int i = 0; i < valores.Length; i += 2) Campo(valores[i]).Text = valores[i + 1];
+
+                // niño de 24 meses: 12.5 kg entre P75 y P90
+                Assert.True((bool)typeof(SindromeDown).GetMethod("RealizarEva", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false }));
+                Assert.Equal("NORMAL", Campo("LABEL_nutri").Text);
+                Assert.Equal(" 90", Campo("VALPE").Text);
+            }
+            Thread.CurrentThread.CurrentCulture = antes;
         }
 
         [Theory]
