@@ -1053,7 +1053,8 @@ namespace EvaNu
                 ajuste = 0;
             }
             year = toDate.Year - (fromDate.Year + ajuste);
-
+            // Completed months, as in the year/month/day breakdown: 20 Jan to 5 Mar is 1, not 2.
+            if (edadmeses >= 0) edadmeses = year * 12 + month;
 
             return edadmeses;
         }

@@ -12,8 +12,9 @@ namespace EvaNu.Tests
         // Como SindromeDown.RealizarEva: edad con ClaseAdolecente.ObtenerMeses, índice con GetIndex,
         // bandas con Evaluar sobre las filas down_* (sexo 1 = niño).
         [Theory]
-        // niño de 12 meses, fila 12: peso bajo P3; talla igual a la mediana (sube de banda); cráneo igual a P97
-        [InlineData(1, "2023-01-10", "2024-01-10", 6.9, 72.4, 46.3, 12, 9.1, "Deficit de Peso", "P3", "Normal", "P75", "Sospecha de Macrocefalia", "P99")]
+        // niño de 11 meses y 16 días (meses cumplidos, no la diferencia de calendario), fila 11: peso bajo P3;
+        // talla igual a la mediana (sube de banda); cráneo igual a P97
+        [InlineData(1, "2023-01-20", "2024-01-05", 6.5, 71.3, 46.0, 11, 8.8, "Deficit de Peso", "P3", "Normal", "P75", "Sospecha de Macrocefalia", "P99")]
         // niño de 1 año y 6 meses: 18 reemplaza a años*12
         [InlineData(1, "2022-07-01", "2024-01-01", 10.0, 75.0, 42.0, 18, 10.3, "Normal", "Mediana", "Normal", "P25", "Sospecha de Microcefalia", "P3")]
         // niña de 5 años y 2 meses, fila 60: peso entre P90 y P97; talla entre P3 y P10; cráneo entre P25 y la mediana
