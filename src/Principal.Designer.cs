@@ -30,6 +30,7 @@ namespace EvaNu
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.modulosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.niñosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.sindromeDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.adultosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.embarazadasToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -59,6 +60,7 @@ namespace EvaNu
             // modulosToolStripMenuItem
             // 
             this.modulosToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.niñosToolStripMenuItem,
             this.sindromeDownToolStripMenuItem,
             this.adultosToolStripMenuItem,
             this.embarazadasToolStripMenuItem,
@@ -68,6 +70,13 @@ namespace EvaNu
             this.modulosToolStripMenuItem.Name = "modulosToolStripMenuItem";
             this.modulosToolStripMenuItem.Size = new System.Drawing.Size(66, 20);
             this.modulosToolStripMenuItem.Text = "Módulos";
+            // 
+            // niñosToolStripMenuItem
+            // 
+            this.niñosToolStripMenuItem.Name = "niñosToolStripMenuItem";
+            this.niñosToolStripMenuItem.Size = new System.Drawing.Size(180, 22);
+            this.niñosToolStripMenuItem.Text = "Niños de 0 a 6 años";
+            this.niñosToolStripMenuItem.Click += new System.EventHandler(this.niñosToolStripMenuItem_Click);
             // 
             // sindromeDownToolStripMenuItem
             // 
@@ -171,6 +180,7 @@ namespace EvaNu
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem modulosToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem niñosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem adultosToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem embarazadasToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem adolescentesToolStripMenuItem;

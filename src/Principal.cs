@@ -30,6 +30,13 @@ namespace EvaNu
             return modulo;
         }
 
+        Niños5 niños5;
+
+        private void niñosToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Abrir(ref niños5);
+        }
+
         /// <summary>
         /// Al iniciar, una base sin las columnas nuevas (los DEBUG_COLUMNA_* dan -1) se actualiza.
         /// </summary>
