@@ -1,4 +1,8 @@
 using System;
+using System.Globalization;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
 using Xunit;
 
 namespace EvaNu.Tests
@@ -8,8 +12,9 @@ namespace EvaNu.Tests
         // Como SindromeDown.RealizarEva: edad con ClaseAdolecente.ObtenerMeses, índice con GetIndex,
         // bandas con Evaluar sobre las filas down_* (sexo 1 = niño).
         [Theory]
-        // niño de 12 meses, fila 12: peso bajo P3; talla igual a la mediana (sube de banda); cráneo igual a P97
-        [InlineData(1, "2023-01-10", "2024-01-10", 6.9, 72.4, 46.3, 12, 9.1, "Deficit de Peso", "P3", "Normal", "P75", "Sospecha de Macrocefalia", "P99")]
+        // niño de 11 meses y 16 días (meses cumplidos, no la diferencia de calendario), fila 11: peso bajo P3;
+        // talla igual a la mediana (sube de banda); cráneo igual a P97
+        [InlineData(1, "2023-01-20", "2024-01-05", 6.5, 71.3, 46.0, 11, 8.8, "Deficit de Peso", "P3", "Normal", "P75", "Sospecha de Macrocefalia", "P99")]
         // niño de 1 año y 6 meses: 18 reemplaza a años*12
         [InlineData(1, "2022-07-01", "2024-01-01", 10.0, 75.0, 42.0, 18, 10.3, "Normal", "Mediana", "Normal", "P25", "Sospecha de Microcefalia", "P3")]
         // niña de 5 años y 2 meses, fila 60: peso entre P90 y P97; talla entre P3 y P10; cráneo entre P25 y la mediana
@@ -54,6 +59,28 @@ namespace EvaNu.Tests
                 Assert.Equal(12.5, down.PesoPac[3]);
                 Assert.Equal(88, down.TallaPac[3]);
             }
+        }
+
+        // Niños5 deja el hilo en en-US; la evaluación del formulario debe leer "12.5" como 12,5 kg y no 125.
+        [Fact]
+        public void Formulario_EvaluaPesoConPuntoTrasOtroModuloEnUS()
+        {
+            CultureInfo antes = Thread.CurrentThread.CurrentCulture;
+            using (new BaseDatos())
+            using (var f = new SindromeDown())
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                Control Campo(string nombre) => (Control)typeof(SindromeDown).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                string[] valores = { "txtnombre", "Tomás", "txtpeso", "12.5", "txtestatura", "85.5", "txtperimetrocraneano", "46.5",
+                    "txtdiana", "5", "txtmesna", "3", "txtañona", "2022", "txtdiaev", "5", "txtmesev", "3", "txtañoev", "2024" };
+                for (int i = 0; i < valores.Length; i += 2) Campo(valores[i]).Text = valores[i + 1];
+
+                // niño de 24 meses: 12.5 kg entre P75 y P90
+                Assert.True((bool)typeof(SindromeDown).GetMethod("RealizarEva", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false }));
+                Assert.Equal("NORMAL", Campo("LABEL_nutri").Text);
+                Assert.Equal(" 90", Campo("VALPE").Text);
+            }
+            Thread.CurrentThread.CurrentCulture = antes;
         }
 
         [Theory]
