@@ -172,23 +172,7 @@ namespace EvaNu
         /// </summary>
         private void txtrut_Leave(object sender, EventArgs e)
         {
-            if (txtrut.Text.Length == 0) return;
-            if (esChileno)
-            {
-                Rut rut = new Rut();
-                string valor = rut.formatear(txtrut.Text);
-                if (rut.validarRut(valor)) txtrut.Text = valor;
-                else
-                {
-                    MessageBox.Show("El RUT ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtrut.Focus();
-                }
-            }
-            else if (!new DNI_PANAMA().validar_dni_panama(txtrut.Text))
-            {
-                MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtrut.Focus();
-            }
+            if (txtrut.Text.Length > 0) Rut.Revisar(txtrut, esChileno);
         }
     }
 }

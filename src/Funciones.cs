@@ -81,6 +81,32 @@ namespace EvaNu
             catch (Exception) { }
             return Validacion;
         }
+
+        /// <summary>
+        /// The ID check of SindromeDown.txtrut_Leave, for the other modules. With esChileno a valid
+        /// RUT replaces the box text with its formatted form; otherwise the text is checked as a
+        /// Panama DNI. An invalid ID shows the warning, keeps the focus in the box and gives false.
+        /// </summary>
+        public static bool Revisar(TextBox caja, bool esChileno)
+        {
+            if (esChileno)
+            {
+                Rut rut = new Rut();
+                string valor = rut.formatear(caja.Text);
+                if (rut.validarRut(valor))
+                {
+                    caja.Text = valor;
+                    return true;
+                }
+                MessageBox.Show("El RUT ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            }
+            else if (new DNI_PANAMA().validar_dni_panama(caja.Text))
+                return true;
+            else
+                MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            caja.Focus();
+            return false;
+        }
     }
 
     class Rutas

@@ -51,20 +51,7 @@ namespace EvaNu
 
         private void txtrut_Leave(object sender, EventArgs e)
         {
-            if (txtrut.Text == "") return;
-            bool valido;
-            if (esChileno)
-            {
-                Rut rut = new Rut();
-                txtrut.Text = rut.formatear(txtrut.Text);
-                valido = rut.validarRut(txtrut.Text);
-            }
-            else valido = new DNI_PANAMA().validar_dni_panama(txtrut.Text);
-            if (!valido)
-            {
-                MessageBox.Show(esChileno ? "RUT inválido" : "DNI inválido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtrut.Focus();
-            }
+            if (txtrut.Text.Length > 0) Rut.Revisar(txtrut, esChileno);
         }
 
         /// <summary>

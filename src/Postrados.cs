@@ -93,29 +93,7 @@ namespace EvaNu
         /// </summary>
         private void txtrut_Leave(object sender, EventArgs e)
         {
-            string rutt = txtrut.Text;
-            if (rutt.Length > 0)
-            {
-                if (esChileno)
-                {
-                    Rut rut = new Rut();
-                    string valor = rut.formatear(rutt);
-                    if (rut.validarRut(valor) == true)
-                    {
-                        txtrut.Text = valor;
-                    }
-                    else
-                    {
-                        MessageBox.Show("El RUT ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        txtrut.Focus();
-                    }
-                }
-                else if (new DNI_PANAMA().validar_dni_panama(rutt) == false)
-                {
-                    MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtrut.Focus();
-                }
-            }
+            if (txtrut.Text.Length > 0) Rut.Revisar(txtrut, esChileno);
         }
 
         private void btnPreview_Click(object sender, EventArgs e)

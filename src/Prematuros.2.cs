@@ -375,24 +375,7 @@ namespace EvaNu
             }
             e.Handled = true;
             Rutas rutas = new Rutas();
-            if (rutas.esChile())
-            {
-                Rut rut = new Rut();
-                string valor = rut.formatear(txtrut.Text);
-                if (rut.validarRut(valor) == false)
-                {
-                    MessageBox.Show("El RUT ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                    txtrut.Focus();
-                    return;
-                }
-                txtrut.Text = valor;
-            }
-            else if (new DNI_PANAMA().validar_dni_panama(txtrut.Text) == false)
-            {
-                MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                txtrut.Focus();
-                return;
-            }
+            if (!Rut.Revisar(txtrut, rutas.esChile())) return;
 
             niño.determinarsiexiste_prematuro(txtrut.Text);
             if (niño.Existe)
