@@ -655,11 +655,12 @@ namespace EvaNu
                     lblresultado.Text = "Edad corregida:                  ";
                     texto.Text = "";
                     lbl_pe.Text = ""; lbl_pt.Text = ""; lbl_te.Text = "";
+                    lblprueba.Text = ""; lblestado.Text = ""; lblestadopc.Text = "";
                     if (valor > 0)
                     {
-                        // The corrected birth date sits valor + 1 days before the evaluation, so
-                        // valor 30 puts it 31 days back.
-                        new_nacimiento = evaluacion.AddDays((valor + 1) * -1);
+                        // The corrected birth date sits valor days before the evaluation, that is
+                        // birth + (40 - gestacion) * 7 days.
+                        new_nacimiento = evaluacion.AddDays((valor) * -1);
                         diacorregido.Text = new_nacimiento.Day.ToString();
                         mescorregido.Text = new_nacimiento.Month.ToString();
                         anocorregido.Text = new_nacimiento.Year.ToString();

@@ -643,6 +643,7 @@ namespace EvaNu
           DateTime dtev = new DateTime(añoev, mesev, diaev);
           DateTime dtna = new_nacimiento;
           int edadmeses = evaluarrelaciones.ObtenerMeses(dtna, dtev);
+          if (edadmeses < 0) return; // antes del término no hay canal OMS que mostrar
           cm3 = float.Parse(txtestatura.Text);
           if (Convert.ToString(cmbposicion.SelectedItem) == "Acostado") {
             if (edadmeses <= 11) {

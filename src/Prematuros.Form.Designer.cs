@@ -65,6 +65,7 @@ namespace EvaNu
             this.label2 = new System.Windows.Forms.Label();
             this.label9 = new System.Windows.Forms.Label();
             this.lbl_pe = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
             this.lbl_pt = new System.Windows.Forms.Label();
             this.label10 = new System.Windows.Forms.Label();
@@ -673,15 +674,23 @@ namespace EvaNu
             this.lbl_pe.TabIndex = 55;
             this.lbl_pe.Text = "";
             // 
+            // label16
+            // 
+            this.label16.AutoSize = true;
+            this.label16.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label16.Location = new System.Drawing.Point(526, 130);
+            this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(36, 17);
+            this.label16.TabIndex = 56;
+            this.label16.Text = "P/T :";
+            // 
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Font = new System.Drawing.Font("Microsoft Sans Serif", 10F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label17.Location = new System.Drawing.Point(526, 130);
+            this.label17.Location = new System.Drawing.Point(672, 113);
             this.label17.Name = "label17";
-            this.label17.Size = new System.Drawing.Size(36, 17);
-            this.label17.TabIndex = 56;
-            this.label17.Text = "P/T :";
+            this.label17.Size = new System.Drawing.Size(110, 13);
+            this.label17.Text = "Sin anamnesis abierta";
             // 
             // lbl_pt
             // 
@@ -1052,6 +1061,7 @@ namespace EvaNu
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.lbl_pe);
+            this.Controls.Add(this.label16);
             this.Controls.Add(this.label17);
             this.Controls.Add(this.lbl_pt);
             this.Controls.Add(this.label10);
@@ -1151,6 +1161,7 @@ namespace EvaNu
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label9;
         private System.Windows.Forms.Label lbl_pe;
+        private System.Windows.Forms.Label label16;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Label lbl_pt;
         private System.Windows.Forms.Label label10;

@@ -414,6 +414,7 @@ namespace EvaNu
 
             if (RealizarEva(true))
             {
+                if (interruptor.Checked) btnSave_Click(sender, e);
                 //******* FUNCION PARA IMPRIMIR PRE-VISUALIZACION DEL DIAGNOSTICO **********//
 
                 string rut = txtrut.Text;
@@ -768,6 +769,7 @@ namespace EvaNu
         {
             if (RealizarEva(true))
             {
+                if (interruptor.Checked) btnSave_Click(sender, e);
                 //******* FUNCION PARA IMPRIMIR PRE-VISUALIZACION DEL DIAGNOSTICO **********//
 
                 string rut = txtrut.Text;
@@ -796,6 +798,7 @@ namespace EvaNu
         {
             if (RealizarEva(true))
             {
+                if (interruptor.Checked) btnSave_Click(sender, e);
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
                 string mieva = txtmieva.Text;
@@ -821,6 +824,7 @@ namespace EvaNu
         {
             if (RealizarEva(true))
             {
+                if (interruptor.Checked) btnSave_Click(sender, e);
                 //******* FUNCION PARA IMPRIMIR PRE-VISUALIZACION DEL DIAGNOSTICO **********//
 
                 string rut = txtrut.Text;
@@ -850,6 +854,7 @@ namespace EvaNu
         {
             if (RealizarEva(true))
             {
+                if (interruptor.Checked) btnSave_Click(sender, e);
                 //******* FUNCION PARA IMPRIMIR PRE-VISUALIZACION DEL DIAGNOSTICO **********//
 
                 string rut = txtrut.Text;

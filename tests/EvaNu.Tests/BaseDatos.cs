@@ -10,7 +10,8 @@ namespace EvaNu.Tests
 {
     /// <summary>
     /// Copias nuevas de data.mdb y datos.mdb (las que la compilación deja en la carpeta de las
-    /// pruebas) en una carpeta temporal, que pasa a ser el directorio actual mientras dura la prueba.
+    /// pruebas, con la imagen que los formularios abren por ruta relativa) en una carpeta temporal,
+    /// que pasa a ser el directorio actual mientras dura la prueba.
     /// </summary>
     public class BaseDatos : IDisposable
     {
@@ -20,7 +21,7 @@ namespace EvaNu.Tests
         public BaseDatos()
         {
             Directory.CreateDirectory(Carpeta);
-            foreach (string archivo in new[] { "data.mdb", "datos.mdb" })
+            foreach (string archivo in new[] { "data.mdb", "datos.mdb", "niño1.png" })
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, archivo), Path.Combine(Carpeta, archivo));
             Environment.CurrentDirectory = Carpeta;
         }

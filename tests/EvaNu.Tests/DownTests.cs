@@ -83,6 +83,30 @@ namespace EvaNu.Tests
             Thread.CurrentThread.CurrentCulture = antes;
         }
 
+        // "Grabado automático": marcado, el reporte graba la evaluación con el propio Guardar del formulario.
+        [Fact]
+        public void Formulario_GrabadoAutomaticoAlPrevisualizar()
+        {
+            using (new BaseDatos())
+            using (var f = new SindromeDown())
+            {
+                Control Campo(string nombre) => (Control)typeof(SindromeDown).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                f.Show(); // lee el país del profesional (Chile: R.U.T.) y muestra niño1.png
+                string[] valores = { "txtrut", "12.345.678-5", "txtnombre", "Tomás", "txtpeso", "12.5", "txtestatura", "85.5", "txtperimetrocraneano", "46.5",
+                    "txtdiana", "5", "txtmesna", "3", "txtañona", "2022", "txtdiaev", "5", "txtmesev", "3", "txtañoev", "2024" };
+                for (int i = 0; i < valores.Length; i += 2) Campo(valores[i]).Text = valores[i + 1];
+                Action previsualizar = () => typeof(SindromeDown).GetMethod("btnPreview_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+
+                ((CheckBox)Campo("interruptor")).Checked = false;
+                PrematurosTests.Dialogos(previsualizar);
+                Assert.False(new ClaseSindromeDown().DeterminarSiExiste("12.345.678-5"));
+
+                ((CheckBox)Campo("interruptor")).Checked = true;
+                Assert.Contains("Los datos de Tomás han sido guardados.", PrematurosTests.Dialogos(previsualizar));
+                Assert.True(new ClaseSindromeDown().DeterminarSiExiste("12.345.678-5", new DateTime(2024, 3, 5)));
+            }
+        }
+
         [Theory]
         [InlineData("8-123-4567", true)]
         [InlineData("13-1-1", true)]

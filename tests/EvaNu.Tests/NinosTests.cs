@@ -158,6 +158,8 @@ namespace EvaNu.Tests
                 Control<Label>(form, "lblPresionArterial").Text = "100/60";
                 Control<Label>(form, "lblPresionArterial2").Text = "normal";
                 Llamar(form, "Guardar", false);
+                // La etiqueta muestra el diagnóstico que se grabó.
+                Assert.Equal("NORMAL SEGÚN P/T", Control<Label>(form, "lblprueba").Text);
                 Assert.Contains("2 evaluaciones", Aviso(() => Llamar(form, "Guardar", true)));
                 form.Close();
 
@@ -170,7 +172,6 @@ namespace EvaNu.Tests
                 Assert.Equal("12.345.678-5", Control<TextBox>(otro, "txtrut").Text);
                 Assert.Equal(1, Control<ComboBox>(otro, "comboBox2").SelectedIndex);
                 grilla.CurrentCell = grilla.Rows[0].Cells[4];
-                foreach (DataGridViewColumn c in grilla.Columns) Console.WriteLine("COL " + c.Index + " " + c.ValueType + " [" + grilla.Rows[0].Cells[c.Index].FormattedValue + "] fmt=" + c.DefaultCellStyle.Format);
                 Llamar(otro, "dataGridView1_CellContentClick", grilla, new DataGridViewCellEventArgs(4, 0));
                 Assert.Equal("PEDRO SOTO", Control<TextBox>(otro, "txtnombre").Text);
                 Assert.Equal("17.5", Control<TextBox>(otro, "txtpeso").Text);

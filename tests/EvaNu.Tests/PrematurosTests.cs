@@ -33,7 +33,7 @@ namespace EvaNu.Tests
         private static readonly KeyPressEventArgs Enter = new KeyPressEventArgs((char)13);
 
         /// <summary>Corre la acción cerrando cada ventana modal que abra; devuelve sus textos.</summary>
-        private static List<string> Dialogos(Action accion)
+        internal static List<string> Dialogos(Action accion)
         {
             var textos = new List<string>();
             var reloj = new System.Windows.Forms.Timer { Interval = 50 };
@@ -78,14 +78,16 @@ namespace EvaNu.Tests
             using (new BaseDatos())
             {
                 // 30 semanas: nace el 1-1-2024 y se evalúa el 1-6-2024 (152 días). Faltaron 70 días
-                // para las 40 semanas, así que la fecha corregida es 1-6-2024 menos 83 días y la
+                // para las 40 semanas, así que la fecha corregida es el nacimiento más 70 días y la
                 // edad corregida 3 meses (5 la cronológica). Con 5,8 kg es normal a los 3 meses y
                 // sería desnutrición a los 5 (-2DE = 6,0 kg).
                 var f = Llenar("11.111.111-1", 30, new DateTime(2024, 1, 1), new DateTime(2024, 6, 1), "5,8", "61", "40");
+                Ctl(f, "lblprueba").Text = "AEG"; // lo que dejó el paciente anterior, aún no de término
                 Llamar(f, "txtañoev_KeyPress", f, Enter);
 
-                Assert.Equal("10-3-2024", Corregida(f));
-                Assert.EndsWith("0 años, 2 meses y 21 días (3 meses).", Ctl(f, "lblresultado").Text);
+                Assert.Equal("11-3-2024", Corregida(f));
+                Assert.Equal("", Ctl(f, "lblprueba").Text);
+                Assert.EndsWith("0 años, 2 meses y 20 días (3 meses).", Ctl(f, "lblresultado").Text);
                 Assert.Equal("Prematuro con 11 semanas de edad corregida (cumplida).", Ctl(f, "texto").Text);
                 Assert.Equal("Normal", Ctl(f, "lblestadopc").Text);
 
@@ -96,7 +98,7 @@ namespace EvaNu.Tests
                 var niño = new ClaseNiño();
                 niño.ObtenerDatosAntiguos_prematuro(new Rutas().historial, "11.111.111-1");
                 var fila = niño.ds.Tables[0].Rows.Cast<System.Data.DataRow>().Single();
-                Assert.Equal(new DateTime(2024, 3, 10), Convert.ToDateTime(fila["nacimiento2"]));
+                Assert.Equal(new DateTime(2024, 3, 11), Convert.ToDateTime(fila["nacimiento2"]));
                 Assert.Equal(3, Convert.ToInt32(fila["meses"]));
                 Assert.Equal(5.8, Convert.ToDouble(fila["peso"]));
                 Assert.Equal("NORMAL SEGÚN P/E", fila["diagnostico"]);
@@ -124,13 +126,16 @@ namespace EvaNu.Tests
         {
             using (new BaseDatos())
             {
-                var f = Llenar("", semanas, DateTime.Parse(nac, CultureInfo.InvariantCulture), DateTime.Parse(eva, CultureInfo.InvariantCulture), "1,5", "40", "28");
+                var f = Llenar("", semanas, DateTime.Parse(nac, CultureInfo.InvariantCulture), DateTime.Parse(eva, CultureInfo.InvariantCulture), "2,8", "48", "33");
                 Llamar(f, "txtañona_KeyPress", f, Enter);
 
                 Assert.Equal(corregida, Corregida(f));
                 Assert.Equal(semanasCorregidas, (int)Campo(f, "SEMANAS_NONACIDO"));
                 Assert.EndsWith(semanasCorregidas + " semanas de gestación corregida.", Ctl(f, "lblresultado").Text);
                 Assert.True(new ClaseNiño().ObtenerMeses((DateTime)Campo(f, "new_nacimiento"), DateTime.Parse(eva, CultureInfo.InvariantCulture)) < 0);
+                // Antes del término no hay canal OMS (lo recalculan los botones Ponderal y Talla/PC).
+                Llamar(f, "metodoprev");
+                Assert.Equal("", Ctl(f, "lbl_pt").Text);
             }
         }
 
