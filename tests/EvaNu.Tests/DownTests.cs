@@ -61,6 +61,16 @@ namespace EvaNu.Tests
             }
         }
 
+        private static Control Campo(SindromeDown f, string nombre) => (Control)typeof(SindromeDown).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+
+        /// <summary>Tomás, niño de 24 meses (5-3-2022 a 5-3-2024), como lo escribe el usuario.</summary>
+        private static void Llenar(SindromeDown f, string rut)
+        {
+            string[] valores = { "txtrut", rut, "txtnombre", "Tomás", "txtpeso", "12.5", "txtestatura", "85.5", "txtperimetrocraneano", "46.5",
+                "txtdiana", "5", "txtmesna", "3", "txtañona", "2022", "txtdiaev", "5", "txtmesev", "3", "txtañoev", "2024" };
+            for (int i = 0; i < valores.Length; i += 2) Campo(f, valores[i]).Text = valores[i + 1];
+        }
+
         // Niños5 deja el hilo en en-US; la evaluación del formulario debe leer "12.5" como 12,5 kg y no 125.
         [Fact]
         public void Formulario_EvaluaPesoConPuntoTrasOtroModuloEnUS()
@@ -70,15 +80,12 @@ namespace EvaNu.Tests
             using (var f = new SindromeDown())
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-                Control Campo(string nombre) => (Control)typeof(SindromeDown).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                string[] valores = { "txtnombre", "Tomás", "txtpeso", "12.5", "txtestatura", "85.5", "txtperimetrocraneano", "46.5",
-                    "txtdiana", "5", "txtmesna", "3", "txtañona", "2022", "txtdiaev", "5", "txtmesev", "3", "txtañoev", "2024" };
-                for (int i = 0; i < valores.Length; i += 2) Campo(valores[i]).Text = valores[i + 1];
+                Llenar(f, "");
 
                 // niño de 24 meses: 12.5 kg entre P75 y P90
                 Assert.True((bool)typeof(SindromeDown).GetMethod("RealizarEva", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false }));
-                Assert.Equal("NORMAL", Campo("LABEL_nutri").Text);
-                Assert.Equal(" 90", Campo("VALPE").Text);
+                Assert.Equal("NORMAL", Campo(f, "LABEL_nutri").Text);
+                Assert.Equal(" 90", Campo(f, "VALPE").Text);
             }
             Thread.CurrentThread.CurrentCulture = antes;
         }
@@ -90,18 +97,15 @@ namespace EvaNu.Tests
             using (new BaseDatos())
             using (var f = new SindromeDown())
             {
-                Control Campo(string nombre) => (Control)typeof(SindromeDown).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                 f.Show(); // lee el país del profesional (Chile: R.U.T.) y muestra niño1.png
-                string[] valores = { "txtrut", "12.345.678-5", "txtnombre", "Tomás", "txtpeso", "12.5", "txtestatura", "85.5", "txtperimetrocraneano", "46.5",
-                    "txtdiana", "5", "txtmesna", "3", "txtañona", "2022", "txtdiaev", "5", "txtmesev", "3", "txtañoev", "2024" };
-                for (int i = 0; i < valores.Length; i += 2) Campo(valores[i]).Text = valores[i + 1];
+                Llenar(f, "12.345.678-5");
                 Action previsualizar = () => typeof(SindromeDown).GetMethod("btnPreview_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
 
-                ((CheckBox)Campo("interruptor")).Checked = false;
+                ((CheckBox)Campo(f, "interruptor")).Checked = false;
                 PrematurosTests.Dialogos(previsualizar);
                 Assert.False(new ClaseSindromeDown().DeterminarSiExiste("12.345.678-5"));
 
-                ((CheckBox)Campo("interruptor")).Checked = true;
+                ((CheckBox)Campo(f, "interruptor")).Checked = true;
                 Assert.Contains("Los datos de Tomás han sido guardados.", PrematurosTests.Dialogos(previsualizar));
                 Assert.True(new ClaseSindromeDown().DeterminarSiExiste("12.345.678-5", new DateTime(2024, 3, 5)));
             }
