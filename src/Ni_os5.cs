@@ -479,14 +479,17 @@ namespace EvaNu
                 txtañona.Text = sep44na[2];
 
                 // Blood pressure is expected as three parts split by '/'. For example, "100/60/50"
-                // shows "100/60" and "50". If there are fewer parts, an exception is raised here
-                // and silently ignored, and the pressure check stays as it was.
+                // shows "100/60" and "50", and metodoprev puts that reading into niño for the report.
+                // Unticking first clears the last reading, so a visit saved without one (fewer
+                // parts, an exception ignored here) shows and reports none.
+                checkPresion.Checked = false;
                 string[] ppoi = dataGridView1.Rows[rwindex].Cells[15].FormattedValue.ToString().Split('/');
                 lblPresionArterial.Text = ppoi[0] + "/" + ppoi[1];
                 lblPresionArterial2.Text = ppoi[2];
                 lblLinkTabla.Text = "ver tabla";
                 guarda3 = true;
                 checkPresion.Checked = true;
+                metodoprev();
             }
             catch { }
             try

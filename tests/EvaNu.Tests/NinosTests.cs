@@ -162,6 +162,10 @@ namespace EvaNu.Tests
                 Assert.Equal("NORMAL SEGÚN P/T", Control<Label>(form, "lblprueba").Text);
                 Assert.Contains("2 evaluaciones", Aviso(() => Llamar(form, "Guardar", true)));
                 form.Close();
+                // Una visita posterior sin presión arterial.
+                form = Formulario("12.345.678-5", 1, "2018-01-05", "2023-08-20", "18.0", "110.0", "Acostado");
+                Llamar(form, "Guardar", false);
+                form.Close();
 
                 var otro = new Niños5();
                 otro.Show();
@@ -171,8 +175,8 @@ namespace EvaNu.Tests
                 Assert.True(grilla.Visible);
                 Assert.Equal("12.345.678-5", Control<TextBox>(otro, "txtrut").Text);
                 Assert.Equal(1, Control<ComboBox>(otro, "comboBox2").SelectedIndex);
-                grilla.CurrentCell = grilla.Rows[0].Cells[4];
-                Llamar(otro, "dataGridView1_CellContentClick", grilla, new DataGridViewCellEventArgs(4, 0));
+                grilla.CurrentCell = grilla.Rows[1].Cells[4];
+                Llamar(otro, "dataGridView1_CellContentClick", grilla, new DataGridViewCellEventArgs(4, 1));
                 Assert.Equal("PEDRO SOTO", Control<TextBox>(otro, "txtnombre").Text);
                 Assert.Equal("17.5", Control<TextBox>(otro, "txtpeso").Text);
                 Assert.Equal("108.5", Control<TextBox>(otro, "txtestatura").Text);
@@ -182,6 +186,14 @@ namespace EvaNu.Tests
                 Assert.Equal("normal", Control<Label>(otro, "lblPresionArterial2").Text);
                 Assert.Equal("5 años, 5 meses y 15 días (65 meses).", Control<Label>(otro, "lbldatosedad").Text);
                 Assert.Equal("NORMAL", Control<Label>(otro, "lbl_te").Text);
+                // La lectura recargada llega a niño, que es lo que imprime el informe.
+                var niño = (ClaseNiño)typeof(Niños5).GetField("niño", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(otro);
+                Assert.Equal(new object[] { 100, 60, "normal" }, new object[] { niño.sistolica, niño.diastolica, niño.presionArterial });
+                // La visita sin presión no muestra ni informa la anterior.
+                grilla.CurrentCell = grilla.Rows[0].Cells[4];
+                Llamar(otro, "dataGridView1_CellContentClick", grilla, new DataGridViewCellEventArgs(4, 0));
+                Assert.False(Control<CheckBox>(otro, "checkPresion").Checked);
+                Assert.Equal("", Control<Label>(otro, "lblPresionArterial").Text + niño.presionArterial);
                 otro.Close();
             }
         }
