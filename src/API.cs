@@ -36,8 +36,8 @@ namespace EvaNu
                     }
                 }
             }
-            //retornar la respuesta en formato Json
-            return app_json.Replace("[","").Replace("]","");
+            //retornar la respuesta en formato Json, sin los corchetes de la lista que la envuelve
+            return app_json.Trim().TrimStart('[').TrimEnd(']');
         }
 
     }

@@ -50,6 +50,7 @@ namespace EvaNu
         }
 
         public bool validarRut(string rut) {
+            Validacion = false;
             try {
                 rut = rut.ToUpper();
                 rut = rut.Replace(".", "");
@@ -180,6 +181,7 @@ namespace EvaNu
                         cond = false;
                 }
             }
+            conn.Close();
             return cond;
         }
 
@@ -190,9 +192,9 @@ namespace EvaNu
         /// </summary>
         public bool UpdateDeleteHistorial(string query, bool otratabla = false)
         {
+            OleDbConnection conn = null;
             try
             {
-                OleDbConnection conn;
                 if (otratabla)
                 {
                     conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
@@ -216,6 +218,7 @@ namespace EvaNu
             }
             catch (Exception ex)
             {
+                conn?.Close();
                 MessageBox.Show(ex.Message, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
@@ -228,8 +231,9 @@ namespace EvaNu
         public int DEBUG_COLUMNA_FECHANAC_EMB()
         {
             int val = 0;
+            OleDbConnection conn = null;
             try {
-                OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
+                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("SELECT COUNT(PacFechana) FROM HistorialEmbarazada WHERE Id > 0", conn);
                 OleDbDataReader rd = cmd.ExecuteReader();
@@ -244,15 +248,16 @@ namespace EvaNu
                 conn.Close();
                 return val;
             }
-            catch { return -1; }
+            catch { conn?.Close(); return -1; }
         }
 
         public int DEBUG_COLUMNA_FECHANAC_ADUL()
         {
             int val = 0;
+            OleDbConnection conn = null;
             try
             {
-                OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
+                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("SELECT COUNT(PacFechana) FROM HistorialAdulto WHERE Id > 0", conn);
                 OleDbDataReader rd = cmd.ExecuteReader();
@@ -266,7 +271,7 @@ namespace EvaNu
                 conn.Close();
                 return val;
             }
-            catch { return -1; }
+            catch { conn?.Close(); return -1; }
         }
 
         /// <summary>
@@ -276,9 +281,10 @@ namespace EvaNu
         public int DEBUG_COLUMNA_DNI_PAIS()
         {
             int val = 0;
+            OleDbConnection conn = null;
             try
             {
-                OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
+                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("SELECT COUNT(pais) FROM usuario WHERE UsuCod > 0", conn);
                 OleDbDataReader rd = cmd.ExecuteReader();
@@ -292,7 +298,7 @@ namespace EvaNu
                 conn.Close();
                 return val;
             }
-            catch { return -1; }
+            catch { conn?.Close(); return -1; }
         }
     }
 }

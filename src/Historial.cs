@@ -358,7 +358,7 @@ namespace EvaNu
             try
             {
                 // CurrentCell is null when the grid has no rows or is hidden. The exception that
-                // follows ends in the catch below without a message.
+                // follows ends in the catch below, which shows its message.
                 var n = dataGridView1.CurrentCell.RowIndex;
                 // Column 0 holds the row's Id in every layout, whether or not it is visible.
                 var id = dataGridView1.Rows[n].Cells[0].Value;
@@ -413,7 +413,7 @@ namespace EvaNu
                     var borrar = "DELETE FROM " + nombreTabla + " WHERE Id=?";
 
                     conn.Open();
-                    var command = new OleDbCommand(borrar, conn);
+                    using var command = new OleDbCommand(borrar, conn);
                     command.Parameters.AddWithValue("@Id", id);
 
                     // Removes every row of the table whose Id equals the selected value.
@@ -427,9 +427,9 @@ namespace EvaNu
                     Historial_Load(sender, e);
                 }
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                MessageBox.Show("No se borró el registro: " + ex.Message, "Borrar Registro", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -81,17 +81,17 @@ namespace EvaNu
             {
                 while (dr.Read())
                 {
-                    // GetString throws on a null cell or on a column that is not text. Any such
-                    // failure on any of the six reads discards the whole row and applies the
-                    // fallback below, even if the earlier reads succeeded.
+                    // A null text cell reads as "". A failure on any of the six reads, such as a
+                    // code that is not an integer, discards the whole row and applies the fallback
+                    // below, even if the earlier reads succeeded.
                     try
                     {
                         this.UsuCod1 = dr.GetInt32(0);
-                        this.UsuNom1 = dr.GetString(2);
-                        this.UsuCorreo1 = dr.GetString(4);
-                        this.UsuMembrete11 = dr.GetString(6);
-                        this.UsuMembrete21 = dr.GetString(7);
-                        this.UsuProfesion1 = dr.GetString(8);
+                        this.UsuNom1 = dr.GetValue(2).ToString();
+                        this.UsuCorreo1 = dr.GetValue(4).ToString();
+                        this.UsuMembrete11 = dr.GetValue(6).ToString();
+                        this.UsuMembrete21 = dr.GetValue(7).ToString();
+                        this.UsuProfesion1 = dr.GetValue(8).ToString();
                     }
                     catch
                     {
@@ -107,7 +107,7 @@ namespace EvaNu
 
                 }
             }
-
+            c.Close();
 
         }
 
@@ -138,6 +138,7 @@ namespace EvaNu
             {
                 return "";
             }
+            finally { c.Close(); }
 
             return version;
 
@@ -170,7 +171,7 @@ namespace EvaNu
             {
 
             }
-
+            c.Close();
 
         }
 
@@ -238,11 +239,20 @@ namespace EvaNu
         }
 
         /// <summary>
+        /// A number read for the SQL text of traspasarDatos. A null cell reads as "" and is
+        /// written as NULL, since an empty slot would break the statement.
+        /// </summary>
+        static String Num(String valor)
+        {
+            return valor.Length > 0 ? valor : "NULL";
+        }
+
+        /// <summary>
         /// Copies every row of the seven history tables from datos.mdb into the database at
         /// ruta_actualizada, table by table in a fixed order. At the end it writes the current
         /// product version into the target. Both files stay open for the whole run, and datos.mdb
-        /// is only read. A failed insert throws out of the method, which leaves the target partly
-        /// filled and the earlier tables already copied.
+        /// is only read. A failed insert throws out of the method, after closing both files, which
+        /// leaves the target partly filled and the earlier tables already copied.
         /// </summary>
         public void traspasarDatos(String ruta_actualizada)
         {
@@ -251,6 +261,8 @@ namespace EvaNu
             TOTAL_TRASPASADOS = 0;
             OleDbConnection c1 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=datos.mdb");
             OleDbConnection c2 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta_actualizada);
+            try
+            {
             c1.Open();
             c2.Open();
             OleDbCommand comando_viejo;
@@ -278,7 +290,7 @@ namespace EvaNu
                 // null cell, so the catch turns a null into "". Other columns use
                 // GetValue(...).ToString(), which gives "" for a null cell without throwing. In
                 // that case the catch default ("0") is not used, and the empty string is passed
-                // on.
+                // on, which Num writes as NULL.
                 try
                 {
                     PacRut = lector.GetString(1);
@@ -480,15 +492,11 @@ namespace EvaNu
                 }
 
                 String xd = "INSERT INTO HistorialAdolecente (Id, PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ("
-                   + Id + ", '"
-                   + PacRut + "', '" + PacNom + "', "
-                   + PacPeso + ", " + PacEstatura + ", '"
-                   + PacFechana + "', '" + PacFechaEv + "', "
-                   + PacMesesdevida + ", '" + EvalNombre + "', '"
-                   + TipoMedicion + "', " + PorcentajeTalla + ", "
-                   + PorcentajePeso + ", " + PerimetroCraneano + ", '"
-                   + DiagnosticoNutricional + "', '" + EstadoCrecimiento + "', '"
-                   + sexo + "', " + pmin + ", " + pmax + ", " + pulso + ", " + hgt + ", " + cintura + ")";
+                   + Id + ", ?, ?, "
+                   + Num(PacPeso) + ", " + Num(PacEstatura) + ", ?, ?, "
+                   + Num(PacMesesdevida) + ", ?, ?, " + Num(PorcentajeTalla) + ", "
+                   + Num(PorcentajePeso) + ", " + PerimetroCraneano + ", ?, ?, ?, "
+                   + Num(pmin) + ", " + Num(pmax) + ", " + Num(pulso) + ", " + Num(hgt) + ", " + Num(cintura) + ")";
 
                 String xdd = "INSERT INTO HistorialAdolecente (Id, PacRut) VALUES ("
                    + Id + ", ?)";
@@ -503,8 +511,19 @@ namespace EvaNu
                 {
                     Console.WriteLine("FFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFFF");
                 }
-                // The whole adolescent row is written, with every value placed in the text.
+                // The whole adolescent row is written. The parameters are in ? order: PacRut,
+                // PacNom, PacFechana, PacFechaEv, EvalNombre, TipoMedicion, DiagnosticoNutricional,
+                // EstadoCrecimiento, sexo. Id and the numbers are placed in the text.
                 comando_nuevo = new OleDbCommand(xd, c2);
+                comando_nuevo.Parameters.AddWithValue("?", PacRut);
+                comando_nuevo.Parameters.AddWithValue("?", PacNom);
+                comando_nuevo.Parameters.AddWithValue("?", PacFechana);
+                comando_nuevo.Parameters.AddWithValue("?", PacFechaEv);
+                comando_nuevo.Parameters.AddWithValue("?", EvalNombre);
+                comando_nuevo.Parameters.AddWithValue("?", TipoMedicion);
+                comando_nuevo.Parameters.AddWithValue("?", DiagnosticoNutricional);
+                comando_nuevo.Parameters.AddWithValue("?", EstadoCrecimiento);
+                comando_nuevo.Parameters.AddWithValue("?", sexo);
                 comando_nuevo.ExecuteNonQuery();
                 Id += 1;
                 TOTAL_TRASPASADOS += 1;
@@ -684,7 +703,7 @@ namespace EvaNu
                 // order of the ? marks: PacRut, PacNom, PacActividad, PacFechaev, EstadoNutritivo,
                 // sexo, PacFechana. Numeric fields are placed in the text instead, in their
                 // converted form.
-                comando_nuevo = new OleDbCommand("INSERT INTO HistorialAdulto (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacActividad, PacFactoractividad, PacFechaev, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, cintura, cadera, PacFechana) VALUES (?, ?, " + PacPeso + ", " + PacEstatura + ", " + PacEdad + ", ?, " + PacFactoractividad + ", ?, ?, ?, " + pmin + ", " + pmax + ", " + pulso + ", " + hgt + ", " + cintura + ", " + cadera + ", ?)", c2);
+                comando_nuevo = new OleDbCommand("INSERT INTO HistorialAdulto (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacActividad, PacFactoractividad, PacFechaev, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, cintura, cadera, PacFechana) VALUES (?, ?, " + Num(PacPeso) + ", " + Num(PacEstatura) + ", " + Num(PacEdad) + ", ?, " + Num(PacFactoractividad) + ", ?, ?, ?, " + Num(pmin) + ", " + Num(pmax) + ", " + Num(pulso) + ", " + Num(hgt) + ", " + Num(cintura) + ", " + Num(cadera) + ", ?)", c2);
                 comando_nuevo.Parameters.AddWithValue("?", PacRut);
                 // Only the adult name is trimmed. Names in the other tables are copied as read.
                 comando_nuevo.Parameters.AddWithValue("?", PacNom.Trim());
@@ -857,7 +876,7 @@ namespace EvaNu
                 // The parameters are in ? order: PacRut, PacNom, PacActividad, PacFechaev,
                 // EstadoNutritivo, sexo, PacFechana. PacGestacion and the measurements are placed
                 // in the text as numbers.
-                comando_nuevo = new OleDbCommand("INSERT INTO HistorialEmbarazada (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacGestacion, PacActividad, PacFactoractividad, PacFechaev, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, PacFechana) VALUES (?, ?, " + PacPeso + ", " + PacEstatura + ", " + PacEdad + ", " + PacGestacion + ", ?, " + PacFactoractividad + ", ?, ?, ?, " + pmin + ", " + pmax + ", " + pulso + ", " + hgt + ", ?)", c2);
+                comando_nuevo = new OleDbCommand("INSERT INTO HistorialEmbarazada (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacGestacion, PacActividad, PacFactoractividad, PacFechaev, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, PacFechana) VALUES (?, ?, " + Num(PacPeso) + ", " + Num(PacEstatura) + ", " + Num(PacEdad) + ", " + Num(PacGestacion) + ", ?, " + Num(PacFactoractividad) + ", ?, ?, ?, " + Num(pmin) + ", " + Num(pmax) + ", " + Num(pulso) + ", " + Num(hgt) + ", ?)", c2);
                 comando_nuevo.Parameters.AddWithValue("?", PacRut);
                 comando_nuevo.Parameters.AddWithValue("?", PacNom);
                 comando_nuevo.Parameters.AddWithValue("?", PacActividad);
@@ -1028,7 +1047,7 @@ namespace EvaNu
                 }
                 // The parameters are in ? order: rut, nombre and the three dates nac, control and
                 // hoy. Everything else is placed in the text as a number.
-                comando_nuevo = new OleDbCommand("INSERT INTO HistorialIncrementos (rut, nombre, sexo, semanas, pesonac, tallanac, craneonac, pesocontrol, pesohoy, tallahoy, craneohoy, nac, control, hoy, edad, incremento) VALUES (?, ?, " + sexo + ", " + semanas + ", " + pesonac + ", " + tallanac + ", " + craneonac + ", " + pesocontrol + ", " + pesohoy + ", " + tallahoy + ", " + craneohoy + ", ?, ?, ?, " + edad + ", " + incremento + ")", c2);
+                comando_nuevo = new OleDbCommand("INSERT INTO HistorialIncrementos (rut, nombre, sexo, semanas, pesonac, tallanac, craneonac, pesocontrol, pesohoy, tallahoy, craneohoy, nac, control, hoy, edad, incremento) VALUES (?, ?, " + Num(sexo) + ", " + Num(semanas) + ", " + Num(pesonac) + ", " + Num(tallanac) + ", " + Num(craneonac) + ", " + Num(pesocontrol) + ", " + Num(pesohoy) + ", " + Num(tallahoy) + ", " + Num(craneohoy) + ", ?, ?, ?, " + Num(edad) + ", " + Num(incremento) + ")", c2);
                 comando_nuevo.Parameters.AddWithValue("?", rut);
                 comando_nuevo.Parameters.AddWithValue("?", nombre);
                 comando_nuevo.Parameters.AddWithValue("?", nac);
@@ -1200,7 +1219,7 @@ namespace EvaNu
                 // The ten parameters are in ? order: PacRut, PacFechaNac, PacFechaEv, EvalNombre,
                 // TipoMedicion, Nombre, DiagnosticoNutricional, EstadoCrecimiento, sexo, presion.
                 // Here sexo and presion are bound as text, not placed in the SQL as numbers.
-                comando_nuevo = new OleDbCommand("INSERT INTO HistorialPacientes (PacRut, PacFechaNac, PacFechaEv, PacPeso, PacMesesdeVida, PacTalla, EvalNombre, TipoMedicion, Nombre, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, presion) VALUES (?, ?, ?, " + PacPeso + ", " + PacMesesdeVida + ", " + PacTalla + ", ?, ?, ?, " + PorcentajeTalla + ", " + PorcentajePeso + ", " + PerimetroCraneano + ", ?, ?, ?, ?)", c2);
+                comando_nuevo = new OleDbCommand("INSERT INTO HistorialPacientes (PacRut, PacFechaNac, PacFechaEv, PacPeso, PacMesesdeVida, PacTalla, EvalNombre, TipoMedicion, Nombre, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, presion) VALUES (?, ?, ?, " + Num(PacPeso) + ", " + Num(PacMesesdeVida) + ", " + Num(PacTalla) + ", ?, ?, ?, " + Num(PorcentajeTalla) + ", " + Num(PorcentajePeso) + ", " + Num(PerimetroCraneano) + ", ?, ?, ?, ?)", c2);
                 comando_nuevo.Parameters.AddWithValue("?", PacRut);
                 comando_nuevo.Parameters.AddWithValue("?", PacFechaNac);
                 comando_nuevo.Parameters.AddWithValue("?", PacFechaEv);
@@ -1356,7 +1375,7 @@ namespace EvaNu
 
                 // The nine parameters are in ? order: rut, nacimiento, nacimiento2, evaluacion,
                 // posicion, nombre, diagnostico, crecimiento, sexo.
-                comando_nuevo = new OleDbCommand("INSERT INTO HistorialPrematuros (rut, nacimiento, nacimiento2, evaluacion, gestacion, peso, meses, talla, posicion, nombre, craneo, diagnostico, crecimiento, sexo) VALUES (?, ?, ?, ?, " + gestacion + ", " + peso + ", " + meses + ", " + talla + ", ?, ?, " + craneo + ", ?, ?, ?)", c2);
+                comando_nuevo = new OleDbCommand("INSERT INTO HistorialPrematuros (rut, nacimiento, nacimiento2, evaluacion, gestacion, peso, meses, talla, posicion, nombre, craneo, diagnostico, crecimiento, sexo) VALUES (?, ?, ?, ?, " + Num(gestacion) + ", " + Num(peso) + ", " + Num(meses) + ", " + Num(talla) + ", ?, ?, " + Num(craneo) + ", ?, ?, ?)", c2);
                 comando_nuevo.Parameters.AddWithValue("?", rut);
                 comando_nuevo.Parameters.AddWithValue("?", nacimiento);
                 comando_nuevo.Parameters.AddWithValue("?", nacimiento2);
@@ -1474,7 +1493,7 @@ namespace EvaNu
 
                 // The parameters are in ? order: rut, nombre, nac, eva. Here sexo is placed in the
                 // text as a number.
-                comando_nuevo = new OleDbCommand("INSERT INTO HistorialSindromeDown (rut, nombre, sexo, nac, eva, meses, peso, talla, craneo, edad) VALUES (?, ?, " + sexo + ", ?, ?, " + meses + ", " + peso + ", " + talla + ", " + craneo + ", " + edad + ")", c2);
+                comando_nuevo = new OleDbCommand("INSERT INTO HistorialSindromeDown (rut, nombre, sexo, nac, eva, meses, peso, talla, craneo, edad) VALUES (?, ?, " + Num(sexo) + ", ?, ?, " + Num(meses) + ", " + Num(peso) + ", " + Num(talla) + ", " + Num(craneo) + ", " + Num(edad) + ")", c2);
                 comando_nuevo.Parameters.AddWithValue("?", rut);
                 comando_nuevo.Parameters.AddWithValue("?", nombre);
                 comando_nuevo.Parameters.AddWithValue("?", nac);
@@ -1493,9 +1512,12 @@ namespace EvaNu
             comando_nuevo = new OleDbCommand("INSERT INTO Version (numero) VALUES (?)", c2);
             comando_nuevo.Parameters.AddWithValue("?", VER);
             comando_nuevo.ExecuteNonQuery();
-
-            c1.Close();
-            c2.Close();
+            }
+            finally
+            {
+                c1.Close();
+                c2.Close();
+            }
 
 
         }
@@ -1540,6 +1562,7 @@ namespace EvaNu
             {
                 return ex.Message;
             }
+            finally { conexion.Close(); }
         }
     }
 }

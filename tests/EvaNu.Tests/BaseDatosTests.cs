@@ -22,6 +22,12 @@ namespace EvaNu.Tests
                 Assert.Equal("Cesfam Norte", leido.UsuMembrete11);
                 Assert.Equal("Temuco", leido.UsuMembrete21);
                 Assert.Equal("Nutricionista", leido.UsuProfesion1);
+
+                // Un texto nulo se lee vacío; el resto del perfil se conserva.
+                Assert.True(new Rutas().UpdateDeleteHistorial("UPDATE usuario SET UsuLoginMail = NULL", true));
+                leido.obtenerusuario(24);
+                Assert.Equal("", leido.UsuCorreo1);
+                Assert.Equal("Ana Díaz", leido.UsuNom1);
             }
         }
 
@@ -72,13 +78,13 @@ namespace EvaNu.Tests
             {
                 var rutas = new Rutas();
                 foreach (string fila in new[] {
-                    "HistorialAdolecente (PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ('1-9', 'Eva Paz', 50.5, 160, '2010-01-02 00:00:00', '2024-03-05 00:00:00', 170, 'x', 'De pie', 100, 98, 0, 'NORMAL', 'Normal', 'Sra.', 60, 110, 70, 90, 65)",
-                    "HistorialAdulto (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacActividad, PacFactoractividad, PacFechaEv, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, cintura, cadera, PacFechana) VALUES ('2-7', 'Luis', 80, 175, 40, 'Leve', 1.5, '2024-03-05 00:00:00', 'NORMAL', 'Masculino', 70, 120, 72, 90, 95, 100, '1984-01-02 00:00:00')",
-                    "HistorialEmbarazada (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacGestacion, PacActividad, PacFactoractividad, PacFechaEv, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, PacFechana) VALUES ('3-5', 'Rosa', 65, 160, 30, 20, 'Leve', 1.5, '2024-03-05 00:00:00', 'NORMAL', 'Femenino', 70, 110, 80, 90, '1994-01-02 00:00:00')",
-                    "HistorialIncrementos (rut, nombre, sexo, semanas, pesonac, tallanac, craneonac, pesocontrol, pesohoy, tallahoy, craneohoy, nac, control, hoy, edad, incremento) VALUES ('4-3', 'Tomás', 1, 32, 1.8, 42, 30, 2.1, 2.4, 46, 33, '2024-01-01 00:00:00', '2024-01-20 00:00:00', '2024-02-01 00:00:00', 31, 25.5)",
-                    "HistorialPacientes (PacRut, PacFechaNac, PacFechaEv, PacPeso, PacMesesdeVida, PacTalla, EvalNombre, TipoMedicion, Nombre, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, presion) VALUES ('5-1', '2022-01-01 00:00:00', '2024-03-05 00:00:00', 12.5, 26, 88, 'x', 'De pie', 'Sofía', 100, 100, 47, 'NORMAL', 'Normal', 'Femenino', '90/60/Normal')",
-                    "HistorialPrematuros (rut, nacimiento, nacimiento2, evaluacion, gestacion, peso, meses, talla, posicion, nombre, craneo, diagnostico, crecimiento, sexo) VALUES ('6-K', '2024-01-01 00:00:00', '2024-02-26 00:00:00', '2024-03-05 00:00:00', 32, 2.5, 2, 47, 'Acostado', 'Pedro', 34, 'AEG', 'Normal', 'M')",
-                    "HistorialSindromeDown (rut, nombre, sexo, nac, eva, meses, peso, talla, craneo, edad) VALUES ('7-8', 'Ana', 0, '2023-01-01 00:00:00', '2024-03-05 00:00:00', 14, 9.5, 75, 44, 13)" })
+                    "HistorialAdolecente (PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ('1-9', 'Eva O''Ryan', 50.5, 160, '2010-01-02 00:00:00', '2024-03-05 00:00:00', 170, 'x', 'De pie', 100, 98, 0, 'NORMAL', 'Normal', 'Sra.', 60, 110, NULL, 90, 65)",
+                    "HistorialAdulto (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacActividad, PacFactoractividad, PacFechaEv, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, cintura, cadera, PacFechana) VALUES ('2-7', 'Luis', 80, 175, 40, 'Leve', 1.5, '2024-03-05 00:00:00', 'NORMAL', 'Masculino', 70, 120, NULL, 90, 95, 100, '1984-01-02 00:00:00')",
+                    "HistorialEmbarazada (PacRut, PacNom, PacPeso, PacEstatura, PacEdad, PacGestacion, PacActividad, PacFactoractividad, PacFechaEv, EstadoNutritivo, sexo, pmin, pmax, pulso, hgt, PacFechana) VALUES ('3-5', 'Rosa', 65, 160, 30, 20, 'Leve', 1.5, '2024-03-05 00:00:00', 'NORMAL', 'Femenino', 70, 110, NULL, 90, '1994-01-02 00:00:00')",
+                    "HistorialIncrementos (rut, nombre, sexo, semanas, pesonac, tallanac, craneonac, pesocontrol, pesohoy, tallahoy, craneohoy, nac, control, hoy, edad, incremento) VALUES ('4-3', 'Tomás', 1, 32, 1.8, 42, 30, 2.1, 2.4, 46, NULL, '2024-01-01 00:00:00', '2024-01-20 00:00:00', '2024-02-01 00:00:00', 31, 25.5)",
+                    "HistorialPacientes (PacRut, PacFechaNac, PacFechaEv, PacPeso, PacMesesdeVida, PacTalla, EvalNombre, TipoMedicion, Nombre, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, presion) VALUES ('5-1', '2022-01-01 00:00:00', '2024-03-05 00:00:00', 12.5, 26, 88, 'x', 'De pie', 'Sofía', 100, 100, NULL, 'NORMAL', 'Normal', 'Femenino', '90/60/Normal')",
+                    "HistorialPrematuros (rut, nacimiento, nacimiento2, evaluacion, gestacion, peso, meses, talla, posicion, nombre, craneo, diagnostico, crecimiento, sexo) VALUES ('6-K', '2024-01-01 00:00:00', '2024-02-26 00:00:00', '2024-03-05 00:00:00', 32, 2.5, 2, 47, 'Acostado', 'Pedro', NULL, 'AEG', 'Normal', 'M')",
+                    "HistorialSindromeDown (rut, nombre, sexo, nac, eva, meses, peso, talla, craneo, edad) VALUES ('7-8', 'Ana', 0, '2023-01-01 00:00:00', '2024-03-05 00:00:00', 14, 9.5, 75, NULL, 13)" })
                     Assert.True(rutas.UpdateDeleteHistorial("INSERT INTO " + fila));
 
                 string destino = Application.StartupPath + "/update.mdb";
@@ -99,6 +105,9 @@ namespace EvaNu.Tests
                             Assert.Equal(1L, new SqliteCommand("SELECT COUNT(*) FROM " + tabla, c).ExecuteScalar());
                         // La fila del adolescente se copia entera, con sus fechas como fechas.
                         Assert.Equal(50.5, new SqliteCommand("SELECT PacPeso FROM HistorialAdolecente", c).ExecuteScalar());
+                        Assert.Equal("Eva O'Ryan", new SqliteCommand("SELECT PacNom FROM HistorialAdolecente", c).ExecuteScalar());
+                        // Una medida nula (el pulso) se copia nula.
+                        Assert.Equal(DBNull.Value, new SqliteCommand("SELECT pulso FROM HistorialAdulto", c).ExecuteScalar());
                         var fecha = new SqliteCommand("SELECT PacFechaEv FROM HistorialAdolecente", c).ExecuteReader();
                         fecha.Read();
                         Assert.Equal(new DateTime(2024, 3, 5), fecha.GetDateTime(0));

@@ -15,6 +15,9 @@ namespace EvaNu.Tests
         public void ValidarRut_AplicaModulo11(string rut, bool valido)
         {
             Assert.Equal(valido, new Rut().validarRut(rut));
+            var usado = new Rut();   // la misma instancia, tras un RUT válido
+            usado.validarRut("11.111.111-1");
+            Assert.Equal(valido, usado.validarRut(rut));
         }
 
         [Theory]
