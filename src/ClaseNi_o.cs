@@ -748,7 +748,7 @@ namespace EvaNu
                         // The weight is the key, so a repeated weight throws; the catch then skips
                         // that row.
                         datospt.Add(grafpt.GetDouble(0), grafpt.GetDouble(1));
-                        if (grafpt.GetInt32(0) > 0)
+                        if (grafpt.GetDouble(0) > 0)
                         {
                             existeregistro = true;
                         }
@@ -769,12 +769,11 @@ namespace EvaNu
 
         public void comprobarregistro(string rut, DateTime dtev)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             connection.Open();
-            // The date is embedded as a Jet #...# literal using the current culture's date text,
-            // so the match depends on that format.
-            OleDbCommand de = new OleDbCommand("select  count (*) from HistorialPacientes where PacRut=?" + " and PacFechaEv=" + "#" + dtev + "#", connection);
+            OleDbCommand de = new OleDbCommand("select  count (*) from HistorialPacientes where PacRut=? and PacFechaEv=?", connection);
             de.Parameters.AddWithValue("@rut", rut ?? "");
+            de.Parameters.Add("@eva", OleDbType.Date).Value = dtev;
             OleDbDataReader dr = de.ExecuteReader();
             if (dr.HasRows)
             {
@@ -801,7 +800,7 @@ namespace EvaNu
 
         public void comprobarregistro_prematuro(string rut, DateTime eva)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             connection.Open();
             OleDbCommand de = new OleDbCommand("select count (*) from HistorialPrematuros where rut = ? and evaluacion = ?", connection);
             de.Parameters.AddWithValue("@rut", rut ?? "");
@@ -986,7 +985,7 @@ namespace EvaNu
             {
                 sql = "SELECT * FROM CRANEO0 WHERE meses = " + meses;
             }
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             connection.Open();
             OleDbCommand de = new OleDbCommand(sql, connection);
             OleDbDataReader dr = de.ExecuteReader();
@@ -1287,7 +1286,7 @@ namespace EvaNu
             peso = double.Parse(_peso);
             talla = float.Parse(_estatura);
 
-            OleDbConnection pe = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection pe = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             pe.Open();
             OleDbCommand cpe = new OleDbCommand("SELECT * FROM " + PE_OMS + " WHERE MESES = " + edad, pe);
             OleDbDataReader lpe = cpe.ExecuteReader();
@@ -1389,7 +1388,7 @@ namespace EvaNu
                             }
                             else
                             {
-                                if (resultado > MA_M2DS_PT)
+                                if (resultado >= MA_M2DS_PT)
                                 {
                                     canal_pt = "+2DE";
                                     estadoObesidad = "OBESIDAD";
@@ -1497,7 +1496,7 @@ namespace EvaNu
             }
             talla = float.Parse(_estatura);
 
-            OleDbConnection pe = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection pe = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             pe.Open();
             OleDbCommand cpe = new OleDbCommand("SELECT *FROM " + PE_OMS + "  WHERE MESES = " + edad, pe);
             OleDbDataReader lpe = cpe.ExecuteReader();
@@ -1588,7 +1587,7 @@ namespace EvaNu
                             }
                             else
                             {
-                                if (float.Parse(midecimal.ToString()) > ME_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M1DS_PT)
+                                if (float.Parse(midecimal.ToString()) >= ME_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M1DS_PT)
                                 {
                                     veredicto = "NORMAL SEGÚN P/T";
                                     estadoObesidad = "NORMAL SEGÚN P/T";
@@ -1693,7 +1692,7 @@ namespace EvaNu
             peso = double.Parse(_peso);
             talla = float.Parse(_estatura);
 
-            OleDbConnection pe = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection pe = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             pe.Open();
             OleDbCommand cpe = new OleDbCommand("SELECT * FROM " + PE_OMS + "  WHERE MESES = " + edad, pe);
             OleDbDataReader lpe = cpe.ExecuteReader();
@@ -1931,7 +1930,7 @@ namespace EvaNu
             {
                 // Verificar si ya existe un registro con la misma edad para el mismo paciente
                 string verificarQuery = "SELECT COUNT(*) FROM HistorialIncrementos WHERE rut = ? AND edad = " + edad;
-                OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+                using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
                 connection.Open();
                 OleDbCommand verificarCommand = new OleDbCommand(verificarQuery, connection);
                 verificarCommand.Parameters.AddWithValue("@rut", rut ?? "");
@@ -2553,9 +2552,9 @@ namespace EvaNu
                         Columna_ME_2DS.Add(dr.GetDouble(2));
                         Columna_ME_1DS.Add(dr.GetDouble(3));
                         Columna_PRO_PE.Add(dr.GetDouble(4));
-                        Columna_MA_3DS.Add(dr.GetDouble(5));
+                        Columna_MA_3DS.Add(dr.GetDouble(7));
                         Columna_MA_2DS.Add(dr.GetDouble(6));
-                        Columna_MA_1DS.Add(dr.GetDouble(7));
+                        Columna_MA_1DS.Add(dr.GetDouble(5));
 
                     }
                     catch
@@ -2740,7 +2739,7 @@ namespace EvaNu
         /// </summary>
         public void determinarsiexiste(string rut)
         {
-            OleDbConnection pesohoy = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            using OleDbConnection pesohoy = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             pesohoy.Open();
             OleDbCommand ph = new OleDbCommand("SELECT count(*) as contador FROM HistorialPacientes where PacRut=?", pesohoy);
             ph.Parameters.AddWithValue("@rut", rut ?? "");
@@ -2770,7 +2769,7 @@ namespace EvaNu
 
         public void determinarsiexiste_prematuro(string rut)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             connection.Open();
             OleDbCommand command = new OleDbCommand("SELECT count(*) as contador FROM HistorialPrematuros where rut=?", connection);
             command.Parameters.AddWithValue("@rut", rut ?? "");
@@ -2801,7 +2800,7 @@ namespace EvaNu
 
         public void determinarsiexiste_incremento(string rut)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             connection.Open();
             OleDbCommand command = new OleDbCommand("SELECT count(*) as contador FROM HistorialIncrementos where rut=?", connection);
             command.Parameters.AddWithValue("@rut", rut ?? "");
@@ -2836,7 +2835,7 @@ namespace EvaNu
         /// </summary>
         public string Nino()
         {
-            OleDbConnection ninio = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            using OleDbConnection ninio = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
             ninio.Open();
             OleDbCommand nin = new OleDbCommand("SELECT *FROM HistorialPacientes", ninio);
             OleDbDataReader ninios = nin.ExecuteReader();

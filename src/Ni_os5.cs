@@ -106,8 +106,11 @@ namespace EvaNu
                 // 2020.
                 string patata = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
                 string patata2 = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
-                dtna = Convert.ToDateTime(patata);
-                dtev = Convert.ToDateTime(patata2);
+                if (!DateTime.TryParse(patata, out dtna) || !DateTime.TryParse(patata2, out dtev))
+                {
+                    MessageBox.Show("La fecha ingresada no es válida.", titulo_alertas, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 niño.Nombre = txtnombre.Text;
                 // ObtenerMeses also sets niño.edadmeses, and every age check below reads that
                 // value.
@@ -125,9 +128,9 @@ namespace EvaNu
                 else
                 {
                     // A position must be selected, because SelectedItem is read without a null
-                    // check. Lying ("Acostado") uses age-split tables, and any other position uses
-                    // the standing tables.
-                    if (cmbposicion.SelectedItem.ToString() == "Acostado")
+                    // check. Lying ("Acostado") and any age under 12 months use age-split tables,
+                    // and any other position uses the standing tables.
+                    if (cmbposicion.SelectedItem.ToString() == "Acostado" || niño.edadmeses <= 11)
                     {
                         if (niño.edadmeses <= 11)
                         {
@@ -189,7 +192,7 @@ namespace EvaNu
                         }
                     }
                     else
-                    if (niño.edadmeses >= 12 || niño.edadmeses <= 60)
+                    if (niño.edadmeses >= 12 && niño.edadmeses <= 72)
                     {
                         niño.ObtenerMeses(dtna, dtev);
                         niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
@@ -220,14 +223,14 @@ namespace EvaNu
                 lblestado.Text = niño.Estado_Crecimiento;
                 if (interruptor.Checked) Guardar(false);
             }
-            // DecimalCorrecto is true when the height has no ',' part, or when its fractional part
-            // is exactly 0.5. For example, "80,5" gives true and "80,3" gives false.
+            // DecimalCorrecto is true when the height has no '.' part (en-US, set above), or when
+            // its fractional part is exactly 0.5. For example, "80.5" gives true and "80.3" false.
             string combinacion2 = cm3.ToString();
-            if (cm3.ToString().Contains(','))
+            if (cm3.ToString().Contains('.'))
             {
-                string[] separar = combinacion2.Split(',');
+                string[] separar = combinacion2.Split('.');
                 int primeraparte = int.Parse(separar[0]);
-                float ultimaparte = float.Parse("0," + separar[1]);
+                float ultimaparte = float.Parse("0." + separar[1]);
                 if (ultimaparte == 0.5)
                 {
                     DecimalCorrecto = true;
@@ -316,7 +319,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (cmbposicion.SelectedItem.ToString() == "Acostado")
+                        if (cmbposicion.SelectedItem.ToString() == "Acostado" || niño.edadmeses <= 11)
                         {
                             if (niño.edadmeses <= 11)
                             {
@@ -375,7 +378,7 @@ namespace EvaNu
                             }
                         }
                         else
-                        if (niño.edadmeses >= 12 || niño.edadmeses <= 60)
+                        if (niño.edadmeses >= 12 && niño.edadmeses <= 72)
                         {
                             niño.ObtenerMeses(dtna, dtev);
                             niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
@@ -406,11 +409,11 @@ namespace EvaNu
                     if (interruptor.Checked) Guardar(false);
                 }
                 string combinacion2 = cm3.ToString();
-                if (cm3.ToString().Contains(','))
+                if (cm3.ToString().Contains('.'))
                 {
-                    string[] separar = combinacion2.Split(',');
+                    string[] separar = combinacion2.Split('.');
                     int primeraparte = int.Parse(separar[0]);
-                    float ultimaparte = float.Parse("0," + separar[1]);
+                    float ultimaparte = float.Parse("0." + separar[1]);
                     if (ultimaparte == 0.5)
                     {
                         DecimalCorrecto = true;
@@ -645,8 +648,8 @@ namespace EvaNu
 
                     cm3 = float.Parse(txtestatura.Text);
                     // Convert.ToString turns a missing selection into an empty string, which goes
-                    // to the standing branch.
-                    if (Convert.ToString(cmbposicion.SelectedItem) == "Acostado")
+                    // to the standing branch from 12 months.
+                    if (Convert.ToString(cmbposicion.SelectedItem) == "Acostado" || mes <= 11)
                     {
                         if (mes <= 11)
                         {
@@ -665,7 +668,7 @@ namespace EvaNu
                             lbl_te.Text = niño.canal_te.ToString();
                         }
                     }
-                    else if (mes >= 12 || mes <= 60)
+                    else if (mes >= 12 && mes <= 72)
                     {
                         niño.EVALUAR_NINO_12_A_59_MESES_PIE(pd, te, presiontest, mediatest, mes);
 

@@ -99,7 +99,7 @@ namespace EvaNu
             parameter.Add(new ReportParameter("txtrut", "   "));
             parameter.Add(new ReportParameter("txtfechana", "Fecha de nacimiento: "+niño.fechaNacimiento.Day.ToString()+"-"+niño.fechaNacimiento.Month.ToString()+"-"+niño.fechaNacimiento.Year.ToString()));
             parameter.Add(new ReportParameter("txtfechape", "Fecha de Pesaje: "+niño.fechaactual.Day.ToString() + "-" + niño.fechaactual.Month.ToString() + "-" + niño.fechaactual.Year.ToString()));
-            parameter.Add(new ReportParameter("txttalla", niño.talla.ToString()));
+            parameter.Add(new ReportParameter("txttalla", "Estatura: " + niño.talla.ToString() + " cms"));
             // A perimeter of exactly 0 means it was not recorded. The value and its state are then
             // both blanked, so no "Estado PC:" label appears without a measurement.
             if (perimetrocraneano.ToString() == "0")
@@ -223,7 +223,7 @@ namespace EvaNu
             
             parameter.Add(new ReportParameter("txtfechana", "Fecha de nacimiento: " + niño.fechaNacimiento.Day.ToString() + "-" + niño.fechaNacimiento.Month.ToString() + "-" + niño.fechaNacimiento.Year.ToString()));
             parameter.Add(new ReportParameter("txtfechape", "Fecha de Pesaje: " + niño.fechaactual.Day.ToString() + "-" + niño.fechaactual.Month.ToString() + "-" + niño.fechaactual.Year.ToString()));
-            parameter.Add(new ReportParameter("txttalla", niño.talla.ToString()));
+            parameter.Add(new ReportParameter("txttalla", "Estatura: " + niño.talla.ToString() + " cms"));
             if (perimetrocraneano.ToString() == "0")
             {
                 parameter.Add(new ReportParameter("txtperimetro", "  "));

@@ -208,5 +208,56 @@ namespace EvaNu.Tests
                 form.Close();
             }
         }
+
+        // Lactante de 6 meses medido de pie, 67.5 cm y 8.6 kg: P/L (0 a 11 meses) +1DE desde 8.5,
+        // SOBREPESO; la tabla de pie (+1DE desde 8.7) lo daría NORMAL.
+        [Theory]
+        [InlineData("cambiar")]
+        [InlineData("button12_Click")]
+        [InlineData("button15_Click")]
+        [InlineData("btnCorreo_Click")]
+        [InlineData("Guardar")]
+        public void Lactante_DePie_SeEvaluaConLasTablasDe0a11Meses(string metodo)
+        {
+            using (new BaseDatos())
+            {
+                var form = Formulario("", 0, "2020-01-10", "2020-07-12", "8.6", "67.5", "De pie");
+                Control<CheckBox>(form, "interruptor").Checked = false;
+                PdfSharp.Fonts.GlobalFontSettings.FallbackFontResolver ??= new PdfSharp.Snippets.Font.FailsafeFontResolver();
+                object[] args = metodo == "cambiar" ? new object[0] : metodo == "Guardar" ? new object[] { false } : new object[] { form, EventArgs.Empty };
+                PrematurosTests.Dialogos(() => Llamar(form, metodo, args));
+                Assert.Equal(metodo == "cambiar" ? "+1DE" : "SOBREPESO", Control<Label>(form, metodo == "cambiar" ? "lbl_pt" : "lblprueba").Text);
+                form.Close();
+                System.IO.File.Delete(Application.StartupPath + "/Evaluación Nutricional Pedro Soto.pdf");
+            }
+        }
+
+        [Theory]
+        [InlineData("button12_Click")]
+        [InlineData("btnCorreo_Click")]
+        [InlineData("Guardar")]
+        public void FechaImposible_AvisoDelFormulario(string metodo)
+        {
+            using (new BaseDatos())
+            {
+                var form = Formulario("", 0, "2021-02-29", "2021-08-15", "8.6", "67.5", "Acostado");
+                object[] args = metodo == "Guardar" ? new object[] { true } : new object[] { form, EventArgs.Empty };
+                Assert.Equal("La fecha ingresada no es válida.", Aviso(() => Llamar(form, metodo, args)));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void CurvasPesoEdadMenoresDe2Años_MasUnaYMasTresDE()
+        {
+            using (new BaseDatos())
+            {
+                // NINO_PE_OMS mes 1 (el mes 0 queda en la semilla): +1DE 5.1, +3DE 6.6.
+                var niño = new ClaseNiño();
+                niño.AsignarTablas("Masculino");
+                niño.obtenerdatosninosmenores2años();
+                Assert.Equal(new[] { 5.1, 6.6 }, new[] { niño.Columna_MA_1DS[0], niño.Columna_MA_3DS[0] });
+            }
+        }
     }
 }
