@@ -943,8 +943,8 @@ namespace EvaNu
 
                     reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
                     report.pdfapaciente();
-                    // The form is only used to build the PDF and stays hidden.
-                    report.Visible = false;
+                    // The form is only used to build the PDF and is disposed once it is written.
+                    report.Dispose();
                     return;
 
                 }
@@ -1026,7 +1026,7 @@ namespace EvaNu
                              cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
 
                             report.pdfapaciente();
-                            report.Visible = false;
+                            report.Dispose();
                         }
                         else
                         {
@@ -1034,7 +1034,7 @@ namespace EvaNu
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                              cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
                             report.pdfapaciente();
-                            report.Visible = false;
+                            report.Dispose();
                         }
 
                     }
@@ -1062,14 +1062,14 @@ namespace EvaNu
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
                             report.pdfapaciente();
-                            report.Visible = false;
+                            report.Dispose();
                         }
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
                             report.pdfapaciente();
-                            report.Visible = false;
+                            report.Dispose();
                         }
                     }
 

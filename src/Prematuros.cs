@@ -75,47 +75,52 @@ namespace EvaNu
                         // slot other than FileName and the ReadOnly slot is Type.Missing, and
                         // which variable fills which slot does not matter while they all hold
                         // Missing. Only the first and third positions carry values.
-                        Microsoft.Office.Interop.Word._Document oWord_doc = oDocs.Open(
-                            ref Filename,
-                            ref oMissing,
-                            ref ReadOnly,
-                            ref fmt,
-                            ref oFindText,
-                            ref oReplacewith,
-                            ref stl,
-                            ref oVisible,
-                            ref aFmt,
-                            ref enc,
-                            ref enc2,
-                            ref oMissing,
-                            ref oMissing,
-                            ref attach,
-                            ref devMD,
-                            ref oStrTemplate
-                        );
+                        Microsoft.Office.Interop.Word._Document oWord_doc = null;
+                        try
+                        {
+                            oWord_doc = oDocs.Open(
+                                ref Filename,
+                                ref oMissing,
+                                ref ReadOnly,
+                                ref fmt,
+                                ref oFindText,
+                                ref oReplacewith,
+                                ref stl,
+                                ref oVisible,
+                                ref aFmt,
+                                ref enc,
+                                ref enc2,
+                                ref oMissing,
+                                ref oMissing,
+                                ref attach,
+                                ref devMD,
+                                ref oStrTemplate
+                            );
 
-                        textBox1.Location = new System.Drawing.Point(12, 11);
-                        textBox1.Size = new System.Drawing.Size(654, 411);
-                        textBox1.Visible = true;
+                            textBox1.Location = new System.Drawing.Point(12, 11);
+                            textBox1.Size = new System.Drawing.Size(654, 411);
+                            textBox1.Visible = true;
 
-                        // Text is moved out of Word through the system clipboard, so anything the
-                        // user had copied is lost. The clipboard is cleared right after reading,
-                        // so nothing is left for paste afterwards.
-                        oWord_doc.Content.Select();
+                            // Text is moved out of Word through the system clipboard, so anything the
+                            // user had copied is lost. The clipboard is cleared right after reading,
+                            // so nothing is left for paste afterwards.
+                            oWord_doc.Content.Select();
 
-                        oWord_doc.Content.Copy();
+                            oWord_doc.Content.Copy();
 
 
-                        // GetText returns plain text only. Formatting, tables and images in the
-                        // Word document are lost in the text box.
-                        textBox1.Text = Clipboard.GetText();
-                        Clipboard.Clear();
-
-                        // Close and then Quit release the document and the hidden Word process. If
-                        // any earlier step throws, the catch skips both, and a Word instance may
-                        // keep running in the background.
-                        oWord_doc.Close(ref oMissing, ref oMissing, ref oMissing);
-                        oWord_app.Quit(ref oMissing, ref oMissing, ref oMissing);
+                            // GetText returns plain text only. Formatting, tables and images in the
+                            // Word document are lost in the text box.
+                            textBox1.Text = Clipboard.GetText();
+                            Clipboard.Clear();
+                        }
+                        finally
+                        {
+                            // Close and then Quit release the document and the hidden Word process, also
+                            // when a step above throws.
+                            if (oWord_doc != null) oWord_doc.Close(ref oMissing, ref oMissing, ref oMissing);
+                            oWord_app.Quit(ref oMissing, ref oMissing, ref oMissing);
+                        }
                         button2.Enabled = true;
                         button3.Enabled = true;
 
@@ -243,6 +248,7 @@ namespace EvaNu
                 Console.WriteLine(es.Message);
                 Console.WriteLine(es.StackTrace);
                 Console.WriteLine("##### ##### #####");
+                MessageBox.Show(es.Message, "Error al guardar anamnesis", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

@@ -95,9 +95,8 @@ namespace EvaNu
             {
 
                 // FileMode.Create replaces any existing file of the chosen name.
-                FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create);
-                fs.Write(bytes, 0, bytes.Length);
-                fs.Close();
+                using (FileStream fs = new FileStream(saveFileDialog.FileName, FileMode.Create))
+                    fs.Write(bytes, 0, bytes.Length);
                 // Opens the saved PDF with the program Windows associates with it.
                 System.Diagnostics.Process.Start(saveFileDialog.FileName);
 
@@ -132,9 +131,8 @@ namespace EvaNu
             // Writes beside the executable without asking; FileMode.Create overwrites an earlier
             // file for the same patient name.
             string ruta = Application.StartupPath + @"\" + nombrearchivo + ".pdf";
-            FileStream fs = new FileStream(ruta, FileMode.Create);
-            fs.Write(bytes, 0, bytes.Length);
-            fs.Close();
+            using (FileStream fs = new FileStream(ruta, FileMode.Create))
+                fs.Write(bytes, 0, bytes.Length);
             EnviarCorreo correo = new EnviarCorreo("", ruta, nombrearchivo + ' ' + fecha.ToString("dd-MM-yyyy"), new string[]{"1",sexo.ToString(),
                                             nombre,fecha.ToString("dd-MM-yyyy")});
             correo.ShowDialog();

@@ -56,7 +56,7 @@ namespace EvaNu
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "reportniñosprematuros";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Previsualizar Reporte Niños Prematuros";
+            this.Text = "Previsualizar Reporte Niños No Nacidos a Término";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
             this.Load += new System.EventHandler(this.reportniños2_Load);
             this.ResumeLayout(false);
