@@ -598,7 +598,7 @@ namespace EvaNu
         /// </summary>
         public void comprobarRegistro(string rut, DateTime dtev)
         {
-            OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" +
+            using OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" +
         "Data Source=" + ruta.historial);
 
             con.Open();
@@ -639,7 +639,7 @@ namespace EvaNu
         public void determinarsiexiste(string rut)
         {
 
-            OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" +
+            using OleDbConnection con = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;" +
         "Data Source=" + ruta.historial);
 
             con.Open();

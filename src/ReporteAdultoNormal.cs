@@ -478,7 +478,7 @@ namespace EvaNu
                 "PDF", null, out mimeType, out encoding, out extension,
                 out streamIds, out warnings);
 
-            SaveFileDialog sfd = new SaveFileDialog();
+            using SaveFileDialog sfd = new SaveFileDialog();
             sfd.InitialDirectory = Application.StartupPath + @"\PDF";
             sfd.Filter = "*PDF files (*.pdf)|*.pdf";
             sfd.FilterIndex = 2;
@@ -496,7 +496,7 @@ namespace EvaNu
 
             // The subject-like third argument is the file title followed by today's date as
             // dd-MM-yyyy. ShowDialog blocks until the mail window is closed.
-            EnviarCorreo correo = new EnviarCorreo( "", resultado, pdf + " " + DateTime.Now.ToString("dd-MM-yyyy"), new string[] { "4", adulto.Sexo1, adulto.Nombre1, DateTime.Now.ToString("dd-MM-yyyy") });
+            using EnviarCorreo correo = new EnviarCorreo( "", resultado, pdf + " " + DateTime.Now.ToString("dd-MM-yyyy"), new string[] { "4", adulto.Sexo1, adulto.Nombre1, DateTime.Now.ToString("dd-MM-yyyy") });
             correo.ShowDialog();
         }
 

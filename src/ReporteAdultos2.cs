@@ -411,7 +411,7 @@ namespace EvaNu
 
             string nombrepdf = "Evaluación Nutricional " + PrimeraMayus(adulto.Nombre1);
             byte[] bytes = this.reportViewer1.LocalReport.Render("PDF", null, out mimeType, out encoding, out extension, out streams, out warnings);
-            SaveFileDialog save = new SaveFileDialog();
+            using SaveFileDialog save = new SaveFileDialog();
             save.InitialDirectory = Application.StartupPath + @"\" + "PDF";
             save.Filter = "*PDF files (*.pdf)|*.pdf";
             save.FilterIndex = 2;
@@ -428,7 +428,7 @@ namespace EvaNu
                 }
 
            
-            EnviarCorreo f = new EnviarCorreo("", (rutap), nombrepdf + " " + DateTime.Now.ToString("dd-MM-yyyy"), new string[] { "4", adulto.Sexo1, adulto.Nombre1, DateTime.Now.ToString("dd-MM-yyyy") });
+            using EnviarCorreo f = new EnviarCorreo("", (rutap), nombrepdf + " " + DateTime.Now.ToString("dd-MM-yyyy"), new string[] { "4", adulto.Sexo1, adulto.Nombre1, DateTime.Now.ToString("dd-MM-yyyy") });
 
             // The call blocks until the mail form closes.
             f.ShowDialog();

@@ -125,7 +125,7 @@ namespace EvaNu
         public void PliegueTricipital(double tricipital)
         {
             
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             connection.Open();
             OleDbCommand command = new OleDbCommand("SELECT * FROM PLIEGUE_TRICIPITAL_" + _sexo + " WHERE EDAD = " + GetColumna(), connection);
             OleDbDataReader datareader = command.ExecuteReader();
@@ -137,8 +137,7 @@ namespace EvaNu
                 while (datareader.Read())
                 {
                     // Columns 1 to 7 are taken as P05 to P95 in order. Column 0 is the EDAD key. A
-                    // null or non-integer cell makes int.Parse throw, and the connection then
-                    // stays open.
+                    // null or non-integer cell makes int.Parse throw.
                     this.P05 = int.Parse(datareader.GetValue(1).ToString());
                     this.P10 = int.Parse(datareader.GetValue(2).ToString());
                     this.P25 = int.Parse(datareader.GetValue(3).ToString());
@@ -175,7 +174,7 @@ namespace EvaNu
         public void CircunferenciaBraquial(double braquial)
         {
 
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             connection.Open();
             string cadenaQuery = "SELECT * FROM CIRC_BRAQUIAL_" + _sexo + " WHERE EDAD = " + GetColumna(); 
             Console.WriteLine(cadenaQuery);
@@ -219,7 +218,7 @@ namespace EvaNu
         public void CircunferenciaMuscularBraquial(double cmb)
         {
 
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             connection.Open();
             OleDbCommand command = new OleDbCommand("SELECT * FROM CIRC_MUSC_BRAQUIAL_" + _sexo + " WHERE EDAD = " + GetColumna(), connection);
             OleDbDataReader datareader = command.ExecuteReader();
@@ -245,7 +244,7 @@ namespace EvaNu
         public void AreaGrasaBraquial(double agb)
         {
 
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             connection.Open();
             OleDbCommand command = new OleDbCommand("SELECT * FROM AREA_GRASA_BRAQUIAL_" + _sexo + " WHERE EDAD = " + GetColumna(), connection);
             OleDbDataReader datareader = command.ExecuteReader();
@@ -288,7 +287,7 @@ namespace EvaNu
         public void AreaMuscularBraqueal(double amb)
         {
 
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             connection.Open();
             OleDbCommand command = new OleDbCommand("SELECT * FROM AREA_MUSC_BRAQUIAL_" + _sexo + " WHERE EDAD = " + GetColumna(), connection);
             OleDbDataReader datareader = command.ExecuteReader();
