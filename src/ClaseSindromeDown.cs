@@ -197,7 +197,7 @@ namespace EvaNu
             String db_craneo = "down_craneo_" + sexo;
 
             String strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db;
-            OleDbConnection conn = new OleDbConnection(strCon);
+            using OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
 
             #region TALLA
@@ -794,7 +794,7 @@ namespace EvaNu
         public bool GuardarHistorial(string rut, string nombre, int sexo, DateTime nac, DateTime eva, int meses, string peso, string talla, string craneo,int edad)
         {
             String strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial;
-            OleDbConnection conn = new OleDbConnection(strCon);
+            using OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
 
             string insert = "INSERT INTO HistorialSindromeDown (rut, nombre, sexo, nac, eva, meses, peso, talla, craneo, edad) VALUES (?, ?, " + sexo + ", ?, ?, " + meses + ", ?, ?, ?, " + edad + ")";

@@ -256,10 +256,10 @@ namespace EvaNu
                         }
                         else if (funcion <= 0)
                         {
-                            // The birth fields must already hold a valid date here. Otherwise
-                            // int.Parse or the DateTime constructor throws, and only the
-                            // grid-click caller catches that.
-                            DateTime fechaNE = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                            // With no valid birth date yet (empty after a reset) there is no age
+                            // to show; txtañona_Leave evaluates once it is entered.
+                            DateTime fechaNE;
+                            if (!DateTime.TryParse(txtañona.Text + "-" + txtmesna.Text + "-" + txtdiana.Text, out fechaNE)) return;
 
                             int totalmeses = adol.ObtenerMeses(fechaNE, fechaEstE);
                                 if (totalmeses >= 0)
@@ -302,8 +302,8 @@ namespace EvaNu
 
         /// <summary>
         /// Clears all results first, so a failed call never leaves earlier values on screen.
-        /// alertas decides whether missing data produces messages. Any exception, including parse
-        /// errors, makes it return false silently.
+        /// alertas decides whether missing or unreadable data produces messages. Any exception,
+        /// including parse errors, makes it return false.
         /// </summary>
         private bool RealizarEva(bool alertas = false)
         {
@@ -401,6 +401,7 @@ namespace EvaNu
             }
             catch
             {
+                if (alertas) MessageBox.Show("Por favor, revise los datos ingresados.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
             }
         }
@@ -608,8 +609,8 @@ namespace EvaNu
         private void btnopenana_Click(object sender, EventArgs e)
         {
             abrir.FileName = "";
-            // abrir is shared with btnanatxt_Click. btngrabar_Click writes to whichever file name
-            // either dialog chose last.
+            // abrir is shared with btnanatxt_Click, which puts this file name back.
+            // btngrabar_Click writes to it.
             abrir.InitialDirectory = Application.StartupPath;
             abrir.Filter = "Text Files (.txt)|*.txt|All Files (*.*)|*.*";
             if (abrir.ShowDialog() == DialogResult.OK)
@@ -653,7 +654,7 @@ namespace EvaNu
         }
 
         /// <summary>
-        /// Writes the overlay text to a new file. Any exception is discarded, and the overlay then
+        /// Writes the overlay text to a new file. On error the message is shown and the overlay
         /// stays open.
         /// </summary>
         private void btnguardarcomo_Click(object sender, EventArgs e)
@@ -677,9 +678,9 @@ namespace EvaNu
                     }
                 }
             }
-            catch
+            catch (Exception er)
             {
-
+                MessageBox.Show(er.Message);
             }
         }
 
@@ -702,6 +703,8 @@ namespace EvaNu
         /// </summary>
         private void btnanatxt_Click(object sender, EventArgs e)
         {
+            // The file opened in the overlay is put back afterwards, for btngrabar_Click.
+            string abierto = abrir.FileName;
             abrir.FileName = "";
             abrir.InitialDirectory = Application.StartupPath;
             abrir.Filter = "Text Files (.txt)|*.txt|All Files (*.*)|*.*";
@@ -712,6 +715,7 @@ namespace EvaNu
                 // what was read.
                 strin = System.IO.File.ReadAllText(abrir.FileName, System.Text.Encoding.UTF8);
             }
+            abrir.FileName = abierto;
 
             String rutt = "";
             if (txtrut.Text.Length > 0)
@@ -1033,18 +1037,10 @@ namespace EvaNu
         {
             if (RealizarEva(true))
             {
+                // The ID is checked again on save with txtrut_Leave's check, so an empty RUT or
+                // DNI is not stored.
+                if (!Rut.Revisar(txtrut, esChileno)) return;
                 string rut = txtrut.Text;
-                // Only the non-Chile ID is re-validated on save. A RUT is checked when leaving its
-                // field.
-                if (!esChileno) { 
-                    DNI_PANAMA val_dni = new DNI_PANAMA();
-                    Boolean valor = val_dni.validar_dni_panama(rut);
-                    if (valor == false)
-                    {
-                        MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                        return;
-                    }
-                }
                 string nombre = txtnombre.Text;
                 string mieva = txtmieva.Text;
 

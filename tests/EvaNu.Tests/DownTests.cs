@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -30,7 +31,9 @@ namespace EvaNu.Tests
                 int i = down.GetIndex(adol.Year, meses);
                 Assert.Equal(indice, i);
 
+                int abiertos = Directory.GetFiles("/proc/self/fd").Length;
                 down.Evaluar(sexo, i, talla, peso, craneo);
+                Assert.Equal(abiertos, Directory.GetFiles("/proc/self/fd").Length); // cierra su conexión
 
                 Assert.Equal(pesoMediana, down.P_MED);
                 Assert.Equal(new[] { estadoPeso, canalPE, estadoTalla, canalTE, estadoCraneo, canalCR },
@@ -108,6 +111,35 @@ namespace EvaNu.Tests
                 ((CheckBox)Campo(f, "interruptor")).Checked = true;
                 Assert.Contains("Los datos de Tomás han sido guardados.", PrematurosTests.Dialogos(previsualizar));
                 Assert.True(new ClaseSindromeDown().DeterminarSiExiste("12.345.678-5", new DateTime(2024, 3, 5)));
+
+                // Chile: sin R.U.T. Guardar avisa y no graba.
+                Campo(f, "txtrut").Text = "";
+                Assert.Contains("El RUT ingresado no es válido", PrematurosTests.Dialogos(() => Llamar(f, "btnSave_Click")));
+                Assert.False(new ClaseSindromeDown().DeterminarSiExiste(""));
+            }
+        }
+
+        private static void Llamar(SindromeDown f, string metodo) => typeof(SindromeDown).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
+
+        [Fact]
+        public void Formulario_SinNacimientoYArchivoDeAnamnesis()
+        {
+            using (var bd = new BaseDatos())
+            using (var f = new SindromeDown())
+            {
+                // Salir del año de evaluación sin fecha de nacimiento (como tras limpiar) no falla.
+                Llenar(f, "");
+                Campo(f, "txtañona").Text = "";
+                Llamar(f, "txtañoev_Leave");
+                Assert.Equal("", Campo(f, "LABEL_edad").Text);
+
+                // Con a.txt abierto, AnaTxt (aquí cancelado) no cambia el archivo que Grabar sobrescribe.
+                string a = Path.Combine(bd.Carpeta, "a.txt");
+                ((OpenFileDialog)typeof(SindromeDown).GetField("abrir", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).FileName = a;
+                Campo(f, "txtANA").Text = "nuevo";
+                PrematurosTests.Dialogos(() => Llamar(f, "btnanatxt_Click"));
+                Assert.Contains("Se han guardado los cambios.", PrematurosTests.Dialogos(() => Llamar(f, "btngrabar_Click")));
+                Assert.Equal("nuevo", File.ReadAllText(a));
             }
         }
 
