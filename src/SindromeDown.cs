@@ -1037,10 +1037,18 @@ namespace EvaNu
         {
             if (RealizarEva(true))
             {
-                // The ID is checked again on save with txtrut_Leave's check, so an empty RUT or
-                // DNI is not stored.
-                if (!Rut.Revisar(txtrut, esChileno)) return;
+                // The ID is re-validated on save, so an empty or wrong RUT or DNI is not stored.
+                if (esChileno && !Rut.Revisar(txtrut, esChileno)) return;
                 string rut = txtrut.Text;
+                if (!esChileno) { 
+                    DNI_PANAMA val_dni = new DNI_PANAMA();
+                    Boolean valor = val_dni.validar_dni_panama(rut);
+                    if (valor == false)
+                    {
+                        MessageBox.Show("El DNI ingresado no es válido", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                }
                 string nombre = txtnombre.Text;
                 string mieva = txtmieva.Text;
 

@@ -259,10 +259,8 @@ namespace EvaNu
             // Reset so that the counter reflects only this run. Callers can compare it with
             // totalRegistros.
             TOTAL_TRASPASADOS = 0;
-            OleDbConnection c1 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=datos.mdb");
-            OleDbConnection c2 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta_actualizada);
-            try
-            {
+            using OleDbConnection c1 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=datos.mdb");
+            using OleDbConnection c2 = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta_actualizada);
             c1.Open();
             c2.Open();
             OleDbCommand comando_viejo;
@@ -1512,12 +1510,9 @@ namespace EvaNu
             comando_nuevo = new OleDbCommand("INSERT INTO Version (numero) VALUES (?)", c2);
             comando_nuevo.Parameters.AddWithValue("?", VER);
             comando_nuevo.ExecuteNonQuery();
-            }
-            finally
-            {
-                c1.Close();
-                c2.Close();
-            }
+
+            c1.Close();
+            c2.Close();
 
 
         }
