@@ -114,12 +114,10 @@ namespace EvaNu.Tests
 
                 // Chile: sin R.U.T. Guardar avisa y no graba.
                 Campo(f, "txtrut").Text = "";
-                Assert.Contains("El RUT ingresado no es válido", PrematurosTests.Dialogos(() => Llamar(f, "btnSave_Click")));
+                Assert.Contains("El RUT ingresado no es válido", PrematurosTests.Dialogos(() => PrematurosTests.Llamar(f, "btnSave_Click", f, EventArgs.Empty)));
                 Assert.False(new ClaseSindromeDown().DeterminarSiExiste(""));
             }
         }
-
-        private static void Llamar(SindromeDown f, string metodo) => typeof(SindromeDown).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, EventArgs.Empty });
 
         [Fact]
         public void Formulario_SinNacimientoYArchivoDeAnamnesis()
@@ -130,15 +128,15 @@ namespace EvaNu.Tests
                 // Salir del año de evaluación sin fecha de nacimiento (como tras limpiar) no falla.
                 Llenar(f, "");
                 Campo(f, "txtañona").Text = "";
-                Llamar(f, "txtañoev_Leave");
+                PrematurosTests.Llamar(f, "txtañoev_Leave", f, EventArgs.Empty);
                 Assert.Equal("", Campo(f, "LABEL_edad").Text);
 
                 // Con a.txt abierto, AnaTxt (aquí cancelado) no cambia el archivo que Grabar sobrescribe.
                 string a = Path.Combine(bd.Carpeta, "a.txt");
                 ((OpenFileDialog)typeof(SindromeDown).GetField("abrir", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f)).FileName = a;
                 Campo(f, "txtANA").Text = "nuevo";
-                PrematurosTests.Dialogos(() => Llamar(f, "btnanatxt_Click"));
-                Assert.Contains("Se han guardado los cambios.", PrematurosTests.Dialogos(() => Llamar(f, "btngrabar_Click")));
+                PrematurosTests.Dialogos(() => PrematurosTests.Llamar(f, "btnanatxt_Click", f, EventArgs.Empty));
+                Assert.Contains("Se han guardado los cambios.", PrematurosTests.Dialogos(() => PrematurosTests.Llamar(f, "btngrabar_Click", f, EventArgs.Empty)));
                 Assert.Equal("nuevo", File.ReadAllText(a));
             }
         }

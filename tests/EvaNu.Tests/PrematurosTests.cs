@@ -28,7 +28,7 @@ namespace EvaNu.Tests
 
         private static object Campo(Form f, string nombre) => f.GetType().GetField(nombre, Privado).GetValue(f);
 
-        private static void Llamar(Form f, string metodo, params object[] args) => f.GetType().GetMethod(metodo, Privado).Invoke(f, args);
+        internal static void Llamar(Form f, string metodo, params object[] args) => f.GetType().GetMethod(metodo, Privado).Invoke(f, args);
 
         private static readonly KeyPressEventArgs Enter = new KeyPressEventArgs((char)13);
 
