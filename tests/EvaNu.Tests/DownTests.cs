@@ -31,6 +31,7 @@ namespace EvaNu.Tests
                 int i = down.GetIndex(adol.Year, meses);
                 Assert.Equal(indice, i);
 
+                GC.Collect(); GC.WaitForPendingFinalizers();
                 int abiertos = Directory.GetFiles("/proc/self/fd").Length;
                 down.Evaluar(sexo, i, talla, peso, craneo);
                 Assert.Equal(abiertos, Directory.GetFiles("/proc/self/fd").Length); // cierra su conexión
