@@ -231,9 +231,8 @@ namespace EvaNu
         public int DEBUG_COLUMNA_FECHANAC_EMB()
         {
             int val = 0;
-            OleDbConnection conn = null;
             try {
-                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
+                using OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("SELECT COUNT(PacFechana) FROM HistorialEmbarazada WHERE Id > 0", conn);
                 OleDbDataReader rd = cmd.ExecuteReader();
@@ -248,16 +247,15 @@ namespace EvaNu
                 conn.Close();
                 return val;
             }
-            catch { conn?.Close(); return -1; }
+            catch { return -1; }
         }
 
         public int DEBUG_COLUMNA_FECHANAC_ADUL()
         {
             int val = 0;
-            OleDbConnection conn = null;
             try
             {
-                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
+                using OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + historial);
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("SELECT COUNT(PacFechana) FROM HistorialAdulto WHERE Id > 0", conn);
                 OleDbDataReader rd = cmd.ExecuteReader();
@@ -271,7 +269,7 @@ namespace EvaNu
                 conn.Close();
                 return val;
             }
-            catch { conn?.Close(); return -1; }
+            catch { return -1; }
         }
 
         /// <summary>
@@ -281,10 +279,9 @@ namespace EvaNu
         public int DEBUG_COLUMNA_DNI_PAIS()
         {
             int val = 0;
-            OleDbConnection conn = null;
             try
             {
-                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
+                using OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db);
                 conn.Open();
                 OleDbCommand cmd = new OleDbCommand("SELECT COUNT(pais) FROM usuario WHERE UsuCod > 0", conn);
                 OleDbDataReader rd = cmd.ExecuteReader();
@@ -298,7 +295,7 @@ namespace EvaNu
                 conn.Close();
                 return val;
             }
-            catch { conn?.Close(); return -1; }
+            catch { return -1; }
         }
     }
 }
