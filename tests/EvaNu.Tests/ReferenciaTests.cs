@@ -16,7 +16,7 @@ namespace EvaNu.Tests
 
         public ReferenciaTests()
         {
-            // Los formularios fijan en-US antes de evaluar (Ni_os5.cs).
+            // Los formularios fijan en-US antes de evaluar (Niños5.cs).
             Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
         }
 
