@@ -250,7 +250,7 @@ namespace EvaNu
         private void txtrut_Leave(object sender, EventArgs e)
         {
             // Leaving the field runs the same code as pressing Enter in it.
-            txtrut_KeyPress(sender, new KeyPressEventArgs((char)13));
+            txtrut_KeyPress(sender, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         private void Niños5_KeyDown(object sender, KeyEventArgs e)
