@@ -104,9 +104,9 @@ namespace EvaNu
                 // The dates are built as month/day/year to match the en-US culture set above. For
                 // example, day 05, month 03, year 2020 gives "03/05/2020", which parses as 5 March
                 // 2020.
-                string patata = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
-                string patata2 = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
-                if (!DateTime.TryParse(patata, out dtna) || !DateTime.TryParse(patata2, out dtev))
+                string strna = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
+                string strev = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
+                if (!DateTime.TryParse(strna, out dtna) || !DateTime.TryParse(strev, out dtev))
                 {
                     MessageBox.Show("La fecha ingresada no es válida.", titulo_alertas, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
@@ -303,10 +303,10 @@ namespace EvaNu
                     float mediatest = float.Parse(txtpeso.Text);
 
                     niño.talla = cm3;
-                    string patata = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
-                    string patata2 = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
-                    dtna = Convert.ToDateTime(patata);
-                    dtev = Convert.ToDateTime(patata2);
+                    string strna = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
+                    string strev = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
+                    dtna = Convert.ToDateTime(strna);
+                    dtev = Convert.ToDateTime(strev);
                     niño.Nombre = txtnombre.Text;
                     int mesestest = niño.ObtenerMeses(dtna, dtev);
                     if (niño.edadmeses > 72)
@@ -531,10 +531,10 @@ namespace EvaNu
                 else
                 {
                     Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture("en-US");
-                    string patata = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
-                    string patata2 = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
-                    dtna = Convert.ToDateTime(patata);
-                    dtev = Convert.ToDateTime(patata2);
+                    string strna = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
+                    string strev = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
+                    dtna = Convert.ToDateTime(strna);
+                    dtev = Convert.ToDateTime(strev);
                     int mesestest = niño.ObtenerMeses(dtna, dtev);
                     // Up to 24 months the under-2 height-for-age chart is used. Older ages use the
                     // 2-to-6 chart.
@@ -993,10 +993,10 @@ namespace EvaNu
         {
             try
             {
-                string patata = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
-                string patata2 = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
-                dtna = Convert.ToDateTime(patata);
-                dtev = Convert.ToDateTime(patata2);
+                string strna = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
+                string strev = (txtmesev.Text + "/" + txtdiaev.Text + "/" + txtañoev.Text);
+                dtna = Convert.ToDateTime(strna);
+                dtev = Convert.ToDateTime(strev);
                 int meses = niño.ObtenerMeses(dtna, dtev);
                 if (meses <= 24)
                 {
