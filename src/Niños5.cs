@@ -96,9 +96,9 @@ namespace EvaNu
                 int añotest = dtev.Year;
                 int añotestna = dtna.Year;
 
-                double presiontest = double.Parse(txtpeso.Text);
+                double pesodoble = double.Parse(txtpeso.Text);
                 cm3 = float.Parse(txtestatura.Text);
-                float mediatest = float.Parse(txtpeso.Text);
+                float pesofloat = float.Parse(txtpeso.Text);
 
                 niño.talla = cm3;
                 // The dates are built as month/day/year to match the en-US culture set above. For
@@ -135,7 +135,7 @@ namespace EvaNu
                         if (niño.edadmeses <= 11)
                         {
                             decimal decime = decimal.Parse(cm3.ToString());
-                            niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
+                            niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, pesodoble, pesofloat, niño.edadmeses);
 
                             if (txtperimetrocraneano.Text == "")
                             { txtperimetrocraneano.Text = "0"; }
@@ -165,7 +165,7 @@ namespace EvaNu
                         {
                             decimal decime = decimal.Parse(cm3.ToString());
                             niño.ObtenerMeses(dtna, dtev);
-                            niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
+                            niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, pesodoble, pesofloat, niño.edadmeses);
 
                             if (txtperimetrocraneano.Text == "")
                             { txtperimetrocraneano.Text = "0"; }
@@ -195,7 +195,7 @@ namespace EvaNu
                     if (niño.edadmeses >= 12 && niño.edadmeses <= 72)
                     {
                         niño.ObtenerMeses(dtna, dtev);
-                        niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
+                        niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, pesodoble, pesofloat, niño.edadmeses);
 
                         if (txtperimetrocraneano.Text == "")
                         { txtperimetrocraneano.Text = "0"; }
@@ -298,9 +298,9 @@ namespace EvaNu
                     int añotest = dtev.Year;
                     int añotestna = dtna.Year;
 
-                    double presiontest = double.Parse(txtpeso.Text);
+                    double pesodoble = double.Parse(txtpeso.Text);
                     cm3 = float.Parse(txtestatura.Text);
-                    float mediatest = float.Parse(txtpeso.Text);
+                    float pesofloat = float.Parse(txtpeso.Text);
 
                     niño.talla = cm3;
                     string strna = (txtmesna.Text + "/" + txtdiana.Text + "/" + txtañona.Text);
@@ -324,7 +324,7 @@ namespace EvaNu
                             if (niño.edadmeses <= 11)
                             {
                                 decimal decime = decimal.Parse(cm3.ToString());
-                                niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
+                                niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, pesodoble, pesofloat, niño.edadmeses);
 
                                 if (txtperimetrocraneano.Text == "")
                                 { txtperimetrocraneano.Text = "0"; }
@@ -350,7 +350,7 @@ namespace EvaNu
                             {
                                 decimal decime = decimal.Parse(cm3.ToString());
                                 niño.ObtenerMeses(dtna, dtev);
-                                niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
+                                niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, pesodoble, pesofloat, niño.edadmeses);
 
                                 if (txtperimetrocraneano.Text == "")
                                 { txtperimetrocraneano.Text = "0"; }
@@ -381,7 +381,7 @@ namespace EvaNu
                         if (niño.edadmeses >= 12 && niño.edadmeses <= 72)
                         {
                             niño.ObtenerMeses(dtna, dtev);
-                            niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, presiontest, mediatest, niño.edadmeses);
+                            niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, pesodoble, pesofloat, niño.edadmeses);
 
                             if (txtperimetrocraneano.Text == "")
                             { txtperimetrocraneano.Text = "0"; }
@@ -614,8 +614,8 @@ namespace EvaNu
 
                     string pd = txtpeso.Text;
                     string te = txtestatura.Text;
-                    double presiontest = Convert.ToDouble(pd);
-                    float mediatest = float.Parse(txtpeso.Text);
+                    double pesodoble = Convert.ToDouble(pd);
+                    float pesofloat = float.Parse(txtpeso.Text);
                     niño.Basededatosdinamica = rutadinamica;
 
                     if (lblsexo.Text == "Masculino")
@@ -653,7 +653,7 @@ namespace EvaNu
                     {
                         if (mes <= 11)
                         {
-                            niño.EVALUAR_NINO_0_A_11_MESES(pd, te, presiontest, mediatest, mes);
+                            niño.EVALUAR_NINO_0_A_11_MESES(pd, te, pesodoble, pesofloat, mes);
 
                             lbl_pe.Text = niño.canal_pe.ToString();
                             lbl_pt.Text = niño.canal_pt.ToString();
@@ -661,7 +661,7 @@ namespace EvaNu
                         }
                         else if (mes >= 12 && mes <= 72)
                         {
-                            niño.EVALUAR_NINO_12_A_59_MESES(pd, te, presiontest, mediatest, mes);
+                            niño.EVALUAR_NINO_12_A_59_MESES(pd, te, pesodoble, pesofloat, mes);
 
                             lbl_pe.Text = niño.canal_pe.ToString();
                             lbl_pt.Text = niño.canal_pt.ToString();
@@ -670,7 +670,7 @@ namespace EvaNu
                     }
                     else if (mes >= 12 && mes <= 72)
                     {
-                        niño.EVALUAR_NINO_12_A_59_MESES_PIE(pd, te, presiontest, mediatest, mes);
+                        niño.EVALUAR_NINO_12_A_59_MESES_PIE(pd, te, pesodoble, pesofloat, mes);
 
                         lbl_pe.Text = niño.canal_pe.ToString();
                         lbl_pt.Text = niño.canal_pt.ToString();
