@@ -1277,7 +1277,7 @@ namespace EvaNu
         /// The P/E lookup uses the edad argument, but the T/E lookup uses the edadmeses field, so
         /// ObtenerMeses must run before this for the two to agree.
         /// </summary>
-        public void EVALUAR_NINO_0_A_11_MESES(string _peso, string _estatura, double _pesodoble, float midecimal, int edad)
+        public void EVALUAR_NINO_0_A_11_MESES(string _peso, string _estatura, double _pesodoble, float pesofloat, int edad)
         {
             if (Basededatosdinamica != null && Basededatosdinamica.Length != 0)
             {
@@ -1369,8 +1369,8 @@ namespace EvaNu
 
                         pruebapeso = peso;
 
-                        // The weight-for-height bands compare midecimal, not peso.
-                        float resultado = float.Parse(midecimal.ToString());
+                        // The weight-for-height bands compare pesofloat, not peso.
+                        float resultado = float.Parse(pesofloat.ToString());
 
                         if (resultado >= ME_M1DS_PT && resultado < MA_M1DS_PT)
                         {
@@ -1487,7 +1487,7 @@ namespace EvaNu
         /// Same flow as the 0 to 11 month evaluation, but the P/E step sets only canal_pe, and
         /// veredicto comes only from weight-for-height.
         /// </summary>
-        public void EVALUAR_NINO_12_A_59_MESES(string _peso,string _estatura,double _pesodoble,float midecimal,int edad)
+        public void EVALUAR_NINO_12_A_59_MESES(string _peso,string _estatura,double _pesodoble,float pesofloat,int edad)
         {
             peso = double.Parse(_peso);
             if (Basededatosdinamica != null && Basededatosdinamica.Length != 0)
@@ -1571,7 +1571,7 @@ namespace EvaNu
 
                         // In this band chain a value exactly on ME_M1DS_PT matches no branch and
                         // leaves the previous channel in place.
-                        if (float.Parse(midecimal.ToString()) <= ME_M2DS_PT)
+                        if (float.Parse(pesofloat.ToString()) <= ME_M2DS_PT)
                         {
                             veredicto = "DESNUTRICIÓN SEGÚN P/T";
                             estadoObesidad = "DESNUTRICIÓN SEGÚN P/T";
@@ -1579,7 +1579,7 @@ namespace EvaNu
                         }
                         else
                         {
-                            if (float.Parse(midecimal.ToString()) > ME_M2DS_PT && float.Parse(midecimal.ToString()) < ME_M1DS_PT)
+                            if (float.Parse(pesofloat.ToString()) > ME_M2DS_PT && float.Parse(pesofloat.ToString()) < ME_M1DS_PT)
                             {
                                 veredicto = "RIESGO DE DESNUTRICIÓN SEGÚN P/T";
                                 estadoObesidad = "RIESGO DE DESNUTRICIÓN SEGÚN P/T";
@@ -1587,7 +1587,7 @@ namespace EvaNu
                             }
                             else
                             {
-                                if (float.Parse(midecimal.ToString()) >= ME_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M1DS_PT)
+                                if (float.Parse(pesofloat.ToString()) >= ME_M1DS_PT && float.Parse(pesofloat.ToString()) < MA_M1DS_PT)
                                 {
                                     veredicto = "NORMAL SEGÚN P/T";
                                     estadoObesidad = "NORMAL SEGÚN P/T";
@@ -1595,7 +1595,7 @@ namespace EvaNu
                                 }
                                 else
                                 {
-                                    if (float.Parse(midecimal.ToString()) >= MA_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M2DS_PT)
+                                    if (float.Parse(pesofloat.ToString()) >= MA_M1DS_PT && float.Parse(pesofloat.ToString()) < MA_M2DS_PT)
                                     {
                                         veredicto = "SOBREPESO SEGÚN P/T";
                                         estadoObesidad = "SOBREPESO SEGÚN P/T";
@@ -1603,7 +1603,7 @@ namespace EvaNu
                                     }
                                     else
                                     {
-                                        if (float.Parse(midecimal.ToString()) >= MA_M2DS_PT)
+                                        if (float.Parse(pesofloat.ToString()) >= MA_M2DS_PT)
                                         {
                                             veredicto = "OBESIDAD SEGÚN P/T";
                                             estadoObesidad = "OBESIDAD SEGÚN P/T";
@@ -1683,7 +1683,7 @@ namespace EvaNu
         /// <summary>
         /// Standing measurement: weight-for-height uses the 80 to 130 cm table.
         /// </summary>
-        public void EVALUAR_NINO_12_A_59_MESES_PIE(string _peso, string _estatura, double _pesodoble, float midecimal, int edad)
+        public void EVALUAR_NINO_12_A_59_MESES_PIE(string _peso, string _estatura, double _pesodoble, float pesofloat, int edad)
         {
             if (Basededatosdinamica != null && Basededatosdinamica.Length != 0)
             {
@@ -1828,7 +1828,7 @@ namespace EvaNu
 
                                 pruebapeso = peso;
 
-                                if (float.Parse(midecimal.ToString()) <= ME_M2DS_PT)
+                                if (float.Parse(pesofloat.ToString()) <= ME_M2DS_PT)
                                 {
                                     veredicto = "DESNUTRICIÓN SEGÚN P/T";
                                     estadoObesidad = "DESNUTRICIÓN SEGÚN P/T";
@@ -1836,7 +1836,7 @@ namespace EvaNu
                                 }
                                 else
                                 {
-                                    if (float.Parse(midecimal.ToString()) >= ME_M2DS_PT && float.Parse(midecimal.ToString()) < ME_M1DS_PT)
+                                    if (float.Parse(pesofloat.ToString()) >= ME_M2DS_PT && float.Parse(pesofloat.ToString()) < ME_M1DS_PT)
                                     {
                                         veredicto = "RIESGO DE DESNUTRICIÓN SEGÚN P/T";
                                         estadoObesidad = "RIESGO DE DESNUTRICIÓN SEGÚN P/T";
@@ -1844,7 +1844,7 @@ namespace EvaNu
                                     }
                                     else
                                     {
-                                        if (float.Parse(midecimal.ToString()) >= ME_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M1DS_PT)
+                                        if (float.Parse(pesofloat.ToString()) >= ME_M1DS_PT && float.Parse(pesofloat.ToString()) < MA_M1DS_PT)
                                         {
                                             veredicto = "NORMAL SEGÚN P/T";
                                             estadoObesidad = "NORMAL SEGÚN P/T";
@@ -1852,7 +1852,7 @@ namespace EvaNu
                                         }
                                         else
                                         {
-                                            if (float.Parse(midecimal.ToString()) >= MA_M1DS_PT && float.Parse(midecimal.ToString()) < MA_M2DS_PT)
+                                            if (float.Parse(pesofloat.ToString()) >= MA_M1DS_PT && float.Parse(pesofloat.ToString()) < MA_M2DS_PT)
                                             {
                                                 veredicto = "SOBREPESO SEGÚN P/T";
                                                 estadoObesidad = "SOBREPESO SEGÚN P/T";
@@ -1860,7 +1860,7 @@ namespace EvaNu
                                             }
                                             else
                                             {
-                                                if (float.Parse(midecimal.ToString()) >= MA_M2DS_PT)
+                                                if (float.Parse(pesofloat.ToString()) >= MA_M2DS_PT)
                                                 {
                                                     veredicto = "OBESIDAD SEGÚN P/T";
                                                     estadoObesidad = "OBESIDAD SEGÚN P/T";
