@@ -471,24 +471,24 @@ namespace EvaNu
             {
                 // Both dates are expected as day-month-year joined by '-'. For example,
                 // "05-03-2020" gives day 05, month 03, year 2020.
-                string[] sep44ev = dataGridView1.Rows[rwindex].Cells[4].FormattedValue.ToString().Split('-');//fecha evaluacion
-                string[] sep44na = dataGridView1.Rows[rwindex].Cells[3].FormattedValue.ToString().Split('-');//fecha nacimiento
-                txtañoev.Text = sep44ev[2];
-                txtmesev.Text = sep44ev[1];
-                txtdiaev.Text = sep44ev[0];
+                string[] partesev = dataGridView1.Rows[rwindex].Cells[4].FormattedValue.ToString().Split('-');//fecha evaluacion
+                string[] partesna = dataGridView1.Rows[rwindex].Cells[3].FormattedValue.ToString().Split('-');//fecha nacimiento
+                txtañoev.Text = partesev[2];
+                txtmesev.Text = partesev[1];
+                txtdiaev.Text = partesev[0];
 
-                txtdiana.Text = sep44na[0];
-                txtmesna.Text = sep44na[1];
-                txtañona.Text = sep44na[2];
+                txtdiana.Text = partesna[0];
+                txtmesna.Text = partesna[1];
+                txtañona.Text = partesna[2];
 
                 // Blood pressure is expected as three parts split by '/'. For example, "100/60/50"
                 // shows "100/60" and "50", and metodoprev puts that reading into niño for the report.
                 // Unticking first clears the last reading, so a visit saved without one (fewer
                 // parts, an exception ignored here) shows and reports none.
                 checkPresion.Checked = false;
-                string[] ppoi = dataGridView1.Rows[rwindex].Cells[15].FormattedValue.ToString().Split('/');
-                lblPresionArterial.Text = ppoi[0] + "/" + ppoi[1];
-                lblPresionArterial2.Text = ppoi[2];
+                string[] partespresion = dataGridView1.Rows[rwindex].Cells[15].FormattedValue.ToString().Split('/');
+                lblPresionArterial.Text = partespresion[0] + "/" + partespresion[1];
+                lblPresionArterial2.Text = partespresion[2];
                 lblLinkTabla.Text = "ver tabla";
                 guarda3 = true;
                 checkPresion.Checked = true;
