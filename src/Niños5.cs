@@ -575,22 +575,21 @@ namespace EvaNu
                 }
                 else
                 {
-                    string pasale = txtestatura.Text;
                     // The height is parsed with the invariant culture, so '.' is always the
                     // decimal separator here.
-                    float talla = float.Parse(pasale, CultureInfo.InvariantCulture.NumberFormat);
+                    float talla = float.Parse(txtestatura.Text, CultureInfo.InvariantCulture.NumberFormat);
                     // A fraction below 0.5 rounds to the whole number. For example, 75.3 becomes
                     // "75.0". A fraction above 0.5 rounds up, so 75.7 becomes "76.0". Exactly 0.5
                     // is left as typed, for example 75.5.
                     if ((talla % 1) < 0.5)
                     {
-                        txtestatura.Text = Math.Round((double)talla) + ".0";
+                        txtestatura.Text = Math.Round(talla) + ".0";
                     }
                     else
                     {
                         if ((talla % 1) != 0.5 && (talla % 1) > 0.5)
                         {
-                            txtestatura.Text = Math.Round((double)talla) + ".0";
+                            txtestatura.Text = Math.Round(talla) + ".0";
                         }
                     }
                 }
