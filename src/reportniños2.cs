@@ -315,9 +315,9 @@ namespace EvaNu
         public void imprimirA()
         {
             AutoPrintCls pd = new AutoPrintCls(this.reportViewer1.LocalReport);
-            PrintDialog pring = new PrintDialog();
-            pring.Document = pd;
-            if ( pring.ShowDialog() == DialogResult.OK)
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.Document = pd;
+            if ( printDialog.ShowDialog() == DialogResult.OK)
             {
                 pd.Print();
             }
@@ -339,9 +339,9 @@ namespace EvaNu
         {
             AutoPrintCls pd = new AutoPrintCls(this.reportViewer1.LocalReport);
            
-            PrintDialog pring = new PrintDialog();
-            pring.Document = pd;
-           if (pring.ShowDialog() == DialogResult.OK)
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.Document = pd;
+           if (printDialog.ShowDialog() == DialogResult.OK)
            {
                 pd.Print();
            }
@@ -363,7 +363,7 @@ namespace EvaNu
             string encoding;
             string extension;
             string[] streams;
-            Warning[] workings;
+            Warning[] warnings;
 
 
             string fechaactual = "";
@@ -379,7 +379,7 @@ namespace EvaNu
             string filename = fechaactual + "  " + niño.Nombre;
             byte[] bytes = this.reportViewer1.LocalReport.Render(
                 "PDF", null, out mimeType, out encoding, out extension,
-                out streams, out workings);
+                out streams, out warnings);
 
             SaveFileDialog fs = new SaveFileDialog();
 
@@ -420,12 +420,12 @@ namespace EvaNu
             string encoding;
             string extension;
             string[] streams;
-            Warning[] workings;
+            Warning[] warnings;
 
             string filename ="Evaluación Nutricional "+ PrimeraMayus(niño.Nombre);
             byte[] bytes = this.reportViewer1.LocalReport.Render(
                 "PDF", null, out mimeType, out encoding, out extension,
-                out streams, out workings);
+                out streams, out warnings);
 
             SaveFileDialog fs = new SaveFileDialog();
             fs.InitialDirectory = Application.StartupPath + @"\PDF";
