@@ -2619,9 +2619,9 @@ namespace EvaNu
         /// </summary>
         public Dictionary<double, double> datoshistorialincremento(string rut)
         {
-            OleDbConnection pesohoy = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
-            pesohoy.Open();
-            OleDbCommand ph = new OleDbCommand("SELECT edad, pesohoy FROM HistorialIncrementos WHERE rut=? ORDER BY edad", pesohoy);
+            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            connection.Open();
+            OleDbCommand ph = new OleDbCommand("SELECT edad, pesohoy FROM HistorialIncrementos WHERE rut=? ORDER BY edad", connection);
             ph.Parameters.AddWithValue("@rut", rut ?? "");
             OleDbDataReader php = ph.ExecuteReader();
             Dictionary<double, double> pesophbyedad = new Dictionary<double, double>();
@@ -2638,7 +2638,7 @@ namespace EvaNu
                     catch { }
                 }
             }
-            pesohoy.Close();
+            connection.Close();
             return pesophbyedad;
         }
 
@@ -2739,18 +2739,18 @@ namespace EvaNu
         /// </summary>
         public void determinarsiexiste(string rut)
         {
-            using OleDbConnection pesohoy = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
-            pesohoy.Open();
-            OleDbCommand ph = new OleDbCommand("SELECT count(*) as contador FROM HistorialPacientes where PacRut=?", pesohoy);
-            ph.Parameters.AddWithValue("@rut", rut ?? "");
-            OleDbDataReader php = ph.ExecuteReader();
-            if (php.HasRows)
+            using OleDbConnection connection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial);
+            connection.Open();
+            OleDbCommand command = new OleDbCommand("SELECT count(*) as contador FROM HistorialPacientes where PacRut=?", connection);
+            command.Parameters.AddWithValue("@rut", rut ?? "");
+            OleDbDataReader reader = command.ExecuteReader();
+            if (reader.HasRows)
             {
-                while (php.Read())
+                while (reader.Read())
                 {
                     try
                     {
-                        contador = php.GetInt32(0);
+                        contador = reader.GetInt32(0);
                         if (contador <= 0)
                         {
                             Existe = false;
