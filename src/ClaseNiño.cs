@@ -2287,15 +2287,13 @@ namespace EvaNu
         /// </summary>
         public double PorcentajeAdecuacionalamediana(double x, double y)
         {
-            double promedioadecuacion = Math.Round(((x * 100) / y), 1);
-            return promedioadecuacion;
+            return Math.Round(((x * 100) / y), 1);
         }
 
         public double Diferenciapesopromedio(double x, double y)
         {
             // Returns y minus x, so a value below the reference gives a positive result.
-            double Diferenciapesopromedio = y - x;
-            return Diferenciapesopromedio;
+            return y - x;
         }
 
         public void obtenerDatosPesoTalla(string posicion)
