@@ -225,10 +225,10 @@ namespace EvaNu
             }
             // DecimalCorrecto is true when the height has no '.' part (en-US, set above), or when
             // its fractional part is exactly 0.5. For example, "80.5" gives true and "80.3" false.
-            string combinacion2 = cm3.ToString();
+            string tallatexto = cm3.ToString();
             if (cm3.ToString().Contains('.'))
             {
-                string[] separar = combinacion2.Split('.');
+                string[] separar = tallatexto.Split('.');
                 int primeraparte = int.Parse(separar[0]);
                 float ultimaparte = float.Parse("0." + separar[1]);
                 if (ultimaparte == 0.5)
@@ -408,10 +408,10 @@ namespace EvaNu
                     lblestado.Text = niño.Estado_Crecimiento;
                     if (interruptor.Checked) Guardar(false);
                 }
-                string combinacion2 = cm3.ToString();
+                string tallatexto = cm3.ToString();
                 if (cm3.ToString().Contains('.'))
                 {
-                    string[] separar = combinacion2.Split('.');
+                    string[] separar = tallatexto.Split('.');
                     int primeraparte = int.Parse(separar[0]);
                     float ultimaparte = float.Parse("0." + separar[1]);
                     if (ultimaparte == 0.5)
