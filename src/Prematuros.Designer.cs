@@ -1089,9 +1089,9 @@ namespace EvaNu
             this.Name = "Prematuros";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Prematuros y no nacidos a término";
-            this.Activated += new System.EventHandler(this.Niños5_Activated);
-            this.Enter += new System.EventHandler(this.Niños5_Enter);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Niños5_KeyDown);
+            this.Activated += new System.EventHandler(this.Prematuros_Activated);
+            this.Enter += new System.EventHandler(this.Prematuros_Enter);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Prematuros_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.btncopyrut)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.btncopyname)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).EndInit();

@@ -241,7 +241,7 @@ namespace EvaNu
 
     }
 
-    void Niños5_KeyDown(object sender, KeyEventArgs e) {
+    void Prematuros_KeyDown(object sender, KeyEventArgs e) {
       if(e.Alt == true && e.KeyCode == Keys.T){
         this.button5.PerformClick();
       }
@@ -458,11 +458,11 @@ namespace EvaNu
       txtrut.Focus();
     }
     
-    void Niños5_Enter(object sender, EventArgs e) {
+    void Prematuros_Enter(object sender, EventArgs e) {
       txtrut.Focus();
     }
     
-    void Niños5_Activated(object sender, EventArgs e) {
+    void Prematuros_Activated(object sender, EventArgs e) {
       txtrut.Focus();
     }
     void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e) {
