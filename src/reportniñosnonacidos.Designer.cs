@@ -58,7 +58,7 @@ namespace EvaNu
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Previsualizar Reporte Niños No Nacidos a Término";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.reportniños2_Load);
+            this.Load += new System.EventHandler(this.reportniñosnonacidos_Load);
             this.ResumeLayout(false);
 
         }

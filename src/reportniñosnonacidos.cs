@@ -132,7 +132,7 @@ namespace EvaNu
         string[] CANALES;
         #endregion sentencias
         #region "Funciones"
-        private void reportniños2_Load(object sender, EventArgs e)
+        private void reportniñosnonacidos_Load(object sender, EventArgs e)
         {
             reportViewer1.ZoomMode = ZoomMode.FullPage;
             // Must come before the Usu… properties are read below.

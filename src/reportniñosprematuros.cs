@@ -106,7 +106,7 @@ namespace EvaNu
         /// Fills every report parameter from the child, the age results and the clinician data when
         /// the preview opens, at percent zoom.
         /// </summary>
-        private void reportniños2_Load(object sender, EventArgs e)
+        private void reportniñosprematuros_Load(object sender, EventArgs e)
         {
             this.reportViewer1.ZoomMode = ZoomMode.Percent;
             // The letterhead, profession and user name come from usuario after obtenerusuario(24) runs. That
@@ -520,7 +520,7 @@ namespace EvaNu
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Previsualizar Reporte Niños Prematuros";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.reportniños2_Load);
+            this.Load += new System.EventHandler(this.reportniñosprematuros_Load);
             this.ResumeLayout(false);
         }
     }
