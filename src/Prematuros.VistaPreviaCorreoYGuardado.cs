@@ -19,7 +19,7 @@ namespace EvaNu
             try
             {
                 // A synthetic Enter runs each field's key handler as if the user had pressed it.
-                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                KeyPressEventArgs enter = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender, enter);
                 txtperimetrocraneano_KeyPress(sender, enter);
                 txtañona_KeyPress(sender, enter);
@@ -295,7 +295,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                KeyPressEventArgs enter = new KeyPressEventArgs((char)Keys.Enter);
                 txtañona_KeyPress(sender, enter);
                 txtañoev_KeyPress(sender, enter);
 
@@ -369,7 +369,7 @@ namespace EvaNu
         /// </summary>
         private void txtrut_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)13 || txtrut.Text.Length <= 0)
+            if (e.KeyChar != (char)Keys.Enter || txtrut.Text.Length <= 0)
             {
                 return;
             }
@@ -398,7 +398,7 @@ namespace EvaNu
         {
             Historial muestra = new Historial(txtrut.Text, "prematuros");
             muestra.ShowDialog();
-            txtrut_KeyPress(sender, new KeyPressEventArgs((char)13));
+            txtrut_KeyPress(sender, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace EvaNu
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 txtdiana.Focus();
@@ -427,7 +427,7 @@ namespace EvaNu
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 cambiar2();
@@ -445,7 +445,7 @@ namespace EvaNu
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 cambiar2();
@@ -562,7 +562,7 @@ namespace EvaNu
             }
             // Enter is consumed and moves focus to the weight box. The report handlers send a
             // synthetic Enter to trigger this same step.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 txtpeso.Focus();
@@ -835,7 +835,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                KeyPressEventArgs enter = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender, enter);
                 txtperimetrocraneano_KeyPress(sender, enter);
                 txtañona_KeyPress(sender, enter);

@@ -267,7 +267,7 @@ namespace EvaNu
         /// </summary>
         private void cmbposicion_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 SendKeys.Send("{TAB}");
@@ -277,7 +277,7 @@ namespace EvaNu
         private void comboBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
            
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true; //resta el sonido dentrada
                 SendKeys.Send("{TAB}");
@@ -288,7 +288,7 @@ namespace EvaNu
 
         private void comboBox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true; //resta el sonido dentrada
                 SendKeys.Send("{TAB}");
@@ -305,7 +305,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs key = new KeyPressEventArgs((char)13);
+                KeyPressEventArgs key = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender,key);
                 txtperimetrocraneano_KeyPress(sender, key);
                 txtañona_KeyPress(sender, key);               
@@ -566,7 +566,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs key = new KeyPressEventArgs((char)13);
+                KeyPressEventArgs key = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender,key);
                 txtperimetrocraneano_KeyPress(sender, key);
                 txtañona_KeyPress(sender, key);
