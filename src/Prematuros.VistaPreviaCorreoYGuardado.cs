@@ -28,10 +28,10 @@ namespace EvaNu
 
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                int nacidoonop = 0;
+                int sexo = 0;
                 if (comboBox2.SelectedIndex == 1)
                 {
-                    nacidoonop = 1;
+                    sexo = 1;
                 }
                 string gestacion = txtsemanasgestacion.Text;
                 string peso = txtpeso.Text;
@@ -68,10 +68,10 @@ namespace EvaNu
                     return;
                 }
 
-                int nacionoprematuro = int.Parse(txtsemanasgestacion.Text);
+                int semanas = int.Parse(txtsemanasgestacion.Text);
                 // Only 24 to 36 completed weeks are accepted. The label thresholds in
                 // txtsemanasgestacion_Leave rely on this range.
-                if (nacionoprematuro < 24 || nacionoprematuro >= 37)
+                if (semanas < 24 || semanas >= 37)
                 {
                     MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -109,7 +109,7 @@ namespace EvaNu
 
 
 
-                bool soloprematurosextremos = false;
+                bool edadreal = false;
 
 
                 //*******************SI NO HA NACIDO*********************
@@ -129,14 +129,14 @@ namespace EvaNu
                     int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
                     if (comboBox2.SelectedIndex == 0)
                     {
-                        nacidoonop = 1;
+                        sexo = 1;
                     }
                     else
                     {
-                        nacidoonop = 0;
+                        sexo = 0;
                     }
 
-                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
                     report.ShowDialog();
                     return;
 
@@ -155,13 +155,13 @@ namespace EvaNu
                 string caso = lblsemanasgestacion.Text;
 
                 // For each prematurity level past its limit, the user may continue with real age.
-                // Accepting sets soloprematurosextremos, which switches the age to the natural
+                // Accepting sets edadreal, which switches the age to the natural
                 // birth date and the report to reportniños2. Declining ends the click.
                 if (caso == "Prematuro Extremo" && niño.edadmeses > 24)
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -170,7 +170,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -179,7 +179,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -193,7 +193,7 @@ namespace EvaNu
                 cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                 ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                if (soloprematurosextremos)
+                if (edadreal)
                 {
                     dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                     dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -227,7 +227,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                              cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -238,7 +238,7 @@ namespace EvaNu
                         {
 
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
                             report.ShowDialog();
                         }
 
@@ -262,7 +262,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -271,7 +271,7 @@ namespace EvaNu
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
                             report.ShowDialog();
                         }
                     }
@@ -844,10 +844,10 @@ namespace EvaNu
 
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                int nacidoonop = 0;
+                int sexo = 0;
                 if (comboBox2.SelectedIndex == 0)
                 {
-                    nacidoonop = 1;
+                    sexo = 1;
                 }
                 string gestacion = txtsemanasgestacion.Text;
                 string peso = txtpeso.Text;
@@ -882,8 +882,8 @@ namespace EvaNu
                     return;
                 }
 
-                int nacionoprematuro = int.Parse(txtsemanasgestacion.Text);
-                if (nacionoprematuro < 24 || nacionoprematuro >= 37)
+                int semanas = int.Parse(txtsemanasgestacion.Text);
+                if (semanas < 24 || semanas >= 37)
                 {
                     MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -916,7 +916,7 @@ namespace EvaNu
 
 
 
-                bool soloprematurosextremos = false;
+                bool edadreal = false;
 
 
                 //*******************SI NO HA NACIDO*********************
@@ -934,14 +934,14 @@ namespace EvaNu
                     int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
                     if (comboBox2.SelectedIndex == 0)
                     {
-                        nacidoonop = 1;
+                        sexo = 1;
                     }
                     else
                     {
-                        nacidoonop = 0;
+                        sexo = 0;
                     }
 
-                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
                     report.pdfapaciente();
                     // The form is only used to build the PDF and is disposed once it is written.
                     report.Dispose();
@@ -963,7 +963,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -972,7 +972,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -981,7 +981,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -993,7 +993,7 @@ namespace EvaNu
                 cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                 ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                if (soloprematurosextremos)
+                if (edadreal)
                 {
                     dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                     dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -1020,7 +1020,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                              cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -1032,7 +1032,7 @@ namespace EvaNu
                         {
 
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
                             report.pdfapaciente();
                             report.Dispose();
                         }
@@ -1057,7 +1057,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -1067,7 +1067,7 @@ namespace EvaNu
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
                             report.pdfapaciente();
                             report.Dispose();
                         }
