@@ -103,7 +103,7 @@ namespace EvaNu
 
                 // Correction limits (up to 24 corrected months under 32 weeks, 12 from 32 weeks)
                 // are checked by the real-age prompts further down.
-                int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
+                niño.ObtenerMeses(dtna, dtev);
 
 
 
@@ -117,13 +117,13 @@ namespace EvaNu
                 {
                     // The unborn report gets the raw measurements and the natural, evaluation and
                     // corrected dates. It returns before the age-band evaluation.
-                    double pesoo = double.Parse(peso);
+                    double pesokg = double.Parse(peso);
                     double talla = double.Parse(estatura);
-                    double pcz = double.Parse(pc);
+                    double perimetro = double.Parse(pc);
 
                     DateTime diaev_prematuro = new DateTime(int.Parse(añoev), int.Parse(mesev), int.Parse(diaev));
-                    DateTime diaenque_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
-                    DateTime nacessa_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
+                    DateTime corregida_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
+                    DateTime nacimiento_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
                     string diagnostico = txtdiag.Text;
 
                     int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
@@ -136,7 +136,7 @@ namespace EvaNu
                         sexo = 0;
                     }
 
-                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesokg, talla, perimetro, nacimiento_prematuro, diaev_prematuro, corregida_prematuro, diagnostico);
                     report.ShowDialog();
                     return;
 
@@ -185,13 +185,13 @@ namespace EvaNu
                 }
 
 
-                DateTime cn;
-                DateTime ng;
+                DateTime nacimiento;
+                DateTime corregida;
 
-                // cn is the natural birth date and ng the corrected one; both go to
+                // nacimiento is the natural birth date and corregida the corrected one; both go to
                 // reportniñosprematuros.
-                cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
                 if (edadreal)
                 {
@@ -238,7 +238,7 @@ namespace EvaNu
                         {
 
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.ShowDialog();
                         }
 
@@ -271,7 +271,7 @@ namespace EvaNu
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.ShowDialog();
                         }
                     }
@@ -910,7 +910,7 @@ namespace EvaNu
                 dtna = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
                 dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
 
-                int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
+                niño.ObtenerMeses(dtna, dtev);
 
 
 
@@ -922,13 +922,13 @@ namespace EvaNu
                 //*******************SI NO HA NACIDO*********************
                 if (niño.edadmeses < 0)
                 {
-                    double pesoo = double.Parse(peso);
+                    double pesokg = double.Parse(peso);
                     double talla = double.Parse(estatura);
-                    double pcz = double.Parse(pc);
+                    double perimetro = double.Parse(pc);
 
                     DateTime diaev_prematuro = new DateTime(int.Parse(añoev), int.Parse(mesev), int.Parse(diaev));
-                    DateTime diaenque_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
-                    DateTime nacessa_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
+                    DateTime corregida_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
+                    DateTime nacimiento_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
                     string diagnostico = txtdiag.Text;
 
                     int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
@@ -941,7 +941,7 @@ namespace EvaNu
                         sexo = 0;
                     }
 
-                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesokg, talla, perimetro, nacimiento_prematuro, diaev_prematuro, corregida_prematuro, diagnostico);
                     report.pdfapaciente();
                     // The form is only used to build the PDF and is disposed once it is written.
                     report.Dispose();
@@ -987,11 +987,11 @@ namespace EvaNu
                 }
 
 
-                DateTime cn;
-                DateTime ng;
+                DateTime nacimiento;
+                DateTime corregida;
 
-                cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
                 if (edadreal)
                 {
@@ -1032,7 +1032,7 @@ namespace EvaNu
                         {
 
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.pdfapaciente();
                             report.Dispose();
                         }
@@ -1067,7 +1067,7 @@ namespace EvaNu
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, semanas);
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.pdfapaciente();
                             report.Dispose();
                         }
