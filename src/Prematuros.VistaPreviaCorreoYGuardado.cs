@@ -775,13 +775,13 @@ namespace EvaNu
         {
             try
             {
-                DateTime ddna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                DateTime ddnec = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                DateTime nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                DateTime corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                DateTime ddevv = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
-                int Gsemanas = int.Parse(txtsemanasgestacion.Text);
+                DateTime evaluacion = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+                int semanas = int.Parse(txtsemanasgestacion.Text);
 
-                info_edad_corregida ventana_infoedadcorregida = new info_edad_corregida(ddna, ddnec, ddevv, Gsemanas);
+                info_edad_corregida ventana_infoedadcorregida = new info_edad_corregida(nacimiento, corregida, evaluacion, semanas);
                 ventana_infoedadcorregida.ShowDialog();
             }
             catch

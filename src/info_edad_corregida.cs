@@ -14,10 +14,10 @@ namespace EvaNu
         private Label lbldetalle;
         private Button btncerrar;
 
-        public info_edad_corregida(DateTime ddna, DateTime ddnec, DateTime ddevv, int Gsemanas)
+        public info_edad_corregida(DateTime nacimiento, DateTime corregida, DateTime evaluacion, int semanas)
         {
             InitializeComponent();
-            lbldetalle.Text = Explicacion(ddna, ddnec, ddevv, Gsemanas);
+            lbldetalle.Text = Explicacion(nacimiento, corregida, evaluacion, semanas);
         }
 
         /// <summary>
