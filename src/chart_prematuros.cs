@@ -241,10 +241,10 @@ namespace EvaNu
     /// </summary>
     public class chart_prematuros_peso : chart_prematuros
     {
-        public chart_prematuros_peso(string NOMBRE, string RUT, int SEMANAS_NONACIDO, double peso2)
+        public chart_prematuros_peso(string nombre, string rut, int semanas, double peso)
         {
-            _nombre = NOMBRE;
-            _rut = RUT;
+            _nombre = nombre;
+            _rut = rut;
             titulo = "Peso de nacimiento según semanas de gestación";
             Ejes(chart1.ChartAreas[0], "Peso (gramos)", 0, 4500, 250);
 
@@ -255,7 +255,7 @@ namespace EvaNu
             Curva(chart1, "Pctl 50", niño.DICC_COL_P50, Color.Violet);
             Curva(chart1, "Pctl 75", niño.DICC_COL_P75, Color.DeepSkyBlue);
             Curva(chart1, "Pctl 90", niño.DICC_COL_P90, Color.Red);
-            Paciente(chart1, "Paciente", SEMANAS_NONACIDO, peso2 * 1000);
+            Paciente(chart1, "Paciente", semanas, peso * 1000);
         }
     }
 
@@ -265,10 +265,10 @@ namespace EvaNu
     /// </summary>
     public class chart_prematuros_ponderal : chart_prematuros
     {
-        public chart_prematuros_ponderal(string NOMBRE, string RUT, int SEMANAS_GESTACION, double PESO, double TALLA)
+        public chart_prematuros_ponderal(string nombre, string rut, int semanas, double peso, double talla)
         {
-            _nombre = NOMBRE;
-            _rut = RUT;
+            _nombre = nombre;
+            _rut = rut;
             titulo = "Índice ponderal según semanas de gestación";
             Ejes(chart1.ChartAreas[0], "Índice ponderal (g/cm³ x 100)", 1, 3.5, 0.25);
 
@@ -276,7 +276,7 @@ namespace EvaNu
             Curva(chart1, "Pctl 10", niño.DICC_COL_P10, Color.Red);
             Curva(chart1, "Pctl 50", niño.DICC_COL_P50, Color.Violet);
             Curva(chart1, "Pctl 90", niño.DICC_COL_P90, Color.Red);
-            Paciente(chart1, "Paciente", SEMANAS_GESTACION, Math.Round(PESO * 1000 / Math.Pow(TALLA, 3) * 100, 2));
+            Paciente(chart1, "Paciente", semanas, Math.Round(peso * 1000 / Math.Pow(talla, 3) * 100, 2));
         }
     }
 
@@ -286,10 +286,10 @@ namespace EvaNu
     /// </summary>
     public class chart_prematuros_talla : chart_prematuros
     {
-        public chart_prematuros_talla(string nombrechart, string rutchart, int semanasgestacion, double estatura, double perimetrocraneano)
+        public chart_prematuros_talla(string nombre, string rut, int semanas, double estatura, double perimetrocraneano)
         {
-            _nombre = nombrechart;
-            _rut = rutchart;
+            _nombre = nombre;
+            _rut = rut;
             titulo = "Longitud y perímetro craneano según semanas de gestación";
             Ejes(chart1.ChartAreas[0], "Longitud (cms)", 25, 56, 5);
             ChartArea chartArea2 = new ChartArea();
@@ -310,13 +310,13 @@ namespace EvaNu
             Curva(chart1, "Talla Pctl 10", niño.DICC_COL_P10, Color.Red);
             Curva(chart1, "Talla Pctl 50", niño.DICC_COL_P50, Color.Violet);
             Curva(chart1, "Talla Pctl 90", niño.DICC_COL_P90, Color.Red);
-            Paciente(chart1, "Talla paciente", semanasgestacion, estatura);
+            Paciente(chart1, "Talla paciente", semanas, estatura);
 
             niño.obtenerDatosPerimetroPrematuros();
             Curva(chart2, "PC Pctl 10", niño.DICC_COL_P10, Color.Red);
             Curva(chart2, "PC Pctl 50", niño.DICC_COL_P50, Color.Violet);
             Curva(chart2, "PC Pctl 90", niño.DICC_COL_P90, Color.Red);
-            Paciente(chart2, "PC paciente", semanasgestacion, perimetrocraneano);
+            Paciente(chart2, "PC paciente", semanas, perimetrocraneano);
         }
 
         /// <summary>
