@@ -375,7 +375,7 @@ namespace EvaNu
 
 
 
-                    bool bandera1 = false;
+                    bool edadreal = false;
 
                     // A negative corrected age means the evaluation date falls before the
                     // corrected date. The child is then evaluated with the unborn-baby report, and
@@ -409,7 +409,7 @@ namespace EvaNu
                     
 
                     // These prompts compare niño.edadmeses, which the earlier ObtenerMeses set to
-                    // corrected months. If the user answers Yes, bandera1 switches the evaluation
+                    // corrected months. If the user answers Yes, edadreal switches the evaluation
                     // to chronological age, counted from birth.
                     if (semanasgestacion == "Prematuro Extremo" && niño.edadmeses > 24)
                     {                      
@@ -417,7 +417,7 @@ namespace EvaNu
 
                             if (resultado == DialogResult.Yes)
                             {
-                                bandera1 = true;
+                                edadreal = true;
                             }
                             else { return; }
                     }
@@ -428,7 +428,7 @@ namespace EvaNu
 
                             if (resultado == DialogResult.Yes)
                             {
-                                bandera1 = true;
+                                edadreal = true;
                             }
                             else { return; }
                     }
@@ -439,7 +439,7 @@ namespace EvaNu
 
                             if (resultado == DialogResult.Yes)
                             {
-                                bandera1 = true;
+                                edadreal = true;
                             }
                             else { return; }
                     }
@@ -447,11 +447,11 @@ namespace EvaNu
                 
 
                     System.DateTime dtn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                    System.DateTime dev = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                    System.DateTime dtcorregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                    if (bandera1)
+                    if (edadreal)
                     {
-                        // With bandera1 set, age is counted again from the real birth date. This
+                        // With edadreal set, age is counted again from the real birth date. This
                         // overwrites niño.edadmeses, so the age-band branch below uses
                         // chronological months.
                         dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
@@ -483,10 +483,10 @@ namespace EvaNu
                         }
                         else
                         {
-                            // When bandera1 is set, the report for real age is printed. Otherwise
+                            // When edadreal is set, the report for real age is printed. Otherwise
                             // the premature report is printed, and it also gets the birth date,
                             // the corrected date and the gestational weeks.
-                            if (bandera1)
+                            if (edadreal)
                             {
                                 reportniños2 o3 = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
                                 o3.datosimprimir();
@@ -500,10 +500,10 @@ namespace EvaNu
                             {
                                int SEMANAS_GESTACION2 = int.Parse(SEMANAS_GESTACION);
                                
-                               reportniñosprematuros AA = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dev, SEMANAS_GESTACION2);
-                               AA.datosimprimir();
-                               AA.imprimir();
-                               AA.Visible = false;
+                               reportniñosprematuros reporte = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dtcorregida, SEMANAS_GESTACION2);
+                               reporte.datosimprimir();
+                               reporte.imprimir();
+                               reporte.Visible = false;
                             }
                             
                         }
@@ -526,7 +526,7 @@ namespace EvaNu
                         }
                         else
                         {
-                            if (bandera1)
+                            if (edadreal)
                             {
                                
                                 reportniños2 o3 = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -539,11 +539,11 @@ namespace EvaNu
                             else
 
                             {
-                               reportniñosprematuros AA = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dev, semanas);
+                               reportniñosprematuros reporte = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dtcorregida, semanas);
 
-                               AA.datosimprimir();
-                               AA.imprimir();
-                               AA.Visible = false;
+                               reporte.datosimprimir();
+                               reporte.imprimir();
+                               reporte.Visible = false;
                             }
                             
                         }
