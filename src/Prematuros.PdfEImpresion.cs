@@ -168,7 +168,7 @@ namespace EvaNu
           }
           if (niño.edadmeses <= 11)
           {
-            decimal oCM3 = decimal.Parse(cm3.ToString());
+            decimal.Parse(cm3.ToString());
             niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
             if (txtdiag.Text != "")
             {
@@ -198,7 +198,7 @@ namespace EvaNu
           {
             if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
             {
-              decimal oCM3 = decimal.Parse(cm3.ToString());
+              decimal.Parse(cm3.ToString());
               if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               if (txtdiag.Text != "")
@@ -393,7 +393,7 @@ namespace EvaNu
           }
           if (niño.edadmeses <= 11)
           {
-            decimal oCM3 = decimal.Parse(cm3.ToString());
+            decimal.Parse(cm3.ToString());
             niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
             if (txtdiag.Text != "")
             {
@@ -420,7 +420,7 @@ namespace EvaNu
           }
           else {
             if (niño.edadmeses >= 12 && niño.edadmeses <= 60) {
-              decimal oCM3 = decimal.Parse(cm3.ToString());
+              decimal.Parse(cm3.ToString());
               if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               if (txtdiag.Text != "") {

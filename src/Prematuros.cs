@@ -142,9 +142,7 @@ namespace EvaNu
                         // shows wrong accented characters.
                         System.IO.StreamReader file = new System.IO.StreamReader(openFileDialog1.FileName, System.Text.Encoding.UTF8);               
 
-                        string linea = file.ReadToEnd();
-
-                        textBox1.Text = linea;
+                        textBox1.Text = file.ReadToEnd();
 
                         // The reader is closed by hand rather than by using, so an exception in
                         // ReadToEnd leaves the file handle open.
@@ -466,8 +464,7 @@ namespace EvaNu
                     // message.
                     if (niño.edadmeses < 12)
                     {
-                        decimal TIEMPOINICIO = 0;
-                        TIEMPOINICIO = decimal.Parse(cm3.ToString());
+                        decimal.Parse(cm3.ToString());
                         
                         // Both weight arguments are parsed from PESO_DESNUDO under es-CL, so a
                         // decimal point instead of a comma changes the value or throws.
@@ -511,8 +508,7 @@ namespace EvaNu
                     }
                     else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
                     {
-                        decimal TIEMPOINICIO = 0;
-                        TIEMPOINICIO = decimal.Parse(cm3.ToString());
+                        decimal.Parse(cm3.ToString());
 
                         if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
                         else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
