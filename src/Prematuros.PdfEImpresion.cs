@@ -106,21 +106,21 @@ namespace EvaNu
               Sexoid = 0;
             }
 
-            reportniñosnonacidos Reportesecuencia1 = new reportniñosnonacidos(Rut,
+            reportniñosnonacidos report = new reportniñosnonacidos(Rut,
              nombreevaluado, Sexoid, semanasdegestacionevaluado, peso_evaluado, talla_evaluado,
              perimetroCraneano_evaluado, fechanacimiento_evaluado, fechaevaluacion_evaluado, fechanacimientocorregida, diagnostico_evaluado);
-            Reportesecuencia1.pdf();
-            Reportesecuencia1.Visible = false;
+            report.pdf();
+            report.Visible = false;
             return;
           }
           this.txtsemanasgestacion_Leave(sender, e);
           string lblsemanasgestacionevaluado_ = lblsemanasgestacion.Text;
           if (lblsemanasgestacionevaluado_ == "Prematuro Extremo" && niño.edadmeses > 24)
           {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -131,10 +131,10 @@ namespace EvaNu
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Moderado" && niño.edadmeses > 12)
           {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -145,10 +145,10 @@ namespace EvaNu
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Tardío" && niño.edadmeses > 12)
           {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad de" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad de" +
             " los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -338,21 +338,21 @@ namespace EvaNu
               Sexoid = 0;
             }
 
-            reportniñosnonacidos Reportesecuencia1 = new reportniñosnonacidos(Rut,
+            reportniñosnonacidos report = new reportniñosnonacidos(Rut,
              nombreevaluado, Sexoid, semanasdegestacionevaluado, peso_evaluado, talla_evaluado,
              perimetroCraneano_evaluado, fechanacimiento_evaluado, fechaevaluacion_evaluado, fechanacimientocorregida, diagnostico_evaluado);
-            Reportesecuencia1.datosimprimir();
-            Reportesecuencia1.datosimprimira();
-            Reportesecuencia1.Visible = false;
+            report.datosimprimir();
+            report.datosimprimira();
+            report.Visible = false;
             return;
           }
           this.txtsemanasgestacion_Leave(sender, e);
           string lblsemanasgestacionevaluado_ = lblsemanasgestacion.Text;
           if (lblsemanasgestacionevaluado_ == "Prematuro Extremo" && niño.edadmeses > 24) {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -362,10 +362,10 @@ namespace EvaNu
             }
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Moderado" && niño.edadmeses > 12) {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes) {
+            if (respuesta == DialogResult.Yes) {
               evaluarRealBool = true;
             }
             else {
@@ -373,10 +373,10 @@ namespace EvaNu
             }
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Tardío" && niño.edadmeses > 12) {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad de" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad de" +
             " los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes) {
+            if (respuesta == DialogResult.Yes) {
               evaluarRealBool = true;
             }
             else {
