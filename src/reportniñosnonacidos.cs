@@ -45,7 +45,7 @@ namespace EvaNu
             {
                  _clasificacion = "";
             }
-            // Must run before EVALUAR_NO_NACIDO below, because it sets _numero, the corrected week
+            // Must run before EVALUAR_NO_NACIDO below, because it sets _semanascorregidas, the corrected week
             // that the evaluation and the reference tables are looked up with.
             EdadCorregida(_nac, _eva, _semanas);
             cronologica = new ClaseNiño();
@@ -53,7 +53,7 @@ namespace EvaNu
             corregida = new ClaseNiño();
             corregida.ObtenerMeses(_est, _eva);
             niño = new ClaseNiño();
-            eval = niño.EVALUAR_NO_NACIDO(_numero, _peso, _talla, _craneo);
+            eval = niño.EVALUAR_NO_NACIDO(_semanascorregidas, _peso, _talla, _craneo);
             PE = niño.datos_pe_prematuros;
             PT = niño.datos_pt_prematuros;
             TE = niño.datos_te_prematuros;
@@ -74,7 +74,7 @@ namespace EvaNu
             return Math.Round((peso / talla2)*100,2);
         }
         /// <summary>
-        /// Sets _edad for display and _numero for the evaluation, and returns nothing.
+        /// Sets _edad for display and _semanascorregidas for the evaluation, and returns nothing.
         /// </summary>
         public void EdadCorregida(DateTime nac, DateTime eva, int gestacion)
         {
@@ -92,7 +92,7 @@ namespace EvaNu
             // evaluation date before the birth date gives fewer weeks than at birth.
             int sem = 40 + (Int32)casitermino;
             _edad = sem + " semanas de gestación corregida.";
-            _numero = sem;
+            _semanascorregidas = sem;
         }
         /// <summary>
         /// Cuts toward zero instead of rounding: 3.149 at precision 2 gives 3.14, and -1.239 gives
@@ -113,7 +113,7 @@ namespace EvaNu
         string _edad;
         int _sexo;
         int _semanas;
-        int _numero;
+        int _semanascorregidas;
         double _peso;
         double _talla;
         double _craneo;
@@ -198,7 +198,7 @@ namespace EvaNu
             reportparameter.Add(new ReportParameter("txtresumente", CANALES[2]));
             reportparameter.Add(new ReportParameter("txtestadonutritivo", eval[0]));
             reportparameter.Add(new ReportParameter("txtestadocrecimiento", eval[1]));
-            reportparameter.Add(new ReportParameter("txtegsem", _numero.ToString()));
+            reportparameter.Add(new ReportParameter("txtegsem", _semanascorregidas.ToString()));
             // Index layout used here: PE[0] mean, PE[1] to PE[6] the p3 to p90 percentiles, PE[7]
             // the SD, so PE needs 8 entries. TE and PC need 5 (mean, p10, p50, p90, SD), PT needs
             // 3, CANALES needs 3.
@@ -297,7 +297,7 @@ namespace EvaNu
             reportparameter.Add(new ReportParameter("txtresumente", CANALES[2]));
             reportparameter.Add(new ReportParameter("txtestadonutritivo", eval[0]));
             reportparameter.Add(new ReportParameter("txtestadocrecimiento", eval[1]));
-            reportparameter.Add(new ReportParameter("txtegsem", _numero.ToString()));
+            reportparameter.Add(new ReportParameter("txtegsem", _semanascorregidas.ToString()));
             reportparameter.Add(new ReportParameter("txtprom_peso", (Math.Round(PE[0], 1)).ToString()));
             reportparameter.Add(new ReportParameter("txtds_peso", Math.Round(PE[7],1).ToString()));
             reportparameter.Add(new ReportParameter("txtp3_peso", Math.Round(PE[1], 1).ToString()));
