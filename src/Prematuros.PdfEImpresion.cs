@@ -106,21 +106,21 @@ namespace EvaNu
               Sexoid = 0;
             }
 
-            reportniñosnonacidos Reportesecuencia1 = new reportniñosnonacidos(Rut,
+            reportniñosnonacidos report = new reportniñosnonacidos(Rut,
              nombreevaluado, Sexoid, semanasdegestacionevaluado, peso_evaluado, talla_evaluado,
              perimetroCraneano_evaluado, fechanacimiento_evaluado, fechaevaluacion_evaluado, fechanacimientocorregida, diagnostico_evaluado);
-            Reportesecuencia1.pdf();
-            Reportesecuencia1.Visible = false;
+            report.pdf();
+            report.Visible = false;
             return;
           }
           this.txtsemanasgestacion_Leave(sender, e);
           string lblsemanasgestacionevaluado_ = lblsemanasgestacion.Text;
           if (lblsemanasgestacionevaluado_ == "Prematuro Extremo" && niño.edadmeses > 24)
           {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -131,10 +131,10 @@ namespace EvaNu
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Moderado" && niño.edadmeses > 12)
           {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -145,10 +145,10 @@ namespace EvaNu
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Tardío" && niño.edadmeses > 12)
           {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad de" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad de" +
             " los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -168,7 +168,7 @@ namespace EvaNu
           }
           if (niño.edadmeses <= 11)
           {
-            decimal oCM3 = decimal.Parse(cm3.ToString());
+            decimal.Parse(cm3.ToString());
             niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
             if (txtdiag.Text != "")
             {
@@ -198,7 +198,7 @@ namespace EvaNu
           {
             if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
             {
-              decimal oCM3 = decimal.Parse(cm3.ToString());
+              decimal.Parse(cm3.ToString());
               if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               if (txtdiag.Text != "")
@@ -241,7 +241,7 @@ namespace EvaNu
 
     }
 
-    void Niños5_KeyDown(object sender, KeyEventArgs e) {
+    void Prematuros_KeyDown(object sender, KeyEventArgs e) {
       if(e.Alt == true && e.KeyCode == Keys.T){
         this.button5.PerformClick();
       }
@@ -338,21 +338,21 @@ namespace EvaNu
               Sexoid = 0;
             }
 
-            reportniñosnonacidos Reportesecuencia1 = new reportniñosnonacidos(Rut,
+            reportniñosnonacidos report = new reportniñosnonacidos(Rut,
              nombreevaluado, Sexoid, semanasdegestacionevaluado, peso_evaluado, talla_evaluado,
              perimetroCraneano_evaluado, fechanacimiento_evaluado, fechaevaluacion_evaluado, fechanacimientocorregida, diagnostico_evaluado);
-            Reportesecuencia1.datosimprimir();
-            Reportesecuencia1.datosimprimira();
-            Reportesecuencia1.Visible = false;
+            report.datosimprimir();
+            report.datosimprimira();
+            report.Visible = false;
             return;
           }
           this.txtsemanasgestacion_Leave(sender, e);
           string lblsemanasgestacionevaluado_ = lblsemanasgestacion.Text;
           if (lblsemanasgestacionevaluado_ == "Prematuro Extremo" && niño.edadmeses > 24) {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes)
+            if (respuesta == DialogResult.Yes)
             {
               evaluarRealBool = true;
             }
@@ -362,10 +362,10 @@ namespace EvaNu
             }
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Moderado" && niño.edadmeses > 12) {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad" +
             " de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes) {
+            if (respuesta == DialogResult.Yes) {
               evaluarRealBool = true;
             }
             else {
@@ -373,10 +373,10 @@ namespace EvaNu
             }
           }
           if (lblsemanasgestacionevaluado_ == "Prematuro Tardío" && niño.edadmeses > 12) {
-            DialogResult noevaluarreal = MessageBox.Show("Solo se corrige la edad de" +
+            DialogResult respuesta = MessageBox.Show("Solo se corrige la edad de" +
             " los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?",
             "", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
-            if (noevaluarreal == DialogResult.Yes) {
+            if (respuesta == DialogResult.Yes) {
               evaluarRealBool = true;
             }
             else {
@@ -393,7 +393,7 @@ namespace EvaNu
           }
           if (niño.edadmeses <= 11)
           {
-            decimal oCM3 = decimal.Parse(cm3.ToString());
+            decimal.Parse(cm3.ToString());
             niño.EVALUAR_NINO_0_A_11_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
             if (txtdiag.Text != "")
             {
@@ -420,7 +420,7 @@ namespace EvaNu
           }
           else {
             if (niño.edadmeses >= 12 && niño.edadmeses <= 60) {
-              decimal oCM3 = decimal.Parse(cm3.ToString());
+              decimal.Parse(cm3.ToString());
               if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, Double.Parse(pesoevaluado), float.Parse(pesoevaluado), niño.edadmeses);
               if (txtdiag.Text != "") {
@@ -458,11 +458,11 @@ namespace EvaNu
       txtrut.Focus();
     }
     
-    void Niños5_Enter(object sender, EventArgs e) {
+    void Prematuros_Enter(object sender, EventArgs e) {
       txtrut.Focus();
     }
     
-    void Niños5_Activated(object sender, EventArgs e) {
+    void Prematuros_Activated(object sender, EventArgs e) {
       txtrut.Focus();
     }
     void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e) {
@@ -471,12 +471,12 @@ namespace EvaNu
       this.dataGridView1.Columns[3].DefaultCellStyle.Format = "dd-MM-yyyy";
       this.dataGridView1.Columns[4].DefaultCellStyle.Format = "dd-MM-yyyy";
       this.txtrut.Text = this.dataGridView1.Rows[Nfil].Cells[1].FormattedValue.ToString();
-      string[] stringSeparators_txtdiana = new string[] {"-"};
-      string[] result_fechanacimiento = this.dataGridView1.Rows[Nfil].Cells[2].FormattedValue.ToString().Split(stringSeparators_txtdiana, StringSplitOptions.None);
-      string[] stringSeparators_lbl30diasdespues = new string[] {"-"};
-      string[] result_fechanacimientocorregida = this.dataGridView1.Rows[Nfil].Cells[3].FormattedValue.ToString().Split(stringSeparators_lbl30diasdespues, StringSplitOptions.None);
-      string[] stringSeparators_30 = new string[] {"-"};
-      string[] result_evaluacion = this.dataGridView1.Rows[Nfil].Cells[4].FormattedValue.ToString().Split(stringSeparators_30, StringSplitOptions.None);
+      string[] stringSeparators_nacimiento = new string[] {"-"};
+      string[] result_fechanacimiento = this.dataGridView1.Rows[Nfil].Cells[2].FormattedValue.ToString().Split(stringSeparators_nacimiento, StringSplitOptions.None);
+      string[] stringSeparators_corregida = new string[] {"-"};
+      string[] result_fechanacimientocorregida = this.dataGridView1.Rows[Nfil].Cells[3].FormattedValue.ToString().Split(stringSeparators_corregida, StringSplitOptions.None);
+      string[] stringSeparators_evaluacion = new string[] {"-"};
+      string[] result_evaluacion = this.dataGridView1.Rows[Nfil].Cells[4].FormattedValue.ToString().Split(stringSeparators_evaluacion, StringSplitOptions.None);
       this.txtdiana.Text = result_fechanacimiento[0];
       this.txtmesna.Text = result_fechanacimiento[1];
       this.txtañona.Text = result_fechanacimiento[2];

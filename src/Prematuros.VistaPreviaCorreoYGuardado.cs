@@ -19,7 +19,7 @@ namespace EvaNu
             try
             {
                 // A synthetic Enter runs each field's key handler as if the user had pressed it.
-                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                KeyPressEventArgs enter = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender, enter);
                 txtperimetrocraneano_KeyPress(sender, enter);
                 txtañona_KeyPress(sender, enter);
@@ -28,10 +28,10 @@ namespace EvaNu
 
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                int nacidoonop = 0;
+                int sexo = 0;
                 if (comboBox2.SelectedIndex == 1)
                 {
-                    nacidoonop = 1;
+                    sexo = 1;
                 }
                 string gestacion = txtsemanasgestacion.Text;
                 string peso = txtpeso.Text;
@@ -68,10 +68,10 @@ namespace EvaNu
                     return;
                 }
 
-                int nacionoprematuro = int.Parse(txtsemanasgestacion.Text);
+                int semanas = int.Parse(txtsemanasgestacion.Text);
                 // Only 24 to 36 completed weeks are accepted. The label thresholds in
                 // txtsemanasgestacion_Leave rely on this range.
-                if (nacionoprematuro < 24 || nacionoprematuro >= 37)
+                if (semanas < 24 || semanas >= 37)
                 {
                     MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -103,13 +103,13 @@ namespace EvaNu
 
                 // Correction limits (up to 24 corrected months under 32 weeks, 12 from 32 weeks)
                 // are checked by the real-age prompts further down.
-                int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
+                niño.ObtenerMeses(dtna, dtev);
 
 
 
 
 
-                bool soloprematurosextremos = false;
+                bool edadreal = false;
 
 
                 //*******************SI NO HA NACIDO*********************
@@ -117,26 +117,26 @@ namespace EvaNu
                 {
                     // The unborn report gets the raw measurements and the natural, evaluation and
                     // corrected dates. It returns before the age-band evaluation.
-                    double pesoo = double.Parse(peso);
+                    double pesokg = double.Parse(peso);
                     double talla = double.Parse(estatura);
-                    double pcz = double.Parse(pc);
+                    double perimetro = double.Parse(pc);
 
                     DateTime diaev_prematuro = new DateTime(int.Parse(añoev), int.Parse(mesev), int.Parse(diaev));
-                    DateTime diaenque_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
-                    DateTime nacessa_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
+                    DateTime corregida_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
+                    DateTime nacimiento_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
                     string diagnostico = txtdiag.Text;
 
                     int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
                     if (comboBox2.SelectedIndex == 0)
                     {
-                        nacidoonop = 1;
+                        sexo = 1;
                     }
                     else
                     {
-                        nacidoonop = 0;
+                        sexo = 0;
                     }
 
-                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesokg, talla, perimetro, nacimiento_prematuro, diaev_prematuro, corregida_prematuro, diagnostico);
                     report.ShowDialog();
                     return;
 
@@ -155,13 +155,13 @@ namespace EvaNu
                 string caso = lblsemanasgestacion.Text;
 
                 // For each prematurity level past its limit, the user may continue with real age.
-                // Accepting sets soloprematurosextremos, which switches the age to the natural
+                // Accepting sets edadreal, which switches the age to the natural
                 // birth date and the report to reportniños2. Declining ends the click.
                 if (caso == "Prematuro Extremo" && niño.edadmeses > 24)
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -170,7 +170,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -179,21 +179,21 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
 
 
-                DateTime cn;
-                DateTime ng;
+                DateTime nacimiento;
+                DateTime corregida;
 
-                // cn is the natural birth date and ng the corrected one; both go to
+                // nacimiento is the natural birth date and corregida the corrected one; both go to
                 // reportniñosprematuros.
-                cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                if (soloprematurosextremos)
+                if (edadreal)
                 {
                     dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                     dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -227,7 +227,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                              cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -238,7 +238,7 @@ namespace EvaNu
                         {
 
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.ShowDialog();
                         }
 
@@ -262,7 +262,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -271,7 +271,7 @@ namespace EvaNu
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.ShowDialog();
                         }
                     }
@@ -295,7 +295,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                KeyPressEventArgs enter = new KeyPressEventArgs((char)Keys.Enter);
                 txtañona_KeyPress(sender, enter);
                 txtañoev_KeyPress(sender, enter);
 
@@ -369,7 +369,7 @@ namespace EvaNu
         /// </summary>
         private void txtrut_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)13 || txtrut.Text.Length <= 0)
+            if (e.KeyChar != (char)Keys.Enter || txtrut.Text.Length <= 0)
             {
                 return;
             }
@@ -398,7 +398,7 @@ namespace EvaNu
         {
             Historial muestra = new Historial(txtrut.Text, "prematuros");
             muestra.ShowDialog();
-            txtrut_KeyPress(sender, new KeyPressEventArgs((char)13));
+            txtrut_KeyPress(sender, new KeyPressEventArgs((char)Keys.Enter));
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace EvaNu
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 txtdiana.Focus();
@@ -427,7 +427,7 @@ namespace EvaNu
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 cambiar2();
@@ -445,7 +445,7 @@ namespace EvaNu
             {
                 e.Handled = true;
             }
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 cambiar2();
@@ -562,7 +562,7 @@ namespace EvaNu
             }
             // Enter is consumed and moves focus to the weight box. The report handlers send a
             // synthetic Enter to trigger this same step.
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 txtpeso.Focus();
@@ -775,13 +775,13 @@ namespace EvaNu
         {
             try
             {
-                DateTime ddna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                DateTime ddnec = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                DateTime nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                DateTime corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                DateTime ddevv = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
-                int Gsemanas = int.Parse(txtsemanasgestacion.Text);
+                DateTime evaluacion = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
+                int semanas = int.Parse(txtsemanasgestacion.Text);
 
-                info_edad_corregida ventana_infoedadcorregida = new info_edad_corregida(ddna, ddnec, ddevv, Gsemanas);
+                info_edad_corregida ventana_infoedadcorregida = new info_edad_corregida(nacimiento, corregida, evaluacion, semanas);
                 ventana_infoedadcorregida.ShowDialog();
             }
             catch
@@ -835,7 +835,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs enter = new KeyPressEventArgs((Char)13);
+                KeyPressEventArgs enter = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender, enter);
                 txtperimetrocraneano_KeyPress(sender, enter);
                 txtañona_KeyPress(sender, enter);
@@ -844,10 +844,10 @@ namespace EvaNu
 
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                int nacidoonop = 0;
+                int sexo = 0;
                 if (comboBox2.SelectedIndex == 0)
                 {
-                    nacidoonop = 1;
+                    sexo = 1;
                 }
                 string gestacion = txtsemanasgestacion.Text;
                 string peso = txtpeso.Text;
@@ -882,8 +882,8 @@ namespace EvaNu
                     return;
                 }
 
-                int nacionoprematuro = int.Parse(txtsemanasgestacion.Text);
-                if (nacionoprematuro < 24 || nacionoprematuro >= 37)
+                int semanas = int.Parse(txtsemanasgestacion.Text);
+                if (semanas < 24 || semanas >= 37)
                 {
                     MessageBox.Show("No se puede realizar la evaluacion, solo se considera prematuro a menores de 37 semanas de gestación, con un minimo de 24 semanas.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -910,38 +910,38 @@ namespace EvaNu
                 dtna = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
                 dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
 
-                int edadcorrecmentre = niño.ObtenerMeses(dtna, dtev);
+                niño.ObtenerMeses(dtna, dtev);
 
 
 
 
 
-                bool soloprematurosextremos = false;
+                bool edadreal = false;
 
 
                 //*******************SI NO HA NACIDO*********************
                 if (niño.edadmeses < 0)
                 {
-                    double pesoo = double.Parse(peso);
+                    double pesokg = double.Parse(peso);
                     double talla = double.Parse(estatura);
-                    double pcz = double.Parse(pc);
+                    double perimetro = double.Parse(pc);
 
                     DateTime diaev_prematuro = new DateTime(int.Parse(añoev), int.Parse(mesev), int.Parse(diaev));
-                    DateTime diaenque_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
-                    DateTime nacessa_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
+                    DateTime corregida_prematuro = new DateTime(int.Parse(año), int.Parse(mes), int.Parse(dia));
+                    DateTime nacimiento_prematuro = new DateTime(int.Parse(añona), int.Parse(mesna), int.Parse(diana));
                     string diagnostico = txtdiag.Text;
 
                     int semanasdegestacion = int.Parse(txtsemanasgestacion.Text);
                     if (comboBox2.SelectedIndex == 0)
                     {
-                        nacidoonop = 1;
+                        sexo = 1;
                     }
                     else
                     {
-                        nacidoonop = 0;
+                        sexo = 0;
                     }
 
-                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, nacidoonop, semanasdegestacion, pesoo, talla, pcz, nacessa_prematuro, diaev_prematuro, diaenque_prematuro, diagnostico);
+                    reportniñosnonacidos report = new reportniñosnonacidos(rut, nombre, sexo, semanasdegestacion, pesokg, talla, perimetro, nacimiento_prematuro, diaev_prematuro, corregida_prematuro, diagnostico);
                     report.pdfapaciente();
                     // The form is only used to build the PDF and is disposed once it is written.
                     report.Dispose();
@@ -963,7 +963,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 24 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -972,7 +972,7 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
@@ -981,19 +981,19 @@ namespace EvaNu
                 {
                     if (MessageBox.Show("Solo se corrige la edad de los prematuros extremos hasta los 12 meses de edad corregida, ¿desea realizar la evaluación con la edad real?", "", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                     {
-                        soloprematurosextremos = true;
+                        edadreal = true;
                     }
                     else { return; }
                 }
 
 
-                DateTime cn;
-                DateTime ng;
+                DateTime nacimiento;
+                DateTime corregida;
 
-                cn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                ng = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                nacimiento = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
+                corregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                if (soloprematurosextremos)
+                if (edadreal)
                 {
                     dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                     dtev = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -1020,7 +1020,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                              cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -1032,7 +1032,7 @@ namespace EvaNu
                         {
 
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.pdfapaciente();
                             report.Dispose();
                         }
@@ -1057,7 +1057,7 @@ namespace EvaNu
                     }
                     else
                     {
-                        if (soloprematurosextremos)
+                        if (edadreal)
                         {
                             reportniños2 report = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
                             cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -1067,7 +1067,7 @@ namespace EvaNu
                         else
                         {
                             reportniñosprematuros report = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text,
-                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, cn, ng, nacionoprematuro);
+                            cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text, nacimiento, corregida, semanas);
                             report.pdfapaciente();
                             report.Dispose();
                         }

@@ -142,9 +142,7 @@ namespace EvaNu
                         // shows wrong accented characters.
                         System.IO.StreamReader file = new System.IO.StreamReader(openFileDialog1.FileName, System.Text.Encoding.UTF8);               
 
-                        string linea = file.ReadToEnd();
-
-                        textBox1.Text = linea;
+                        textBox1.Text = file.ReadToEnd();
 
                         // The reader is closed by hand rather than by using, so an exception in
                         // ReadToEnd leaves the file handle open.
@@ -267,7 +265,7 @@ namespace EvaNu
         /// </summary>
         private void cmbposicion_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 SendKeys.Send("{TAB}");
@@ -277,7 +275,7 @@ namespace EvaNu
         private void comboBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
            
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true; //resta el sonido dentrada
                 SendKeys.Send("{TAB}");
@@ -288,7 +286,7 @@ namespace EvaNu
 
         private void comboBox3_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true; //resta el sonido dentrada
                 SendKeys.Send("{TAB}");
@@ -305,7 +303,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs key = new KeyPressEventArgs((char)13);
+                KeyPressEventArgs key = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender,key);
                 txtperimetrocraneano_KeyPress(sender, key);
                 txtañona_KeyPress(sender, key);               
@@ -375,7 +373,7 @@ namespace EvaNu
 
 
 
-                    bool bandera1 = false;
+                    bool edadreal = false;
 
                     // A negative corrected age means the evaluation date falls before the
                     // corrected date. The child is then evaluated with the unborn-baby report, and
@@ -409,7 +407,7 @@ namespace EvaNu
                     
 
                     // These prompts compare niño.edadmeses, which the earlier ObtenerMeses set to
-                    // corrected months. If the user answers Yes, bandera1 switches the evaluation
+                    // corrected months. If the user answers Yes, edadreal switches the evaluation
                     // to chronological age, counted from birth.
                     if (semanasgestacion == "Prematuro Extremo" && niño.edadmeses > 24)
                     {                      
@@ -417,7 +415,7 @@ namespace EvaNu
 
                             if (resultado == DialogResult.Yes)
                             {
-                                bandera1 = true;
+                                edadreal = true;
                             }
                             else { return; }
                     }
@@ -428,7 +426,7 @@ namespace EvaNu
 
                             if (resultado == DialogResult.Yes)
                             {
-                                bandera1 = true;
+                                edadreal = true;
                             }
                             else { return; }
                     }
@@ -439,7 +437,7 @@ namespace EvaNu
 
                             if (resultado == DialogResult.Yes)
                             {
-                                bandera1 = true;
+                                edadreal = true;
                             }
                             else { return; }
                     }
@@ -447,11 +445,11 @@ namespace EvaNu
                 
 
                     System.DateTime dtn = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
-                    System.DateTime dev = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
+                    System.DateTime dtcorregida = new DateTime(int.Parse(anocorregido.Text), int.Parse(mescorregido.Text), int.Parse(diacorregido.Text));
 
-                    if (bandera1)
+                    if (edadreal)
                     {
-                        // With bandera1 set, age is counted again from the real birth date. This
+                        // With edadreal set, age is counted again from the real birth date. This
                         // overwrites niño.edadmeses, so the age-band branch below uses
                         // chronological months.
                         dtna = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
@@ -466,8 +464,7 @@ namespace EvaNu
                     // message.
                     if (niño.edadmeses < 12)
                     {
-                        decimal TIEMPOINICIO = 0;
-                        TIEMPOINICIO = decimal.Parse(cm3.ToString());
+                        decimal.Parse(cm3.ToString());
                         
                         // Both weight arguments are parsed from PESO_DESNUDO under es-CL, so a
                         // decimal point instead of a comma changes the value or throws.
@@ -483,10 +480,10 @@ namespace EvaNu
                         }
                         else
                         {
-                            // When bandera1 is set, the report for real age is printed. Otherwise
+                            // When edadreal is set, the report for real age is printed. Otherwise
                             // the premature report is printed, and it also gets the birth date,
                             // the corrected date and the gestational weeks.
-                            if (bandera1)
+                            if (edadreal)
                             {
                                 reportniños2 o3 = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
                                 o3.datosimprimir();
@@ -500,10 +497,10 @@ namespace EvaNu
                             {
                                int SEMANAS_GESTACION2 = int.Parse(SEMANAS_GESTACION);
                                
-                               reportniñosprematuros AA = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dev, SEMANAS_GESTACION2);
-                               AA.datosimprimir();
-                               AA.imprimir();
-                               AA.Visible = false;
+                               reportniñosprematuros reporte = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dtcorregida, SEMANAS_GESTACION2);
+                               reporte.datosimprimir();
+                               reporte.imprimir();
+                               reporte.Visible = false;
                             }
                             
                         }
@@ -511,8 +508,7 @@ namespace EvaNu
                     }
                     else if (niño.edadmeses >= 12 && niño.edadmeses <= 60)
                     {
-                        decimal TIEMPOINICIO = 0;
-                        TIEMPOINICIO = decimal.Parse(cm3.ToString());
+                        decimal.Parse(cm3.ToString());
 
                         if (cmbposicion.SelectedIndex == 0) niño.EVALUAR_NINO_12_A_59_MESES(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
                         else niño.EVALUAR_NINO_12_A_59_MESES_PIE(txtpeso.Text, txtestatura.Text, double.Parse(PESO_DESNUDO), float.Parse(PESO_DESNUDO), niño.edadmeses);
@@ -526,7 +522,7 @@ namespace EvaNu
                         }
                         else
                         {
-                            if (bandera1)
+                            if (edadreal)
                             {
                                
                                 reportniños2 o3 = new reportniños2(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text), comboBox3.SelectedItem.ToString(), txtrut.Text);
@@ -539,11 +535,11 @@ namespace EvaNu
                             else
 
                             {
-                               reportniñosprematuros AA = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dev, semanas);
+                               reportniñosprematuros reporte = new reportniñosprematuros(niño, comboBox2.SelectedItem.ToString(), lblsexo.Text, cmbposicion.SelectedItem.ToString(), double.Parse(txtperimetrocraneano.Text),comboBox3.SelectedItem.ToString(), txtrut.Text, dtn, dtcorregida, semanas);
 
-                               AA.datosimprimir();
-                               AA.imprimir();
-                               AA.Visible = false;
+                               reporte.datosimprimir();
+                               reporte.imprimir();
+                               reporte.Visible = false;
                             }
                             
                         }
@@ -566,7 +562,7 @@ namespace EvaNu
         {
             try
             {
-                KeyPressEventArgs key = new KeyPressEventArgs((char)13);
+                KeyPressEventArgs key = new KeyPressEventArgs((char)Keys.Enter);
                 txtsemanasgestacion_KeyPress(sender,key);
                 txtperimetrocraneano_KeyPress(sender, key);
                 txtañona_KeyPress(sender, key);
