@@ -124,7 +124,7 @@ namespace EvaNu
         }
    
 
-        private void grafico_incrementos_Load(object sender, EventArgs e)
+        private void graficoDownCE_Load(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Maximized;
 
@@ -238,7 +238,7 @@ namespace EvaNu
 
         }
 
-        private void graficoDownTE_ResizeEnd(object sender, EventArgs e)
+        private void graficoDownCE_ResizeEnd(object sender, EventArgs e)
         {
             Console.WriteLine(this.Width+"x"+this.Height);
 
@@ -448,8 +448,8 @@ namespace EvaNu
             this.MinimumSize = new Size(930, 500);
             this.Name = "graficoDownCE";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Load += new EventHandler(this.grafico_incrementos_Load);
-            this.ResizeEnd += new EventHandler(this.graficoDownTE_ResizeEnd);
+            this.Load += new EventHandler(this.graficoDownCE_Load);
+            this.ResizeEnd += new EventHandler(this.graficoDownCE_ResizeEnd);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             ((ISupportInitialize)(this.chart1)).EndInit();
