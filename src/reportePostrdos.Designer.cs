@@ -40,11 +40,11 @@ namespace EvaNu
             this.Controls.Add(this.reportViewer1);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            this.Name = "reportniñosprematuros";
+            this.Name = "reportePostrdos";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Previsualizar Reporte Niños Prematuros";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.reportniños2_Load);
+            this.Load += new System.EventHandler(this.reportePostrdos_Load);
             this.ResumeLayout(false);
 
         }

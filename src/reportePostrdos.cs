@@ -96,7 +96,7 @@ namespace EvaNu
         }
 
 
-        private void reportniños2_Load(object sender, EventArgs e)
+        private void reportePostrdos_Load(object sender, EventArgs e)
         {
 
             reportViewer1.ZoomMode = ZoomMode.PageWidth;
