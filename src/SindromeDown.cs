@@ -76,7 +76,7 @@ namespace EvaNu
         /// </summary>
         private void Tabular(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 SendKeys.Send("{TAB}");
@@ -101,7 +101,7 @@ namespace EvaNu
                 e.Handled = true;
             }
 
-            if (e.KeyChar == (char)13)
+            if (e.KeyChar == (char)Keys.Enter)
             {
                 e.Handled = true;
                 SendKeys.Send("{TAB}");
@@ -1179,8 +1179,7 @@ namespace EvaNu
             Historial muestra = new Historial(txtrut.Text, "down");
             muestra.ShowDialog();
 
-            KeyPressEventArgs funcenter = new KeyPressEventArgs((char)13);
-            this.txtrut_Leave(sender, funcenter);
+            this.txtrut_Leave(sender, new KeyPressEventArgs((char)Keys.Enter));
 
         }
 
