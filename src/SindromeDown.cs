@@ -168,16 +168,16 @@ namespace EvaNu
                         // Today has no time part and the parsed date has none either, so equality
                         // means the same calendar day. That case is rejected because the age would
                         // be zero.
-                        int funcion = DateTime.Compare(fechaN, fechaHoy);
+                        int comparacion = DateTime.Compare(fechaN, fechaHoy);
 
-                        if (funcion > 0)
+                        if (comparacion > 0)
                         {
                             txtdiana.Text = ""; txtmesna.Text = ""; txtañona.Text = ""; LABEL_edad.Text = "";
                             txtdiana.Focus();
                             MessageBox.Show("La fecha de nacimiento introducida no es válida. Esa fecha aún no llega.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        else if (funcion < 0)
+                        else if (comparacion < 0)
                         {
                             int totalmeses = adol.ObtenerMeses(fechaN, fechaHoy);
                             // A negative month count only blanks the age label. The evaluation
@@ -245,16 +245,16 @@ namespace EvaNu
                     {
                         DateTime fechaHoy = DateTime.Today;
 
-                        int funcion = DateTime.Compare(fechaEstE, fechaHoy);
+                        int comparacion = DateTime.Compare(fechaEstE, fechaHoy);
 
-                        if (funcion > 0)
+                        if (comparacion > 0)
                         {
                             txtdiaev.Text = ""; txtmesev.Text = ""; txtañoev.Text = ""; LABEL_edad.Text = "";
                             txtdiaev.Focus();
                             MessageBox.Show("La fecha de evaluación ingresada no es válida. Esa fecha aún no llega.", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             return;
                         }
-                        else if (funcion <= 0)
+                        else if (comparacion <= 0)
                         {
                             // With no valid birth date yet (empty after a reset) there is no age
                             // to show; txtañona_Leave evaluates once it is entered.
@@ -620,8 +620,7 @@ namespace EvaNu
                 txtANA.Visible = true;
                 txtANA.BringToFront();
                 System.IO.StreamReader sr = new System.IO.StreamReader(abrir.FileName, System.Text.Encoding.UTF8);
-                String line = sr.ReadToEnd();
-                txtANA.Text = line;
+                txtANA.Text = sr.ReadToEnd();
                 sr.Close();
                 btngrabar.Enabled = true;
                 btnguardarcomo.Enabled = true;
@@ -897,7 +896,6 @@ namespace EvaNu
             {
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                string mieva = txtmieva.Text;
 
                 DateTime fechaNaci = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                 DateTime fechaEsta = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -945,7 +943,6 @@ namespace EvaNu
             {
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                string mieva = txtmieva.Text;
 
                 DateTime fechaNaci = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                 DateTime fechaEsta = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -991,7 +988,6 @@ namespace EvaNu
             {
                 string rut = txtrut.Text;
                 string nombre = txtnombre.Text;
-                string mieva = txtmieva.Text;
 
                 DateTime fechaNaci = new DateTime(int.Parse(txtañona.Text), int.Parse(txtmesna.Text), int.Parse(txtdiana.Text));
                 DateTime fechaEsta = new DateTime(int.Parse(txtañoev.Text), int.Parse(txtmesev.Text), int.Parse(txtdiaev.Text));
@@ -1050,7 +1046,6 @@ namespace EvaNu
                     }
                 }
                 string nombre = txtnombre.Text;
-                string mieva = txtmieva.Text;
 
                 
                 
