@@ -483,7 +483,7 @@ namespace EvaNu
                         double P50 = da.GetDouble(4);
                         double P75 = da.GetDouble(5);
                         double P90 = da.GetDouble(6);
-                        double P99 = da.GetDouble(7);
+                        double P97 = da.GetDouble(7);
 
                         // Only keys that GetEdad turns into whole years are distinct in years. A
                         // months key above 36 that is not a multiple of 12 passes through as a raw
@@ -495,7 +495,7 @@ namespace EvaNu
                         D_PMED.Add(edad, P50);
                         D_P_75.Add(edad, P75);
                         D_P_90.Add(edad, P90);
-                        D_P_97.Add(edad, P99);
+                        D_P_97.Add(edad, P97);
                     }
                     catch (Exception ex)
                     {
@@ -554,7 +554,7 @@ namespace EvaNu
                         double P50 = da.GetDouble(4);
                         double P75 = da.GetDouble(5);
                         double P90 = da.GetDouble(6);
-                        double P99 = da.GetDouble(7);
+                        double P97 = da.GetDouble(7);
 
                         D_T_03.Add(edad, P3);
                         D_T_10.Add(edad, P10);
@@ -562,7 +562,7 @@ namespace EvaNu
                         D_TMED.Add(edad, P50);
                         D_T_75.Add(edad, P75);
                         D_T_90.Add(edad, P90);
-                        D_T_97.Add(edad, P99);
+                        D_T_97.Add(edad, P97);
                     }
                     catch (Exception ex)
                     {
@@ -622,7 +622,7 @@ namespace EvaNu
                         double P50 = da.GetDouble(4);
                         double P75 = da.GetDouble(5);
                         double P90 = da.GetDouble(6);
-                        double P99 = da.GetDouble(7);
+                        double P97 = da.GetDouble(7);
 
                         D_C_03.Add(edad, P3);
                         D_C_10.Add(edad, P10);
@@ -630,7 +630,7 @@ namespace EvaNu
                         D_CMED.Add(edad, P50);
                         D_C_75.Add(edad, P75);
                         D_C_90.Add(edad, P90);
-                        D_C_97.Add(edad, P99);
+                        D_C_97.Add(edad, P97);
                     }
                     catch (Exception ex)
                     {
@@ -716,11 +716,11 @@ namespace EvaNu
             // literal between # signs. Only the rut is sent as a parameter.
             String[] fecha = eva.ToString("dd-MM-yyyy").Split(new char[] { '-' });
 
-            String actual = fecha[2];
+            String año = fecha[2];
             String mes = fecha[1];
-            String ayer = fecha[0];
+            String dia = fecha[0];
 
-            String count = "SELECT COUNT(*) FROM HistorialSindromeDown WHERE rut = ? AND eva = #" + actual + "-" + mes + "-" + ayer + "#";
+            String count = "SELECT COUNT(*) FROM HistorialSindromeDown WHERE rut = ? AND eva = #" + año + "-" + mes + "-" + dia + "#";
 
             OleDbCommand cmd = new OleDbCommand(count, conn);
             cmd.Parameters.AddWithValue("?", rut ?? "");
