@@ -94,25 +94,25 @@ namespace EvaNu
         /// </summary>
         public int GetIndex(int años, int meses)
         {
-            int tmp = 0;
+            int indice = 0;
 
             if (años > 0)
             {
-                tmp = años * 12;
+                indice = años * 12;
                 
                 // A months value of 13 or 18 overrides the years, so años=2 with meses=18 gives 18
                 // and not 24.
                 if (meses == 13) {
-                    tmp = 13;
+                    indice = 13;
                 }
                 if (meses == 18) {
-                    tmp = 18;
+                    indice = 18;
                 }
             }
             else {
-                tmp = meses;
+                indice = meses;
             }
-            return tmp;
+            return indice;
         }
 
         /// <summary>
@@ -439,14 +439,14 @@ namespace EvaNu
             OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
             string tabla = "";
-            bool cambiar = false;
+            bool menor = false;
 
             // In the under-36 range the menor flag makes GetEdad return 36 as 36, which keeps the
             // axis in months. In the other range the 36 row becomes 3.
             if (indice < 36)
             {
                 tabla = "SELECT * FROM down_peso_" + sexo + " WHERE MESES <= 36";
-                cambiar = true;
+                menor = true;
             }
             else
             {
@@ -475,7 +475,7 @@ namespace EvaNu
                     try
                     {
                         int meses = int.Parse(da.GetValue(0).ToString());
-                        int edad = GetEdad(meses, cambiar);
+                        int edad = GetEdad(meses, menor);
 
                         double P3 = da.GetDouble(1);
                         double P10 = da.GetDouble(2);
@@ -517,12 +517,12 @@ namespace EvaNu
             OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
             string tabla = "";
-            bool cambiar = false;
+            bool menor = false;
 
             if (indice < 36)
             {
                 tabla = "SELECT * FROM down_talla_" + sexo + " WHERE MESES <= 36";
-                cambiar = true;
+                menor = true;
             }
             else
             {
@@ -546,7 +546,7 @@ namespace EvaNu
                     try
                     {
                         int meses = int.Parse(da.GetValue(0).ToString());
-                        int edad = GetEdad(meses, cambiar);
+                        int edad = GetEdad(meses, menor);
 
                         double P3 = da.GetDouble(1);
                         double P10 = da.GetDouble(2);
@@ -584,12 +584,12 @@ namespace EvaNu
             OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
             string tabla = "";
-            bool cambiar = false;
+            bool menor = false;
 
             if (indice < 36)
             {
                 tabla = "SELECT * FROM down_craneo_" + sexo + " WHERE MESES <= 36";
-                cambiar = true;
+                menor = true;
             }
             else
             {
@@ -614,7 +614,7 @@ namespace EvaNu
                     try
                     {
                         int meses = int.Parse(da.GetValue(0).ToString());
-                        int edad = GetEdad(meses, cambiar);
+                        int edad = GetEdad(meses, menor);
 
                         double P3 = da.GetDouble(1);
                         double P10 = da.GetDouble(2);
@@ -653,27 +653,27 @@ namespace EvaNu
         /// </summary>
         public void GraficoHistorial(string rut)
         {
-            string strCon2 = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial;
-            OleDbConnection connn = new OleDbConnection(strCon2);
-            connn.Open();
-            OleDbCommand cmm = new OleDbCommand("SELECT edad, peso, talla, craneo FROM HistorialSindromeDown WHERE rut = ? ORDER BY meses DESC", connn);
-            cmm.Parameters.AddWithValue("?", rut ?? "");
-            OleDbDataReader dd = cmm.ExecuteReader();
+            string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial;
+            OleDbConnection conn = new OleDbConnection(strCon);
+            conn.Open();
+            OleDbCommand cmd = new OleDbCommand("SELECT edad, peso, talla, craneo FROM HistorialSindromeDown WHERE rut = ? ORDER BY meses DESC", conn);
+            cmd.Parameters.AddWithValue("?", rut ?? "");
+            OleDbDataReader dr = cmd.ExecuteReader();
             PesoPac.Clear();
             TallaPac.Clear();
             CraneoPac.Clear();
 
-            if (dd.HasRows)
+            if (dr.HasRows)
             {
-                while (dd.Read())
+                while (dr.Read())
                 {
                     try
                     {
                         //Obtener Variables
-                        int meses_edad = int.Parse(dd.GetValue(0).ToString());
-                        double peso = dd.GetDouble(1);
-                        double talla = dd.GetDouble(2);
-                        double craneo = dd.GetDouble(3);
+                        int meses_edad = int.Parse(dr.GetValue(0).ToString());
+                        double peso = dr.GetDouble(1);
+                        double talla = dr.GetDouble(2);
+                        double craneo = dr.GetDouble(3);
 
                         //Convertir meses a edad
                         int edad = 0;
@@ -696,7 +696,7 @@ namespace EvaNu
                 }
             }
 
-            connn.Close();
+            conn.Close();
         }
 
         #endregion
