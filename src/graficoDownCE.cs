@@ -169,7 +169,7 @@ namespace EvaNu
                 {
                     chart1.Series[0].Color = Color.Red;
                   
-                        chart1.Series[0].Points.AddXY(k, datos[0][double.Parse(k.ToString())]);
+                        chart1.Series[0].Points.AddXY(k, datos[0][k]);
                    
                    
                 }
@@ -177,32 +177,32 @@ namespace EvaNu
                 {
                     chart1.Series[1].Color = Color.DeepSkyBlue;
 
-                    chart1.Series[1].Points.AddXY(k, datos[1][double.Parse(k.ToString())]);
+                    chart1.Series[1].Points.AddXY(k, datos[1][k]);
                 }
                 foreach (double k in datos[2].Keys)
                 {
                     chart1.Series[2].Color = Color.DeepSkyBlue;
-                    chart1.Series[2].Points.AddXY(k, datos[2][double.Parse(k.ToString())]);
+                    chart1.Series[2].Points.AddXY(k, datos[2][k]);
                 }
                 foreach (double k in datos[3].Keys)
                 {
                     chart1.Series[3].Color = Color.Violet;
-                    chart1.Series[3].Points.AddXY(k, datos[3][double.Parse(k.ToString())]);
+                    chart1.Series[3].Points.AddXY(k, datos[3][k]);
                 }
                 foreach (double k in datos[4].Keys)
                 {
                     chart1.Series[4].Color = Color.DeepSkyBlue;
-                    chart1.Series[4].Points.AddXY(k, datos[4][double.Parse(k.ToString())]);
+                    chart1.Series[4].Points.AddXY(k, datos[4][k]);
                 }
                 foreach (double k in datos[5].Keys)
                 {
                     chart1.Series[5].Color = Color.DeepSkyBlue;
-                    chart1.Series[5].Points.AddXY(k, datos[5][double.Parse(k.ToString())]);
+                    chart1.Series[5].Points.AddXY(k, datos[5][k]);
                 }
                 foreach (double k in datos[6].Keys)
                 {
                     chart1.Series[6].Color = Color.Red;
-                    chart1.Series[6].Points.AddXY(k, datos[6][double.Parse(k.ToString())]);
+                    chart1.Series[6].Points.AddXY(k, datos[6][k]);
                 }
 
                 chart1.Series[7].MarkerSize = 5;
@@ -221,7 +221,7 @@ namespace EvaNu
                     
                     foreach (double k in datos[7].Keys)
                     {
-                           chart1.Series[7].Points.AddXY(k, datos[7][double.Parse(k.ToString())]);
+                           chart1.Series[7].Points.AddXY(k, datos[7][k]);
                         
                     }
 
