@@ -140,7 +140,7 @@ namespace EvaNu
             reportparametros.Add(new ReportParameter("c_97", down.C_P97.ToString().Replace(',', '.')));
             reportparametros.Add(new ReportParameter("txtpesoreal", _peso.ToString().Replace(',', '.') + " kilos"));
             reportparametros.Add(new ReportParameter("txtpesosegunedad", down.P_MED.ToString().Replace(',', '.') + " kilos"));
-            reportparametros.Add(new ReportParameter("txtpercentilpeso", down.Canal_PE.ToString().Replace('P', ' ')));
+            reportparametros.Add(new ReportParameter("txtpercentilpeso", down.Canal_PE.Replace('P', ' ')));
             // Adequacy is the real value as a percentage of the age median, rounded to one
             // decimal. For example, a weight of 12 kg against a median of 15 kg gives 80 %. A
             // median of 0 does not throw; double division yields Infinity or NaN instead.
@@ -155,7 +155,7 @@ namespace EvaNu
             reportparametros.Add(new ReportParameter("txtrangopesos", down.P_P10.ToString().Replace(',', '.') + " a " + down.P_P90.ToString().Replace(',', '.') + " kilos"));
             reportparametros.Add(new ReportParameter("txttallareal", _talla.ToString().Replace(',', '.') + " cms"));
             reportparametros.Add(new ReportParameter("txttallasegunedad", down.T_MED.ToString().Replace(',', '.') + " cms"));
-            reportparametros.Add(new ReportParameter("txtpercentiltalla", down.Canal_TE.ToString().Replace('P', ' ')));
+            reportparametros.Add(new ReportParameter("txtpercentiltalla", down.Canal_TE.Replace('P', ' ')));
             double adec2 = 100.0 * _talla / down.T_MED;
             adec2 = Math.Round(adec2, 1);
             reportparametros.Add(new ReportParameter("txtadectalla", adec2.ToString().Replace(',', '.') + " %"));
@@ -165,7 +165,7 @@ namespace EvaNu
             reportparametros.Add(new ReportParameter("txtrangotallas", down.T_P10.ToString().Replace(',', '.') + " a " + down.T_P90.ToString().Replace(',', '.') + " cms"));
             reportparametros.Add(new ReportParameter("txtcraneoreal", _craneo.ToString().Replace(',', '.') + " cms"));
             reportparametros.Add(new ReportParameter("txtcraneosegunedad", down.C_MED.ToString().Replace(',', '.') + " cms"));
-            reportparametros.Add(new ReportParameter("txtpercentilcraneo", down.Canal_CR.ToString().Replace('P', ' ')));
+            reportparametros.Add(new ReportParameter("txtpercentilcraneo", down.Canal_CR.Replace('P', ' ')));
             double adec3 = 100.0 * _craneo / down.C_MED;
             adec3 = Math.Round(adec3, 1);
             reportparametros.Add(new ReportParameter("txtadeccraneo", adec3.ToString().Replace(',', '.') + " %"));
