@@ -125,7 +125,7 @@ namespace EvaNu
          
             reportParameterCollection.Add(new ReportParameter("txtprof", usuario.UsuProfesion1));
             reportParameterCollection.Add(new ReportParameter("txtnomusu", usuario.UsuNom1));
-            reportParameterCollection.Add(new ReportParameter("txtversion", "Software EvaNu© v." + Application.ProductVersion.ToString() + " de BelvoZa®"));
+            reportParameterCollection.Add(new ReportParameter("txtversion", "Software EvaNu© v." + Application.ProductVersion + " de BelvoZa®"));
             // double.ToString uses the current culture, so the decimal separator on the report
             // follows the machine's regional settings.
             reportParameterCollection.Add(new ReportParameter("txttricipital", "Pliegue Tricipital: " + _tricipital.ToString() + " mms."));
@@ -259,7 +259,7 @@ namespace EvaNu
 
             reportParameterCollection.Add(new ReportParameter("txtprof", usuario.UsuProfesion1));
             reportParameterCollection.Add(new ReportParameter("txtnomusu", usuario.UsuNom1));
-            reportParameterCollection.Add(new ReportParameter("txtversion", "Software EvaNu© v." + Application.ProductVersion.ToString() + " de BelvoZa®"));
+            reportParameterCollection.Add(new ReportParameter("txtversion", "Software EvaNu© v." + Application.ProductVersion + " de BelvoZa®"));
             reportParameterCollection.Add(new ReportParameter("txttricipital", "Pliegue Tricipital: " + _tricipital.ToString() + " mms."));
             reportParameterCollection.Add(new ReportParameter("txtbraquial", "Circunferencia Braquial: " + _braquial.ToString() + " mms."));
             if (_sistolica > 0 && _diastolica > 0)
@@ -405,19 +405,19 @@ namespace EvaNu
             string mimeType;
             string encoding;
             string extension;
-            string cedula = "";
+            string fecha = "";
             // Only the month gets a leading zero, and only below 10. Day 5 of month 3 gives
             // "5-03-" and month 11 gives "5-11-", each followed by the year. The day is never
             // padded.
             if (DateTime.Today.Month < 10)
             {
-                cedula = DateTime.Today.Day + "-" + "0" + DateTime.Today.Month + "-" + DateTime.Today.Year;
+                fecha = DateTime.Today.Day + "-" + "0" + DateTime.Today.Month + "-" + DateTime.Today.Year;
             }
             else
             {
-                cedula = DateTime.Today.Day + "-" + DateTime.Today.Month + "-" + DateTime.Today.Year;
+                fecha = DateTime.Today.Day + "-" + DateTime.Today.Month + "-" + DateTime.Today.Year;
             }
-            string fase = cedula + "  " + _nombre;
+            string nombreArchivo = fecha + "  " + _nombre;
             // Rendering happens before the save dialog. A cancelled dialog still costs a full
             // render but writes no file.
             byte[] bytes = this.reportViewer1.LocalReport.Render(
@@ -429,7 +429,7 @@ namespace EvaNu
             fichero.Filter = "*PDF files (*.pdf)|*.pdf";
             fichero.FilterIndex = 2;
             fichero.RestoreDirectory = true;
-            fichero.FileName = fase;
+            fichero.FileName = nombreArchivo;
             if (fichero.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 using (FileStream stream = new FileStream(fichero.FileName, FileMode.Create))
@@ -465,7 +465,7 @@ namespace EvaNu
             string encoding;
             string extension;
 
-            string fase = "Evaluación Nutricional "+ PrimeraMayus(_nombre);
+            string nombreArchivo = "Evaluación Nutricional "+ PrimeraMayus(_nombre);
             byte[] bytes = this.reportViewer1.LocalReport.Render(
             "PDF", null, out mimeType, out encoding, out extension,
             out streamids, out warnings);
@@ -475,8 +475,8 @@ namespace EvaNu
             fichero.Filter = "*PDF files (*.pdf)|*.pdf";
             fichero.FilterIndex = 2;
             fichero.RestoreDirectory = true;
-            fichero.FileName = fase;
-            string nombreEval = Application.StartupPath + @"\" + fase + ".pdf";
+            fichero.FileName = nombreArchivo;
+            string nombreEval = Application.StartupPath + @"\" + nombreArchivo + ".pdf";
             // FileMode.Create silently overwrites an earlier file with the same name in the
             // startup folder.
             using (FileStream stream = new FileStream(nombreEval, FileMode.Create))
@@ -487,7 +487,7 @@ namespace EvaNu
 
             }
             // The date here is zero-padded day-month-year, unlike the file name built in pdf().
-            var correo = new EnviarCorreo("", nombreEval, fase + " "+ DateTime.Today.ToString("dd-MM-yyyy"), new string[] {"3",_sexo,_nombre, DateTime.Today.ToString("dd-MM-yyyy")});
+            var correo = new EnviarCorreo("", nombreEval, nombreArchivo + " "+ DateTime.Today.ToString("dd-MM-yyyy"), new string[] {"3",_sexo,_nombre, DateTime.Today.ToString("dd-MM-yyyy")});
             correo.ShowDialog();
         }
 
