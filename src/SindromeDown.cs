@@ -707,12 +707,12 @@ namespace EvaNu
             abrir.FileName = "";
             abrir.InitialDirectory = Application.StartupPath;
             abrir.Filter = "Text Files (.txt)|*.txt|All Files (*.*)|*.*";
-            string strin = "";
+            string texto = "";
             if (abrir.ShowDialog() == DialogResult.OK)
             {
                 // The file is read before the evaluation runs, so a failed evaluation discards
                 // what was read.
-                strin = System.IO.File.ReadAllText(abrir.FileName, System.Text.Encoding.UTF8);
+                texto = System.IO.File.ReadAllText(abrir.FileName, System.Text.Encoding.UTF8);
             }
             abrir.FileName = abierto;
 
@@ -760,7 +760,7 @@ namespace EvaNu
                     "Estado Crecimiento: " + down.Estado_Talla.ToUpper() + Environment.NewLine +
                     "Estado Perímetro Craneano: " + down.Estado_Craneo.ToUpper();
 
-                Clipboard.SetText(strin + Environment.NewLine + Environment.NewLine + datos_eva);
+                Clipboard.SetText(texto + Environment.NewLine + Environment.NewLine + datos_eva);
                 MessageBox.Show("¡ Evaluación copiada en Porta Papeles, CTRL + V para pegar texto !", "", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
