@@ -262,7 +262,7 @@ namespace EvaNu
             {
                 fecha = DateTime.Today.Day + "-" + DateTime.Today.Month + "-" + DateTime.Today.Year;
             }
-            string ruta = fecha + " - " + _nombre;
+            string nombreArchivo = fecha + " - " + _nombre;
             Warning[] otros;
             string[] corrientes;
             string mime;
@@ -275,7 +275,7 @@ namespace EvaNu
             sfd.Filter = "*PDF files (*.pdf)|*.pdf";
             sfd.FilterIndex = 2;
             sfd.RestoreDirectory = true;
-            sfd.FileName = ruta;
+            sfd.FileName = nombreArchivo;
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 // FileMode.Create overwrites any existing file with the chosen name.
