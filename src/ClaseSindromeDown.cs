@@ -94,25 +94,25 @@ namespace EvaNu
         /// </summary>
         public int GetIndex(int años, int meses)
         {
-            int tmp = 0;
+            int indice = 0;
 
             if (años > 0)
             {
-                tmp = años * 12;
+                indice = años * 12;
                 
                 // A months value of 13 or 18 overrides the years, so años=2 with meses=18 gives 18
                 // and not 24.
                 if (meses == 13) {
-                    tmp = 13;
+                    indice = 13;
                 }
                 if (meses == 18) {
-                    tmp = 18;
+                    indice = 18;
                 }
             }
             else {
-                tmp = meses;
+                indice = meses;
             }
-            return tmp;
+            return indice;
         }
 
         /// <summary>
@@ -439,14 +439,14 @@ namespace EvaNu
             OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
             string tabla = "";
-            bool cambiar = false;
+            bool menor = false;
 
             // In the under-36 range the menor flag makes GetEdad return 36 as 36, which keeps the
             // axis in months. In the other range the 36 row becomes 3.
             if (indice < 36)
             {
                 tabla = "SELECT * FROM down_peso_" + sexo + " WHERE MESES <= 36";
-                cambiar = true;
+                menor = true;
             }
             else
             {
@@ -475,7 +475,7 @@ namespace EvaNu
                     try
                     {
                         int meses = int.Parse(da.GetValue(0).ToString());
-                        int edad = GetEdad(meses, cambiar);
+                        int edad = GetEdad(meses, menor);
 
                         double P3 = da.GetDouble(1);
                         double P10 = da.GetDouble(2);
@@ -483,7 +483,7 @@ namespace EvaNu
                         double P50 = da.GetDouble(4);
                         double P75 = da.GetDouble(5);
                         double P90 = da.GetDouble(6);
-                        double P99 = da.GetDouble(7);
+                        double P97 = da.GetDouble(7);
 
                         // Only keys that GetEdad turns into whole years are distinct in years. A
                         // months key above 36 that is not a multiple of 12 passes through as a raw
@@ -495,7 +495,7 @@ namespace EvaNu
                         D_PMED.Add(edad, P50);
                         D_P_75.Add(edad, P75);
                         D_P_90.Add(edad, P90);
-                        D_P_97.Add(edad, P99);
+                        D_P_97.Add(edad, P97);
                     }
                     catch (Exception ex)
                     {
@@ -517,12 +517,12 @@ namespace EvaNu
             OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
             string tabla = "";
-            bool cambiar = false;
+            bool menor = false;
 
             if (indice < 36)
             {
                 tabla = "SELECT * FROM down_talla_" + sexo + " WHERE MESES <= 36";
-                cambiar = true;
+                menor = true;
             }
             else
             {
@@ -546,7 +546,7 @@ namespace EvaNu
                     try
                     {
                         int meses = int.Parse(da.GetValue(0).ToString());
-                        int edad = GetEdad(meses, cambiar);
+                        int edad = GetEdad(meses, menor);
 
                         double P3 = da.GetDouble(1);
                         double P10 = da.GetDouble(2);
@@ -554,7 +554,7 @@ namespace EvaNu
                         double P50 = da.GetDouble(4);
                         double P75 = da.GetDouble(5);
                         double P90 = da.GetDouble(6);
-                        double P99 = da.GetDouble(7);
+                        double P97 = da.GetDouble(7);
 
                         D_T_03.Add(edad, P3);
                         D_T_10.Add(edad, P10);
@@ -562,7 +562,7 @@ namespace EvaNu
                         D_TMED.Add(edad, P50);
                         D_T_75.Add(edad, P75);
                         D_T_90.Add(edad, P90);
-                        D_T_97.Add(edad, P99);
+                        D_T_97.Add(edad, P97);
                     }
                     catch (Exception ex)
                     {
@@ -584,12 +584,12 @@ namespace EvaNu
             OleDbConnection conn = new OleDbConnection(strCon);
             conn.Open();
             string tabla = "";
-            bool cambiar = false;
+            bool menor = false;
 
             if (indice < 36)
             {
                 tabla = "SELECT * FROM down_craneo_" + sexo + " WHERE MESES <= 36";
-                cambiar = true;
+                menor = true;
             }
             else
             {
@@ -614,7 +614,7 @@ namespace EvaNu
                     try
                     {
                         int meses = int.Parse(da.GetValue(0).ToString());
-                        int edad = GetEdad(meses, cambiar);
+                        int edad = GetEdad(meses, menor);
 
                         double P3 = da.GetDouble(1);
                         double P10 = da.GetDouble(2);
@@ -622,7 +622,7 @@ namespace EvaNu
                         double P50 = da.GetDouble(4);
                         double P75 = da.GetDouble(5);
                         double P90 = da.GetDouble(6);
-                        double P99 = da.GetDouble(7);
+                        double P97 = da.GetDouble(7);
 
                         D_C_03.Add(edad, P3);
                         D_C_10.Add(edad, P10);
@@ -630,7 +630,7 @@ namespace EvaNu
                         D_CMED.Add(edad, P50);
                         D_C_75.Add(edad, P75);
                         D_C_90.Add(edad, P90);
-                        D_C_97.Add(edad, P99);
+                        D_C_97.Add(edad, P97);
                     }
                     catch (Exception ex)
                     {
@@ -653,27 +653,27 @@ namespace EvaNu
         /// </summary>
         public void GraficoHistorial(string rut)
         {
-            string strCon2 = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial;
-            OleDbConnection connn = new OleDbConnection(strCon2);
-            connn.Open();
-            OleDbCommand cmm = new OleDbCommand("SELECT edad, peso, talla, craneo FROM HistorialSindromeDown WHERE rut = ? ORDER BY meses DESC", connn);
-            cmm.Parameters.AddWithValue("?", rut ?? "");
-            OleDbDataReader dd = cmm.ExecuteReader();
+            string strCon = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.historial;
+            OleDbConnection conn = new OleDbConnection(strCon);
+            conn.Open();
+            OleDbCommand cmd = new OleDbCommand("SELECT edad, peso, talla, craneo FROM HistorialSindromeDown WHERE rut = ? ORDER BY meses DESC", conn);
+            cmd.Parameters.AddWithValue("?", rut ?? "");
+            OleDbDataReader dr = cmd.ExecuteReader();
             PesoPac.Clear();
             TallaPac.Clear();
             CraneoPac.Clear();
 
-            if (dd.HasRows)
+            if (dr.HasRows)
             {
-                while (dd.Read())
+                while (dr.Read())
                 {
                     try
                     {
                         //Obtener Variables
-                        int meses_edad = int.Parse(dd.GetValue(0).ToString());
-                        double peso = dd.GetDouble(1);
-                        double talla = dd.GetDouble(2);
-                        double craneo = dd.GetDouble(3);
+                        int meses_edad = int.Parse(dr.GetValue(0).ToString());
+                        double peso = dr.GetDouble(1);
+                        double talla = dr.GetDouble(2);
+                        double craneo = dr.GetDouble(3);
 
                         //Convertir meses a edad
                         int edad = 0;
@@ -696,7 +696,7 @@ namespace EvaNu
                 }
             }
 
-            connn.Close();
+            conn.Close();
         }
 
         #endregion
@@ -716,11 +716,11 @@ namespace EvaNu
             // literal between # signs. Only the rut is sent as a parameter.
             String[] fecha = eva.ToString("dd-MM-yyyy").Split(new char[] { '-' });
 
-            String actual = fecha[2];
+            String año = fecha[2];
             String mes = fecha[1];
-            String ayer = fecha[0];
+            String dia = fecha[0];
 
-            String count = "SELECT COUNT(*) FROM HistorialSindromeDown WHERE rut = ? AND eva = #" + actual + "-" + mes + "-" + ayer + "#";
+            String count = "SELECT COUNT(*) FROM HistorialSindromeDown WHERE rut = ? AND eva = #" + año + "-" + mes + "-" + dia + "#";
 
             OleDbCommand cmd = new OleDbCommand(count, conn);
             cmd.Parameters.AddWithValue("?", rut ?? "");

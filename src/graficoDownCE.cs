@@ -124,7 +124,7 @@ namespace EvaNu
         }
    
 
-        private void grafico_incrementos_Load(object sender, EventArgs e)
+        private void graficoDownCE_Load(object sender, EventArgs e)
         {
             this.WindowState = FormWindowState.Maximized;
 
@@ -169,7 +169,7 @@ namespace EvaNu
                 {
                     chart1.Series[0].Color = Color.Red;
                   
-                        chart1.Series[0].Points.AddXY(k, datos[0][double.Parse(k.ToString())]);
+                        chart1.Series[0].Points.AddXY(k, datos[0][k]);
                    
                    
                 }
@@ -177,32 +177,32 @@ namespace EvaNu
                 {
                     chart1.Series[1].Color = Color.DeepSkyBlue;
 
-                    chart1.Series[1].Points.AddXY(k, datos[1][double.Parse(k.ToString())]);
+                    chart1.Series[1].Points.AddXY(k, datos[1][k]);
                 }
                 foreach (double k in datos[2].Keys)
                 {
                     chart1.Series[2].Color = Color.DeepSkyBlue;
-                    chart1.Series[2].Points.AddXY(k, datos[2][double.Parse(k.ToString())]);
+                    chart1.Series[2].Points.AddXY(k, datos[2][k]);
                 }
                 foreach (double k in datos[3].Keys)
                 {
                     chart1.Series[3].Color = Color.Violet;
-                    chart1.Series[3].Points.AddXY(k, datos[3][double.Parse(k.ToString())]);
+                    chart1.Series[3].Points.AddXY(k, datos[3][k]);
                 }
                 foreach (double k in datos[4].Keys)
                 {
                     chart1.Series[4].Color = Color.DeepSkyBlue;
-                    chart1.Series[4].Points.AddXY(k, datos[4][double.Parse(k.ToString())]);
+                    chart1.Series[4].Points.AddXY(k, datos[4][k]);
                 }
                 foreach (double k in datos[5].Keys)
                 {
                     chart1.Series[5].Color = Color.DeepSkyBlue;
-                    chart1.Series[5].Points.AddXY(k, datos[5][double.Parse(k.ToString())]);
+                    chart1.Series[5].Points.AddXY(k, datos[5][k]);
                 }
                 foreach (double k in datos[6].Keys)
                 {
                     chart1.Series[6].Color = Color.Red;
-                    chart1.Series[6].Points.AddXY(k, datos[6][double.Parse(k.ToString())]);
+                    chart1.Series[6].Points.AddXY(k, datos[6][k]);
                 }
 
                 chart1.Series[7].MarkerSize = 5;
@@ -221,7 +221,7 @@ namespace EvaNu
                     
                     foreach (double k in datos[7].Keys)
                     {
-                           chart1.Series[7].Points.AddXY(k, datos[7][double.Parse(k.ToString())]);
+                           chart1.Series[7].Points.AddXY(k, datos[7][k]);
                         
                     }
 
@@ -238,7 +238,7 @@ namespace EvaNu
 
         }
 
-        private void graficoDownTE_ResizeEnd(object sender, EventArgs e)
+        private void graficoDownCE_ResizeEnd(object sender, EventArgs e)
         {
             Console.WriteLine(this.Width+"x"+this.Height);
 
@@ -448,8 +448,8 @@ namespace EvaNu
             this.MinimumSize = new Size(930, 500);
             this.Name = "graficoDownCE";
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.Load += new EventHandler(this.grafico_incrementos_Load);
-            this.ResizeEnd += new EventHandler(this.graficoDownTE_ResizeEnd);
+            this.Load += new EventHandler(this.graficoDownCE_Load);
+            this.ResizeEnd += new EventHandler(this.graficoDownCE_ResizeEnd);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             ((ISupportInitialize)(this.chart1)).EndInit();
