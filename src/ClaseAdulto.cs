@@ -858,16 +858,16 @@ namespace EvaNu
         }
 
         /// <summary>
-        /// v1 and v2 are the protein and fat fractions, and carbohydrate takes the remainder. For
-        /// example, 0.2 and 0.3 leave 0.5. If the two fractions sum above 1, the carbohydrate grams
-        /// come out negative.
+        /// fraccionProteinas and fraccionLipidos are the protein and fat fractions, and carbohydrate
+        /// takes the remainder. For example, 0.2 and 0.3 leave 0.5. If the two fractions sum above
+        /// 1, the carbohydrate grams come out negative.
         /// </summary>
-        public void determinarCalculodeMacronutrientes(double v1, double v2)
+        public void determinarCalculodeMacronutrientes(double fraccionProteinas, double fraccionLipidos)
         {
-            double v3 = 1 - (v1 + v2);
-            Proteinas = Math.Round(((GasEneTot1 * v1) / 4), 2);
-            Lipidos = Math.Round(((GasEneTot1 * v2) / 9), 2);
-            Hidratos = Math.Round(((GasEneTot1 * v3) / 4), 2);
+            double fraccionHidratos = 1 - (fraccionProteinas + fraccionLipidos);
+            Proteinas = Math.Round(((GasEneTot1 * fraccionProteinas) / 4), 2);
+            Lipidos = Math.Round(((GasEneTot1 * fraccionLipidos) / 9), 2);
+            Hidratos = Math.Round(((GasEneTot1 * fraccionHidratos) / 4), 2);
         }
 
 
@@ -910,18 +910,18 @@ namespace EvaNu
         /// Same as the default overload, but it uses the custom protein and fat fractions, with
         /// carbohydrate taking the remainder.
         /// </summary>
-        public void determinarCalculodeDescuentoPonderal(double v1, double v2)
+        public void determinarCalculodeDescuentoPonderal(double fraccionProteinas, double fraccionLipidos)
         {
-            double v3 = 1 - (v1 + v2);
+            double fraccionHidratos = 1 - (fraccionProteinas + fraccionLipidos);
             if (Diagnostico_Nut == "OBESIDAD" || Diagnostico_Nut == "SOBREPESO")
             {
                 Mensaje_Ponderal = "RECOMENDACIONES NUTRICIONALES SUGERIDAS PARA REDUCCION PONDERAL";
                 auodes = "Descuento calórico";
                 GasEneTot2 = Math.Round((GasEneTot1 - 500), 2);
                 DesCal = 500;
-                Proteinas2 = Math.Round(((GasEneTot2 * v1) / 4), 2);
-                Lipidos2 = Math.Round(((GasEneTot2 * v2) / 9), 2);
-                Hidratos2 = Math.Round(((GasEneTot2 * v3) / 4), 2);
+                Proteinas2 = Math.Round(((GasEneTot2 * fraccionProteinas) / 4), 2);
+                Lipidos2 = Math.Round(((GasEneTot2 * fraccionLipidos) / 9), 2);
+                Hidratos2 = Math.Round(((GasEneTot2 * fraccionHidratos) / 4), 2);
             }
             else if (Diagnostico_Nut == "DEFICIT DE PESO")
             {
@@ -929,9 +929,9 @@ namespace EvaNu
                 auodes = "Aumento calórico";
                 GasEneTot2 = Math.Round((GasEneTot1 + 500), 2);
                 DesCal = 500;
-                Proteinas2 = Math.Round(((GasEneTot2 * v1) / 4), 2);
-                Lipidos2 = Math.Round(((GasEneTot2 * v2) / 9), 2);
-                Hidratos2 = Math.Round(((GasEneTot2 * v3) / 4), 2);
+                Proteinas2 = Math.Round(((GasEneTot2 * fraccionProteinas) / 4), 2);
+                Lipidos2 = Math.Round(((GasEneTot2 * fraccionLipidos) / 9), 2);
+                Hidratos2 = Math.Round(((GasEneTot2 * fraccionHidratos) / 4), 2);
             }
 
 
