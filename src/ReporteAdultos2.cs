@@ -325,8 +325,8 @@ namespace EvaNu
         {
             
             // Sends the report to print directly, with no dialog, unlike imprimira.
-            AutoPrintCls Print = new AutoPrintCls(reportViewer1.LocalReport);
-            Print.Print();
+            AutoPrintCls report = new AutoPrintCls(reportViewer1.LocalReport);
+            report.Print();
         }
         public void imprimira()
         {
