@@ -1437,11 +1437,7 @@ namespace EvaNu
 
         public double diferenciapesoreal(double x, double y)
         {
-            double Dif_Peso_Real = (x - y);
-
-           
-
-            return  Dif_Peso_Real ;
+            return x - y;
         }
 
         public double PorcentajeAdecuacionalamediana(double x, double y)

@@ -63,8 +63,7 @@ namespace EvaNu
         public decimal TruncateDecimal(decimal value, int precision)
         {
             decimal step = (decimal)Math.Pow(10, precision);
-            decimal tmp = Math.Truncate(step * value);
-            return tmp / step;
+            return Math.Truncate(step * value) / step;
         }
 
 
@@ -396,8 +395,7 @@ namespace EvaNu
             // ToTitleCase leaves words that are entirely upper case unchanged, so the name is
             // lowered first. Example: "ANA DIAZ" becomes "ana diaz", then "Ana Diaz". The result
             // depends on the current culture.
-            TextInfo myTI = CultureInfo.CurrentCulture.TextInfo;
-            return myTI.ToTitleCase(nombre.ToLower());
+            return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(nombre.ToLower());
         }
 
         public void pdfapaciente()
