@@ -1277,9 +1277,6 @@ namespace EvaNu
                         EQ_KG_MAS_2DS = Math.Round((preimc * vMAS2DS) / 10000, 1);
                         EQ_KG_MAS_3DS = Math.Round((preimc * vMAS3DS) / 10000, 1);
 
-                        double s = ((Talla * Talla) / 10000);
-                        double pesocorporal = Peso;
-
                         L =  data.GetDouble(2);
                         M  =  data.GetDouble(3);
                         S =  data.GetDouble(4);
@@ -1399,9 +1396,6 @@ namespace EvaNu
                         EQ_KG_MAS_1DS = Math.Round((preimc * vMAS1DS) / 10000, 1);
                         EQ_KG_MAS_2DS = Math.Round((preimc * vMAS2DS) / 10000, 1);
                         EQ_KG_MAS_3DS = Math.Round((preimc * vMAS3DS) / 10000, 1);
-
-                        double s = ((Talla * Talla) / 10000);
-                        double pesocorporal = Peso;
 
                         L =  data.GetDouble(2);
                         M =  data.GetDouble(3);
