@@ -71,8 +71,8 @@ namespace EvaNu
         {
             // The preview uses percent zoom. datosimprimir switches the viewer to PageWidth.
             reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.Percent;
-            // datos is called before the letterhead, professional name and profession are read
-            // from usuario.
+            // obtenerusuario is called before the letterhead, professional name and profession are
+            // read from usuario.
             usuario.obtenerusuario(24);
             Microsoft.Reporting.WinForms.ReportParameterCollection reportparameter = new Microsoft.Reporting.WinForms.ReportParameterCollection();
             reportparameter.Add(new ReportParameter("txtNombre", (sr + " " + adulto.Nombre1).ToUpper()));
