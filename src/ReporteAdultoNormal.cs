@@ -148,12 +148,12 @@ namespace EvaNu
             {
                 // The match is exact, parentheses included. Any other value, empty included,
                 // prints the reading without a qualifier.
-                string uso = adulto.comboHGT;
-                if (uso == "(en ayunas)")
+                string tipoHGT = adulto.comboHGT;
+                if (tipoHGT == "(en ayunas)")
                 {
                     parametro.Add(new ReportParameter("txthgt", "Hgt (en ayunas): " + hgt + " mg/dl"));
                 }
-                else if (uso == "(postprandial)")
+                else if (tipoHGT == "(postprandial)")
                 {
                     parametro.Add(new ReportParameter("txthgt", "Hgt (postprandrial): " + hgt + " mg/dl"));
                 }
@@ -294,12 +294,12 @@ namespace EvaNu
             }
             else
             {
-                string valor = adulto.comboHGT;
-                if (valor == "(en ayunas)")
+                string tipoHGT = adulto.comboHGT;
+                if (tipoHGT == "(en ayunas)")
                 {
                     parametro.Add(new ReportParameter("txthgt", "Hgt (en ayunas): " + hgt + " mg/dl"));
                 }
-                else if (valor == "(postprandial)")
+                else if (tipoHGT == "(postprandial)")
                 {
                     parametro.Add(new ReportParameter("txthgt", "Hgt (postprandrial): " + hgt + " mg/dl"));
                 }
