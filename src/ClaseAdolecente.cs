@@ -1277,9 +1277,6 @@ namespace EvaNu
                         EQ_KG_MAS_2DS = Math.Round((preimc * vMAS2DS) / 10000, 1);
                         EQ_KG_MAS_3DS = Math.Round((preimc * vMAS3DS) / 10000, 1);
 
-                        double s = ((Talla * Talla) / 10000);
-                        double pesocorporal = Peso;
-
                         L =  data.GetDouble(2);
                         M  =  data.GetDouble(3);
                         S =  data.GetDouble(4);
@@ -1400,9 +1397,6 @@ namespace EvaNu
                         EQ_KG_MAS_2DS = Math.Round((preimc * vMAS2DS) / 10000, 1);
                         EQ_KG_MAS_3DS = Math.Round((preimc * vMAS3DS) / 10000, 1);
 
-                        double s = ((Talla * Talla) / 10000);
-                        double pesocorporal = Peso;
-
                         L =  data.GetDouble(2);
                         M =  data.GetDouble(3);
                         S =  data.GetDouble(4);
@@ -1437,11 +1431,7 @@ namespace EvaNu
 
         public double diferenciapesoreal(double x, double y)
         {
-            double Dif_Peso_Real = (x - y);
-
-           
-
-            return  Dif_Peso_Real ;
+            return x - y;
         }
 
         public double PorcentajeAdecuacionalamediana(double x, double y)

@@ -63,8 +63,7 @@ namespace EvaNu
         public decimal TruncateDecimal(decimal value, int precision)
         {
             decimal step = (decimal)Math.Pow(10, precision);
-            decimal tmp = Math.Truncate(step * value);
-            return tmp / step;
+            return Math.Truncate(step * value) / step;
         }
 
 
@@ -72,8 +71,8 @@ namespace EvaNu
         {
             // The preview uses percent zoom. datosimprimir switches the viewer to PageWidth.
             reportViewer1.ZoomMode = Microsoft.Reporting.WinForms.ZoomMode.Percent;
-            // datos is called before the letterhead, professional name and profession are read
-            // from usuario.
+            // obtenerusuario is called before the letterhead, professional name and profession are
+            // read from usuario.
             usuario.obtenerusuario(24);
             Microsoft.Reporting.WinForms.ReportParameterCollection reportparameter = new Microsoft.Reporting.WinForms.ReportParameterCollection();
             reportparameter.Add(new ReportParameter("txtNombre", (sr + " " + adulto.Nombre1).ToUpper()));
@@ -325,8 +324,8 @@ namespace EvaNu
         {
             
             // Sends the report to print directly, with no dialog, unlike imprimira.
-            AutoPrintCls Print = new AutoPrintCls(reportViewer1.LocalReport);
-            Print.Print();
+            AutoPrintCls report = new AutoPrintCls(reportViewer1.LocalReport);
+            report.Print();
         }
         public void imprimira()
         {
@@ -396,8 +395,7 @@ namespace EvaNu
             // ToTitleCase leaves words that are entirely upper case unchanged, so the name is
             // lowered first. Example: "ANA DIAZ" becomes "ana diaz", then "Ana Diaz". The result
             // depends on the current culture.
-            TextInfo myTI = CultureInfo.CurrentCulture.TextInfo;
-            return myTI.ToTitleCase(nombre.ToLower());
+            return CultureInfo.CurrentCulture.TextInfo.ToTitleCase(nombre.ToLower());
         }
 
         public void pdfapaciente()
