@@ -489,18 +489,18 @@ namespace EvaNu
                     PacNom = "xd";
                 }
 
-                String xd = "INSERT INTO HistorialAdolecente (Id, PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ("
+                String insercion = "INSERT INTO HistorialAdolecente (Id, PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ("
                    + Id + ", ?, ?, "
                    + Num(PacPeso) + ", " + Num(PacEstatura) + ", ?, ?, "
                    + Num(PacMesesdevida) + ", ?, ?, " + Num(PorcentajeTalla) + ", "
                    + Num(PorcentajePeso) + ", " + PerimetroCraneano + ", ?, ?, ?, "
                    + Num(pmin) + ", " + Num(pmax) + ", " + Num(pulso) + ", " + Num(hgt) + ", " + Num(cintura) + ")";
 
-                String xdd = "INSERT INTO HistorialAdolecente (Id, PacRut) VALUES ("
+                String insercion_rut = "INSERT INTO HistorialAdolecente (Id, PacRut) VALUES ("
                    + Id + ", ?)";
                 
                 Console.WriteLine("////////////////////////////////////////////");
-                Console.WriteLine(xdd);
+                Console.WriteLine(insercion_rut);
                 if (lector.HasRows)
                 {
                     Console.WriteLine("\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\");
@@ -512,7 +512,7 @@ namespace EvaNu
                 // The whole adolescent row is written. The parameters are in ? order: PacRut,
                 // PacNom, PacFechana, PacFechaEv, EvalNombre, TipoMedicion, DiagnosticoNutricional,
                 // EstadoCrecimiento, sexo. Id and the numbers are placed in the text.
-                comando_nuevo = new OleDbCommand(xd, c2);
+                comando_nuevo = new OleDbCommand(insercion, c2);
                 comando_nuevo.Parameters.AddWithValue("?", PacRut);
                 comando_nuevo.Parameters.AddWithValue("?", PacNom);
                 comando_nuevo.Parameters.AddWithValue("?", PacFechana);
