@@ -61,7 +61,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var datagvnew = new Historial(_rut, "prematuros");
 
                 ninno.ObtenerDatosAntiguos_prematuro(rutas.historial, _rut);
                 dataGridView1.DataSource = ninno.ds.Tables[0];
@@ -116,7 +115,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var datagvnew = new Historial(_rut, "niño");
 
                 ninno.ObtenerDatosAntiguos_incrementos(rutas.historial, _rut);
                 dataGridView1.DataSource = ninno.ds.Tables[0];
@@ -160,7 +158,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var datagvnew = new Historial(_rut, "niño");
 
                 ninno.ObtenerDatosAntiguos(rutas.historial, _rut);
                 dataGridView1.DataSource = ninno.ds.Tables[0];
@@ -204,7 +201,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var datagvnew = new Historial(_rut, "joven");
 
                 joven.ObtenerDatosAntiguos(rutas.historial, _rut);
                 dataGridView1.DataSource = joven.ds.Tables[0];
@@ -246,7 +242,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var datagvnew = new Historial(_rut, "embarazada");
 
                 emb.ObtenerDatosAntiguos(rutas.historial, _rut);
                 dataGridView1.DataSource = emb.ds.Tables[0];
@@ -284,7 +279,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var a = new Historial(_rut, "adulto");
 
                 adulto.ObtenerDatosAntiguos(rutas.historial, _rut);
                 dataGridView1.DataSource = adulto.ds.Tables[0];
@@ -323,7 +317,6 @@ namespace EvaNu
                     return;
                 }
                 dataGridView1.Visible = true;
-                var a = new Historial(_rut, "down");
 
                 down.ObtenerDatosAntiguos(_rut);
 
