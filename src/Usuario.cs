@@ -75,8 +75,8 @@ namespace EvaNu
             OleDbConnection c = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             c.Open();
             // The code is an Int32, so the concatenated text can only be a number.
-            OleDbCommand da = new OleDbCommand("SELECT * FROM usuario WHERE UsuCod = " + UsuCod, c);
-            OleDbDataReader dr = da.ExecuteReader();
+            OleDbCommand comando = new OleDbCommand("SELECT * FROM usuario WHERE UsuCod = " + UsuCod, c);
+            OleDbDataReader dr = comando.ExecuteReader();
             if (dr.HasRows)
             {
                 while (dr.Read())
@@ -124,8 +124,8 @@ namespace EvaNu
 
             try
             {
-                OleDbCommand da = new OleDbCommand("SELECT Numero FROM Version WHERE Id = 1", c);
-                OleDbDataReader dr = da.ExecuteReader();
+                OleDbCommand comando = new OleDbCommand("SELECT Numero FROM Version WHERE Id = 1", c);
+                OleDbDataReader dr = comando.ExecuteReader();
 
                 // If the table ever held several rows with Id 1, the last one read would be
                 // returned.
@@ -163,9 +163,9 @@ namespace EvaNu
             // stored version unchanged, and the caller gets no sign of it.
             try
             {
-                OleDbCommand da = new OleDbCommand("UPDATE Version SET Numero = ? WHERE Id = 1", c);
-                da.Parameters.AddWithValue("?", version);
-                da.ExecuteNonQuery();
+                OleDbCommand comando = new OleDbCommand("UPDATE Version SET Numero = ? WHERE Id = 1", c);
+                comando.Parameters.AddWithValue("?", version);
+                comando.ExecuteNonQuery();
             }
             catch
             {
