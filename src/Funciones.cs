@@ -44,7 +44,7 @@ namespace EvaNu
                 }
                 else
                 {
-                    return rut = "";
+                    return "";
                 }
             }
         }
