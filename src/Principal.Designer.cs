@@ -93,6 +93,7 @@ namespace EvaNu
             this.sindromeDownToolStripMenuItem.Size = new System.Drawing.Size(220, 22);
             this.sindromeDownToolStripMenuItem.Text = "Síndrome de Down";
             this.sindromeDownToolStripMenuItem.Click += new System.EventHandler(this.sindromeDownToolStripMenuItem_Click);
+            // 
             // adultosToolStripMenuItem
             // 
             this.adultosToolStripMenuItem.Name = "adultosToolStripMenuItem";
