@@ -75,8 +75,8 @@ namespace EvaNu
             OleDbConnection c = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + ruta.Db);
             c.Open();
             // The code is an Int32, so the concatenated text can only be a number.
-            OleDbCommand da = new OleDbCommand("SELECT * FROM usuario WHERE UsuCod = " + UsuCod, c);
-            OleDbDataReader dr = da.ExecuteReader();
+            OleDbCommand comando = new OleDbCommand("SELECT * FROM usuario WHERE UsuCod = " + UsuCod, c);
+            OleDbDataReader dr = comando.ExecuteReader();
             if (dr.HasRows)
             {
                 while (dr.Read())
@@ -124,8 +124,8 @@ namespace EvaNu
 
             try
             {
-                OleDbCommand da = new OleDbCommand("SELECT Numero FROM Version WHERE Id = 1", c);
-                OleDbDataReader dr = da.ExecuteReader();
+                OleDbCommand comando = new OleDbCommand("SELECT Numero FROM Version WHERE Id = 1", c);
+                OleDbDataReader dr = comando.ExecuteReader();
 
                 // If the table ever held several rows with Id 1, the last one read would be
                 // returned.
@@ -163,9 +163,9 @@ namespace EvaNu
             // stored version unchanged, and the caller gets no sign of it.
             try
             {
-                OleDbCommand da = new OleDbCommand("UPDATE Version SET Numero = ? WHERE Id = 1", c);
-                da.Parameters.AddWithValue("?", version);
-                da.ExecuteNonQuery();
+                OleDbCommand comando = new OleDbCommand("UPDATE Version SET Numero = ? WHERE Id = 1", c);
+                comando.Parameters.AddWithValue("?", version);
+                comando.ExecuteNonQuery();
             }
             catch
             {
@@ -489,18 +489,18 @@ namespace EvaNu
                     PacNom = "xd";
                 }
 
-                String xd = "INSERT INTO HistorialAdolecente (Id, PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ("
+                String insercion = "INSERT INTO HistorialAdolecente (Id, PacRut, PacNom, PacPeso, PacEstatura, PacFechana, PacFechaEv, PacMesesdevida, EvalNombre, TipoMedicion, PorcentajeTalla, PorcentajePeso, PerimetroCraneano, DiagnosticoNutricional, EstadoCrecimiento, sexo, pmin, pmax, pulso, hgt, cintura) VALUES ("
                    + Id + ", ?, ?, "
                    + Num(PacPeso) + ", " + Num(PacEstatura) + ", ?, ?, "
                    + Num(PacMesesdevida) + ", ?, ?, " + Num(PorcentajeTalla) + ", "
                    + Num(PorcentajePeso) + ", " + PerimetroCraneano + ", ?, ?, ?, "
                    + Num(pmin) + ", " + Num(pmax) + ", " + Num(pulso) + ", " + Num(hgt) + ", " + Num(cintura) + ")";
 
-                String xdd = "INSERT INTO HistorialAdolecente (Id, PacRut) VALUES ("
+                String insercion_rut = "INSERT INTO HistorialAdolecente (Id, PacRut) VALUES ("
                    + Id + ", ?)";
                 
                 Console.WriteLine("////////////////////////////////////////////");
-                Console.WriteLine(xdd);
+                Console.WriteLine(insercion_rut);
                 if (lector.HasRows)
                 {
                     Console.WriteLine("\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\\");
@@ -512,7 +512,7 @@ namespace EvaNu
                 // The whole adolescent row is written. The parameters are in ? order: PacRut,
                 // PacNom, PacFechana, PacFechaEv, EvalNombre, TipoMedicion, DiagnosticoNutricional,
                 // EstadoCrecimiento, sexo. Id and the numbers are placed in the text.
-                comando_nuevo = new OleDbCommand(xd, c2);
+                comando_nuevo = new OleDbCommand(insercion, c2);
                 comando_nuevo.Parameters.AddWithValue("?", PacRut);
                 comando_nuevo.Parameters.AddWithValue("?", PacNom);
                 comando_nuevo.Parameters.AddWithValue("?", PacFechana);
