@@ -467,6 +467,10 @@ namespace EvaNu
             txtestatura.Text = dataGridView1.Rows[rwindex].Cells[7].FormattedValue.ToString().Replace(',', '.');
             txtnombre.Text = dataGridView1.Rows[rwindex].Cells[2].FormattedValue.ToString();
             cmbposicion.SelectedValue = dataGridView1.Rows[rwindex].Cells[8].FormattedValue.ToString();
+            txtperimetrocraneano.Text = dataGridView1.Rows[rwindex].Cells[9].FormattedValue.ToString();
+            // The position is matched by exact text. If no item matches, FindStringExact returns
+            // -1 and the selection is cleared.
+            cmbposicion.SelectedIndex = cmbposicion.FindStringExact(dataGridView1.Rows[rwindex].Cells[8].FormattedValue.ToString());
             try
             {
                 // Both dates are expected as day-month-year joined by '-'. For example,
@@ -506,10 +510,6 @@ namespace EvaNu
             catch
             {
             }
-            txtperimetrocraneano.Text = dataGridView1.Rows[rwindex].Cells[9].FormattedValue.ToString();
-            // The position is matched by exact text. If no item matches, FindStringExact returns
-            // -1 and the selection is cleared.
-            cmbposicion.SelectedIndex = cmbposicion.FindStringExact(dataGridView1.Rows[rwindex].Cells[8].FormattedValue.ToString());
             lblestado.Visible = true;
             lblprueba.Visible = true;
             lblprueba.Text = dataGridView1.Rows[rwindex].Cells[12].FormattedValue.ToString();

@@ -162,8 +162,8 @@ namespace EvaNu.Tests
                 Assert.Equal("NORMAL SEGÚN P/T", Control<Label>(form, "lblprueba").Text);
                 Assert.Contains("2 evaluaciones", Aviso(() => Llamar(form, "Guardar", true)));
                 form.Close();
-                // Una visita posterior sin presión arterial.
-                form = Formulario("12.345.678-5", 1, "2018-01-05", "2023-08-20", "18.0", "110.0", "Acostado");
+                // Una visita posterior sin presión arterial, de pie y más alta que la tabla acostada.
+                form = Formulario("12.345.678-5", 1, "2018-01-05", "2023-08-20", "18.0", "112.0", "De pie");
                 Llamar(form, "Guardar", false);
                 form.Close();
 
@@ -193,6 +193,8 @@ namespace EvaNu.Tests
                 grilla.CurrentCell = grilla.Rows[0].Cells[4];
                 Llamar(otro, "dataGridView1_CellContentClick", grilla, new DataGridViewCellEventArgs(4, 0));
                 Assert.False(Control<CheckBox>(otro, "checkPresion").Checked);
+                // Se evalúa con la posición de la fila, no con la de la visita cargada antes.
+                Assert.Equal("NORMALNORMAL", Control<Label>(otro, "lbl_pt").Text + Control<Label>(otro, "lbl_te").Text);
                 Assert.Equal("", Control<Label>(otro, "lblPresionArterial").Text + niño.presionArterial);
                 otro.Close();
             }
