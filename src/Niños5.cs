@@ -461,13 +461,13 @@ namespace EvaNu
         {
             int rwindex = dataGridView1.CurrentCell.RowIndex;
             txtrut.Text = dataGridView1.Rows[rwindex].Cells[1].FormattedValue.ToString();
-            // Commas become dots so that weight and height parse under the en-US culture used by
-            // the evaluation.
+            // Commas become dots so that weight, height and head circumference parse under the
+            // en-US culture used by the evaluation.
             txtpeso.Text = dataGridView1.Rows[rwindex].Cells[5].FormattedValue.ToString().Replace(',', '.');
             txtestatura.Text = dataGridView1.Rows[rwindex].Cells[7].FormattedValue.ToString().Replace(',', '.');
             txtnombre.Text = dataGridView1.Rows[rwindex].Cells[2].FormattedValue.ToString();
             cmbposicion.SelectedValue = dataGridView1.Rows[rwindex].Cells[8].FormattedValue.ToString();
-            txtperimetrocraneano.Text = dataGridView1.Rows[rwindex].Cells[9].FormattedValue.ToString();
+            txtperimetrocraneano.Text = dataGridView1.Rows[rwindex].Cells[9].FormattedValue.ToString().Replace(',', '.');
             // The position is matched by exact text. If no item matches, FindStringExact returns
             // -1 and the selection is cleared.
             cmbposicion.SelectedIndex = cmbposicion.FindStringExact(dataGridView1.Rows[rwindex].Cells[8].FormattedValue.ToString());

@@ -166,6 +166,11 @@ namespace EvaNu.Tests
                 form = Formulario("12.345.678-5", 1, "2018-01-05", "2023-08-20", "18.0", "112.0", "De pie");
                 Llamar(form, "Guardar", false);
                 form.Close();
+                // Una visita de 18 meses con perímetro craneano decimal (niña, 18 meses: +1DE 47.6).
+                form = Formulario("12.345.678-5", 1, "2018-01-05", "2019-07-05", "10.5", "80.5", "Acostado");
+                Control<TextBox>(form, "txtperimetrocraneano").Text = "46.5";
+                Llamar(form, "Guardar", false);
+                form.Close();
 
                 var otro = new Niños5();
                 otro.Show();
@@ -196,6 +201,12 @@ namespace EvaNu.Tests
                 // Se evalúa con la posición de la fila, no con la de la visita cargada antes.
                 Assert.Equal("NORMALNORMAL", Control<Label>(otro, "lbl_pt").Text + Control<Label>(otro, "lbl_te").Text);
                 Assert.Equal("", Control<Label>(otro, "lblPresionArterial").Text + niño.presionArterial);
+                // Como al abrir el formulario (o al volver a él, Niños5_Deactivate), la cultura es
+                // es-CL y la grilla muestra "46,5"; se recarga como 46.5, no como 465.
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("es-CL");
+                grilla.CurrentCell = grilla.Rows[2].Cells[4];
+                Llamar(otro, "dataGridView1_CellContentClick", grilla, new DataGridViewCellEventArgs(4, 2));
+                Assert.Equal("46.5 Normal", Control<TextBox>(otro, "txtperimetrocraneano").Text + " " + Control<Label>(otro, "lblestadopc").Text);
                 otro.Close();
             }
         }
